@@ -429,7 +429,7 @@ namespace PrinterMenuSetting
         /// </summary>
         private void ChangeParity(object sender, EventArgs e)
         {
-            string selectedItem = ddl_Parity.SelectedItem.ToString();
+            string selectedItem = Convert.ToString(ddl_Parity.SelectedItem);
 
             if (ddl_DataBits.SelectedIndex == 1 && ddl_StopBits.SelectedIndex == 1)
             {
@@ -456,7 +456,7 @@ namespace PrinterMenuSetting
         /// </summary>
         private void ChangeParity2(object sender, EventArgs e)
         {
-            string selectedItem = ddl_Parity2.SelectedItem.ToString();
+            string selectedItem = Convert.ToString(ddl_Parity2.SelectedItem);
 
             if (ddl_DataBits2.SelectedIndex == 1 && ddl_StopBits2.SelectedIndex == 1)
             {
