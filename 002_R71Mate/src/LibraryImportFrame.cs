@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing.Drawing2D;
 
+using AlneBex.Files;
 using R71Mate.UserMessages;
 using R71Mate.Files;
 using R71Mate.Entities;

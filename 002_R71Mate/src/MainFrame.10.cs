@@ -1,5 +1,6 @@
 namespace R71Mate
 {
+    using AlneBex.Files;
     using R71Mate.Constants;
     using R71Mate.Entities;
     using R71Mate.Files;

@@ -1,3 +1,4 @@
+using AlneBex.Files;
 using R71Mate.Constants;
 using R71Mate.Entities;
 using R71Mate.Files;
@@ -410,9 +411,6 @@ namespace R71Mate
         }
 
         #region LibraryList3
-        private delegate
-            void LibraryList2P3ScreenDelegate(List<LibraryVO> libraryList);
-
         /// <summary>
         /// DataTableをP3画面に表示
         /// </summary>

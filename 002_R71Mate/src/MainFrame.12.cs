@@ -7,6 +7,7 @@ using System.Data;
 using System.Drawing;
 using System.Threading;
 
+using AlneBex.Files;
 using R71Mate.UserMessages;
 using R71Mate.Constants;
 using R71Mate.Files;

@@ -7,14 +7,12 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
 
+using AlneBex.Files;
 using R71Mate.Constants;
 using R71Mate.UserMessages;
 using R71Mate.Utils;
-using R71Mate.Controls;
 using R71Mate.Files;
 using R71Mate.Entities;
-using R71Mate.Protocols;
-using R71Mate.Initializations;
 
 namespace R71Mate
 {

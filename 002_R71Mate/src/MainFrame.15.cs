@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.IO;
 
 
+using AlneBex.Files;
 using R71Mate.Constants;
 using R71Mate.UserMessages;
 using R71Mate.Files;

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 
+using AlneBex.Files;
 using R71Mate.UserMessages;
 using R71Mate.Entities;
 
@@ -419,7 +420,7 @@ namespace R71Mate {
             {
                 // User errors are written to the log and then shown in a dialog with the standard
                 // error heading.
-                R71Mate.Files.LogFile.Write("Message: " + ex.Message, 1);
+                LogFile.Write("Message: " + ex.Message, 1);
                 MessageBox.Show(ex.Message, UserMessage.H00001, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (ReturnException)
@@ -430,7 +431,7 @@ namespace R71Mate {
             {
                 // Any other exception is handled the same way as a user error, so the reset never
                 // crashes the form.
-                R71Mate.Files.LogFile.Write("Message: " + ex.Message, 1);
+                LogFile.Write("Message: " + ex.Message, 1);
                 MessageBox.Show(ex.Message, UserMessage.H00001, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

@@ -4,10 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 using R71Mate.UserMessages;
 using R71Mate.Entities;
-using R71Mate.Technical.UICommon;
-using R71Mate.Technical;
-using R71Mate.Technical.SerialComm;
-using R71Mate.Technical.OptionCurrentStatus;
 
 namespace R71Mate {
     public partial class MainFrame : Form {

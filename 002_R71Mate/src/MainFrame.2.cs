@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
+using AlneBex.Files;
 using R71Mate.Entities;
 using R71Mate.Files;
 using R71Mate.UserMessages;
@@ -84,27 +85,27 @@ namespace R71Mate
         private void Initialize()
         {
             // Initialize Ini File
-            R71Mate.Files.IniFile.Initialize();
+            IniFile.Initialize();
 
             // Initialize Log File and Folder
             string sLogFilePath = string.Empty;
 
             // The log path is read from the ini file only when that file exists.
-            if (R71Mate.Files.IniFile.IsExist())
+            if (IniFile.IsExist())
             {
-                sLogFilePath = R71Mate.Files.IniFile.GetLogFilePath();
+                sLogFilePath = IniFile.GetLogFilePath();
             }
 
             if (!String.IsNullOrEmpty(sLogFilePath))
             {
-                R71Mate.Files.LogFile.Initialize(sLogFilePath);
+                LogFile.Initialize(sLogFilePath);
             }
             else
             {
                 // The fallback log folder is relative to the current working directory, not the
                 // executable's folder, so it moves if the working directory changes.
                 sLogFilePath = Environment.CurrentDirectory + "\\Log\\";
-                R71Mate.Files.LogFile.Initialize(sLogFilePath);
+                LogFile.Initialize(sLogFilePath);
             }
 
             SetCaption();

@@ -1,51 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using AlneBex.Files;
 
 namespace R71Mate
 {
     public partial class MainFrame : Form
     {
-        private Panel pan_P1_GMP;
-        private Button btn_P1_Reset;
-        private Button btn_P1_Write;
-        private Button btn_P1_Read;
-        private Button btn_P1_Export;
-        private Button btn_P1_Import;
-        private Button btn_L_Read;
-        private Button btn_L_Import;
-        private Button btn_M_Write;
-        private Button btn_M_Read;
-        private Button btn_M_Reset;
-        private GroupBox grp_M_Unit_CustomUnit;
-        private ComboBox ddl_M_COM2_HandSh;
-        private ComboBox ddl_M_COM2_Stop;
-        private ComboBox ddl_M_COM2_Parity;
-        private ComboBox ddl_M_COM3_HandSh;
-        private TextBox txt_M_Setup_Match2;
-        private TextBox txt_M_Setup_Match1;
-        private Panel pan_M_Setup_2ndPlatform;
-        private Button btn_M_Export;
-        private Button btn_M_Import;
-        private Button btn_L2_Read;
-        private Button btn_L2_Import;
-        private Button btn_L3_Read;
-        private Button btn_L3_Import;
-        private Button btn_L4_Read;
-        private Button btn_L4_Import;
-        private Button btn_L5_Read;
-        private Button btn_L5_Import;
-        private ProgressBar bar_L2_Waiting;
-        private ProgressBar bar_L_Waiting;
-        private ProgressBar bar_L3_Waiting;
-        private ProgressBar bar_L4_Waiting;
-        private ProgressBar bar_L5_Waiting;
-        private Panel pan_Reading;
-        private ProgressBar bar_L6_Waiting;
-        private Button btn_L6_Read;
-        private Button btn_L6_Import;
-        private ProgressBar bar_L7_Waiting;
-
         /// <summary>
         /// Rebuilds the item list of cb while keeping the selected position rather than the
         /// selected text. If nothing was selected, or the old index is past the end of the new
@@ -160,7 +121,7 @@ namespace R71Mate
 
             // An unreadable or missing setting falls back to "1", so any value other than "2" or
             // "3" selects type 1.
-            string type = Files.IniFile.GetString(Constants.Constant.SectionKey.Connection, Constants.Constant.ConnectionKey.Type, "1");
+            string type = IniFile.GetString(Constants.Constant.SectionKey.Connection, Constants.Constant.ConnectionKey.Type, "1");
             if (type == "2")
             {
                 Entities.Connection.ConnectType = 2;

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
+using AlneBex.Files;
 using R71Mate.Constants;
 using R71Mate.Entities;
 using R71Mate.Files;

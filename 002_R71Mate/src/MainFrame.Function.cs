@@ -5,18 +5,11 @@ using R71Mate.Entities;
 using System.ComponentModel;
 using System.Drawing;
 using R71Mate.Constants;
-using R71Mate.SerialComm;
-using R71Mate.DataAccess;
 using R71Mate.Utils;
-using R71Mate.SuperSetting.Constants;
 using System.Data;
 using R71Mate.UserMessages;
-using R71Mate.Settings;
-using R71Mate.SuperSetting;
-using R71Mate.Enums;
 using System.Resources;
 using System.Dynamic;
-using R71Mate.Exceptions;
 
 namespace R71Mate
 {

@@ -1,5 +1,4 @@
 using R71Mate.Entities;
-using R71Mate.Utility;
 using System.ComponentModel;
 using System.IO.Ports;
 using System.Runtime.InteropServices;

@@ -197,6 +197,81 @@ namespace R71Mate.Constants
             public static readonly int MaxUserNum = 50;
         }
         #endregion
+
+        #region Numbers
+        /// <summary>
+        /// Library mode (L1 to L6); 2 (counting) is written as a number where it is used.
+        /// </summary>
+        public static class RecipeMode
+        {
+            public const int Weighing = 1;
+            public const int PnBatch = 3;
+            public const int Filling = 4;
+            public const int Formulation = 5;
+            public const int Sieve = 6;
+        }
+
+        /// <summary>
+        /// Connection.ConnectType: 1 RS-232, 2 USB (both through Balance), 3 TCP/IP (TcpBalance).
+        /// </summary>
+        public static class ConnectType
+        {
+            public const int RS232 = 1;
+            public const int USB = 2;
+            public const int TCPIP = 3;
+            public const int Rs232c = 1;
+            public const int Usb = 2;
+            public const int Tcpip = 3;
+        }
+
+        public static class ConnectionType
+        {
+            public const int Balance1 = 1;
+            public const int Balance2 = 2;
+            public const int TcpBalance = 3;
+        }
+
+        /// <summary>
+        /// Balance.CommandListType: 1 runs the list as reads, 2 as writes.
+        /// </summary>
+        public static class CommandListType
+        {
+            public const int Library = 1;
+            public const int ReadOperation = 1;
+            public const int LibraryWrite = 2;
+            public const int SetOperation = 2;
+        }
+
+        /// <summary>
+        /// Levels for LogFile.Write, which keeps levels up to 2.
+        /// </summary>
+        public static class LogLevelType
+        {
+            public const int Error = 1;
+            public const int Details = 2;
+        }
+
+        public static class LogPath
+        {
+            public const int LogCriticalPath = 1;
+        }
+
+        /// <summary>
+        /// Filter index of the import dialog: 1 is the library file (.libx).
+        /// </summary>
+        public static class ImportType
+        {
+            public const int QDRAS = 1;
+        }
+
+        /// <summary>
+        /// Progress bar id for MainFrame.SetWaitingBarId: 0 menu, 1 to 7 the libraries, 8 print.
+        /// </summary>
+        public static class WaitingBarInfo
+        {
+            public const int Library1 = 1;
+        }
+        #endregion
     }
     #endregion
 }

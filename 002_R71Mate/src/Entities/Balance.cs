@@ -6,9 +6,9 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
 using System.Timers;
+using AlneBex.Files;
 using R71Mate.Files;
 using R71Mate.UserMessages;
-using R71Mate.Screen;
 
 namespace R71Mate.Entities
 {
@@ -436,7 +436,7 @@ namespace R71Mate.Entities
                                 m_strSendData.StartsWith("DE ") || m_strSendData.StartsWith("WRMID ") || m_strSendData.StartsWith("WRSTRING"))
                             {
                                 // 改為下多少筆收到再前進進度條
-                                m_Frame.IncreaseWaitingBar();
+                                m_Frame.IncreaseWaitingBar("");
                             }
 
                             if (m_strSendData.StartsWith("RD "))
@@ -644,7 +644,7 @@ namespace R71Mate.Entities
                     {
                         m_Frame.Unlock();
                         m_Frame.UndisplayReading();
-                        m_Frame.ResetWaitingBar();
+                        m_Frame.ResetWaitingBar(-1);
                     }));
                 }
             }
@@ -663,7 +663,7 @@ namespace R71Mate.Entities
                         {
                             m_Frame.Unlock();
                             m_Frame.UndisplayReading();
-                            m_Frame.ResetWaitingBar();
+                            m_Frame.ResetWaitingBar(-1);
                         }
                     }));
                 }
@@ -1459,7 +1459,7 @@ namespace R71Mate.Entities
                         {
                             m_Frame.Unlock();
                             m_Frame.UndisplayReading();
-                            m_Frame.ResetWaitingBar();
+                            m_Frame.ResetWaitingBar(-1);
 
                         }
                     }));

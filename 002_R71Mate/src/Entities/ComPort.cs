@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO.Ports;
 
+using AlneBex.Files;
 using R71Mate.UserMessages;
 using R71Mate.Files;
 

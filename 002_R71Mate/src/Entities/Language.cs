@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Threading;
 
+using AlneBex.Files;
 using R71Mate.UserMessages;
 using R71Mate.Files;
 

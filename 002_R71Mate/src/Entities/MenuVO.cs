@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Resources;
+using AlneBex.Files;
 using R71Mate.Files;
 
 namespace R71Mate.Entities

@@ -4,7 +4,7 @@ namespace R71Mate.Entities
     /// This class is not partial, and its only member is the nested TID enum, which code reaches as
     /// R71MenuUtil.TID.
     /// </summary>
-    public class R71MenuUtil
+    public partial class R71MenuUtil
     {
         /// <summary>
         /// Each member has an explicit int value, and the values run from 26 to 1157 with no gaps

@@ -5,7 +5,7 @@ namespace R71Mate.Entities
     /// UInt32 setting, so inserting, removing or reordering members changes what every saved or
     /// sent value means.
     /// </summary>
-    public class R71MenuUtil
+    public partial class R71MenuUtil
     {
         #region Setup
         /// <summary>

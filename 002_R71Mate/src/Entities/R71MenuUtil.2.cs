@@ -1,8 +1,5 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using PublicLib;
-using SCREEN_ID = R71Mate.SCI.CommandList.SCREEN_ID;
-using ID = R71Mate.SCI.CommandList.ID;
 
 namespace R71Mate.Entities {
     public partial class R71MenuUtil {

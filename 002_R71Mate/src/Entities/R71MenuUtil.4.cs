@@ -1,5 +1,3 @@
-using R71Mate.Entities.Types;
-using R71Mate.Forms;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml.Serialization;

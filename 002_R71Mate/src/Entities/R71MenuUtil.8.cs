@@ -372,6 +372,10 @@ namespace R71Mate.Entities
             // Returns null when no member has this value.
             return Enum.GetName( enumType, ( enumVale ) );
         }
+        public static string GetEnumName( Type enumType, int enumVale )
+        {
+            return Enum.GetName( enumType, ( enumVale ) );
+        }
 
         /// <summary>
         /// 表示タイプの変換

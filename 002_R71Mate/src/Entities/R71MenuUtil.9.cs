@@ -1,6 +1,6 @@
 namespace R71Mate.Entities
 {
-    public class R71MenuUtil
+    public partial class R71MenuUtil
     {
         public enum MID
         {

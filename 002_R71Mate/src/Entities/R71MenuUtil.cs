@@ -10,132 +10,23 @@ namespace R71Mate.Entities
         #region Enumerations
 
         /// <summary>
-        /// Members take their values by position: TID_Printtemplate is 0 and TID_Template1 to
-        /// TID_Template4 are 1 to 4. The next and current arguments are looked up against these
-        /// positions, so reordering or inserting members changes which template a number selects.
+        /// Balance.CommandListType: the list is sent as reads (1) or writes (2).
         /// </summary>
-        enum TID_PrintTemplate : uint
+        public enum COMMAND_LIST_TYPE
         {
-            TID_Printtemplate,
-            TID_Template1,
-            TID_Template2,
-            TID_Template3,
-            TID_Template4
-        };
+            READ = 1,
+            WRITE
+        }
 
         /// <summary>
-        /// Four blocks of 101 members each, laid out as PrinterTemp followed by Field1 to Field100.
-        /// By position, MID_Print_1_PrinterTemp is 0, MID_Print_2_PrinterTemp is 101,
-        /// MID_Print_3_PrinterTemp is 202, MID_Print_4_PrinterTemp is 303 and MID_Print_4_Field100
-        /// is 403. Inserting a member shifts the underlying value of every member after it.
+        /// Balance's ReadType of a print read (the print type 1 to 3).
         /// </summary>
-        enum MID
+        public enum COMMAND_LIST_PRINT_TYPE
         {
-            MID_Print_1_PrinterTemp,
-            MID_Print_1_Field1,MID_Print_1_Field2,MID_Print_1_Field3,MID_Print_1_Field4,
-            MID_Print_1_Field5,MID_Print_1_Field6,MID_Print_1_Field7,MID_Print_1_Field8,
-            MID_Print_1_Field9,MID_Print_1_Field10,MID_Print_1_Field11,MID_Print_1_Field12,
-            MID_Print_1_Field13,MID_Print_1_Field14,MID_Print_1_Field15,MID_Print_1_Field16,
-            MID_Print_1_Field17,MID_Print_1_Field18,MID_Print_1_Field19,MID_Print_1_Field20,
-            MID_Print_1_Field21,MID_Print_1_Field22,MID_Print_1_Field23,MID_Print_1_Field24,
-            MID_Print_1_Field25,MID_Print_1_Field26,MID_Print_1_Field27,MID_Print_1_Field28,
-            MID_Print_1_Field29,MID_Print_1_Field30,MID_Print_1_Field31,MID_Print_1_Field32,
-            MID_Print_1_Field33,MID_Print_1_Field34,MID_Print_1_Field35,MID_Print_1_Field36,
-            MID_Print_1_Field37,MID_Print_1_Field38,MID_Print_1_Field39,MID_Print_1_Field40,
-            MID_Print_1_Field41,MID_Print_1_Field42,MID_Print_1_Field43,MID_Print_1_Field44,
-            MID_Print_1_Field45,MID_Print_1_Field46,MID_Print_1_Field47,MID_Print_1_Field48,
-            MID_Print_1_Field49,MID_Print_1_Field50,MID_Print_1_Field51,MID_Print_1_Field52,
-            MID_Print_1_Field53,MID_Print_1_Field54,MID_Print_1_Field55,MID_Print_1_Field56,
-            MID_Print_1_Field57,MID_Print_1_Field58,MID_Print_1_Field59,MID_Print_1_Field60,
-            MID_Print_1_Field61,MID_Print_1_Field62,MID_Print_1_Field63,MID_Print_1_Field64,
-            MID_Print_1_Field65,MID_Print_1_Field66,MID_Print_1_Field67,MID_Print_1_Field68,
-            MID_Print_1_Field69,MID_Print_1_Field70,MID_Print_1_Field71,MID_Print_1_Field72,
-            MID_Print_1_Field73,MID_Print_1_Field74,MID_Print_1_Field75,MID_Print_1_Field76,
-            MID_Print_1_Field77,MID_Print_1_Field78,MID_Print_1_Field79,MID_Print_1_Field80,
-            MID_Print_1_Field81,MID_Print_1_Field82,MID_Print_1_Field83,MID_Print_1_Field84,
-            MID_Print_1_Field85,MID_Print_1_Field86,MID_Print_1_Field87,MID_Print_1_Field88,
-            MID_Print_1_Field89,MID_Print_1_Field90,MID_Print_1_Field91,MID_Print_1_Field92,
-            MID_Print_1_Field93,MID_Print_1_Field94,MID_Print_1_Field95,MID_Print_1_Field96,
-            MID_Print_1_Field97,MID_Print_1_Field98,MID_Print_1_Field99,MID_Print_1_Field100,
-            MID_Print_2_PrinterTemp,
-            MID_Print_2_Field1,MID_Print_2_Field2,MID_Print_2_Field3,MID_Print_2_Field4,
-            MID_Print_2_Field5,MID_Print_2_Field6,MID_Print_2_Field7,MID_Print_2_Field8,
-            MID_Print_2_Field9,MID_Print_2_Field10,MID_Print_2_Field11,MID_Print_2_Field12,
-            MID_Print_2_Field13,MID_Print_2_Field14,MID_Print_2_Field15,MID_Print_2_Field16,
-            MID_Print_2_Field17,MID_Print_2_Field18,MID_Print_2_Field19,MID_Print_2_Field20,
-            MID_Print_2_Field21,MID_Print_2_Field22,MID_Print_2_Field23,MID_Print_2_Field24,
-            MID_Print_2_Field25,MID_Print_2_Field26,MID_Print_2_Field27,MID_Print_2_Field28,
-            MID_Print_2_Field29,MID_Print_2_Field30,MID_Print_2_Field31,MID_Print_2_Field32,
-            MID_Print_2_Field33,MID_Print_2_Field34,MID_Print_2_Field35,MID_Print_2_Field36,
-            MID_Print_2_Field37,MID_Print_2_Field38,MID_Print_2_Field39,MID_Print_2_Field40,
-            MID_Print_2_Field41,MID_Print_2_Field42,MID_Print_2_Field43,MID_Print_2_Field44,
-            MID_Print_2_Field45,MID_Print_2_Field46,MID_Print_2_Field47,MID_Print_2_Field48,
-            MID_Print_2_Field49,MID_Print_2_Field50,MID_Print_2_Field51,MID_Print_2_Field52,
-            MID_Print_2_Field53,MID_Print_2_Field54,MID_Print_2_Field55,MID_Print_2_Field56,
-            MID_Print_2_Field57,MID_Print_2_Field58,MID_Print_2_Field59,MID_Print_2_Field60,
-            MID_Print_2_Field61,MID_Print_2_Field62,MID_Print_2_Field63,MID_Print_2_Field64,
-            MID_Print_2_Field65,MID_Print_2_Field66,MID_Print_2_Field67,MID_Print_2_Field68,
-            MID_Print_2_Field69,MID_Print_2_Field70,MID_Print_2_Field71,MID_Print_2_Field72,
-            MID_Print_2_Field73,MID_Print_2_Field74,MID_Print_2_Field75,MID_Print_2_Field76,
-            MID_Print_2_Field77,MID_Print_2_Field78,MID_Print_2_Field79,MID_Print_2_Field80,
-            MID_Print_2_Field81,MID_Print_2_Field82,MID_Print_2_Field83,MID_Print_2_Field84,
-            MID_Print_2_Field85,MID_Print_2_Field86,MID_Print_2_Field87,MID_Print_2_Field88,
-            MID_Print_2_Field89,MID_Print_2_Field90,MID_Print_2_Field91,MID_Print_2_Field92,
-            MID_Print_2_Field93,MID_Print_2_Field94,MID_Print_2_Field95,MID_Print_2_Field96,
-            MID_Print_2_Field97,MID_Print_2_Field98,MID_Print_2_Field99,MID_Print_2_Field100,
-            MID_Print_3_PrinterTemp,
-            MID_Print_3_Field1,MID_Print_3_Field2,MID_Print_3_Field3,MID_Print_3_Field4,
-            MID_Print_3_Field5,MID_Print_3_Field6,MID_Print_3_Field7,MID_Print_3_Field8,
-            MID_Print_3_Field9,MID_Print_3_Field10,MID_Print_3_Field11,MID_Print_3_Field12,
-            MID_Print_3_Field13,MID_Print_3_Field14,MID_Print_3_Field15,MID_Print_3_Field16,
-            MID_Print_3_Field17,MID_Print_3_Field18,MID_Print_3_Field19,MID_Print_3_Field20,
-            MID_Print_3_Field21,MID_Print_3_Field22,MID_Print_3_Field23,MID_Print_3_Field24,
-            MID_Print_3_Field25,MID_Print_3_Field26,MID_Print_3_Field27,MID_Print_3_Field28,
-            MID_Print_3_Field29,MID_Print_3_Field30,MID_Print_3_Field31,MID_Print_3_Field32,
-            MID_Print_3_Field33,MID_Print_3_Field34,MID_Print_3_Field35,MID_Print_3_Field36,
-            MID_Print_3_Field37,MID_Print_3_Field38,MID_Print_3_Field39,MID_Print_3_Field40,
-            MID_Print_3_Field41,MID_Print_3_Field42,MID_Print_3_Field43,MID_Print_3_Field44,
-            MID_Print_3_Field45,MID_Print_3_Field46,MID_Print_3_Field47,MID_Print_3_Field48,
-            MID_Print_3_Field49,MID_Print_3_Field50,MID_Print_3_Field51,MID_Print_3_Field52,
-            MID_Print_3_Field53,MID_Print_3_Field54,MID_Print_3_Field55,MID_Print_3_Field56,
-            MID_Print_3_Field57,MID_Print_3_Field58,MID_Print_3_Field59,MID_Print_3_Field60,
-            MID_Print_3_Field61,MID_Print_3_Field62,MID_Print_3_Field63,MID_Print_3_Field64,
-            MID_Print_3_Field65,MID_Print_3_Field66,MID_Print_3_Field67,MID_Print_3_Field68,
-            MID_Print_3_Field69,MID_Print_3_Field70,MID_Print_3_Field71,MID_Print_3_Field72,
-            MID_Print_3_Field73,MID_Print_3_Field74,MID_Print_3_Field75,MID_Print_3_Field76,
-            MID_Print_3_Field77,MID_Print_3_Field78,MID_Print_3_Field79,MID_Print_3_Field80,
-            MID_Print_3_Field81,MID_Print_3_Field82,MID_Print_3_Field83,MID_Print_3_Field84,
-            MID_Print_3_Field85,MID_Print_3_Field86,MID_Print_3_Field87,MID_Print_3_Field88,
-            MID_Print_3_Field89,MID_Print_3_Field90,MID_Print_3_Field91,MID_Print_3_Field92,
-            MID_Print_3_Field93,MID_Print_3_Field94,MID_Print_3_Field95,MID_Print_3_Field96,
-            MID_Print_3_Field97,MID_Print_3_Field98,MID_Print_3_Field99,MID_Print_3_Field100,
-            MID_Print_4_PrinterTemp,
-            MID_Print_4_Field1,MID_Print_4_Field2,MID_Print_4_Field3,MID_Print_4_Field4,
-            MID_Print_4_Field5,MID_Print_4_Field6,MID_Print_4_Field7,MID_Print_4_Field8,
-            MID_Print_4_Field9,MID_Print_4_Field10,MID_Print_4_Field11,MID_Print_4_Field12,
-            MID_Print_4_Field13,MID_Print_4_Field14,MID_Print_4_Field15,MID_Print_4_Field16,
-            MID_Print_4_Field17,MID_Print_4_Field18,MID_Print_4_Field19,MID_Print_4_Field20,
-            MID_Print_4_Field21,MID_Print_4_Field22,MID_Print_4_Field23,MID_Print_4_Field24,
-            MID_Print_4_Field25,MID_Print_4_Field26,MID_Print_4_Field27,MID_Print_4_Field28,
-            MID_Print_4_Field29,MID_Print_4_Field30,MID_Print_4_Field31,MID_Print_4_Field32,
-            MID_Print_4_Field33,MID_Print_4_Field34,MID_Print_4_Field35,MID_Print_4_Field36,
-            MID_Print_4_Field37,MID_Print_4_Field38,MID_Print_4_Field39,MID_Print_4_Field40,
-            MID_Print_4_Field41,MID_Print_4_Field42,MID_Print_4_Field43,MID_Print_4_Field44,
-            MID_Print_4_Field45,MID_Print_4_Field46,MID_Print_4_Field47,MID_Print_4_Field48,
-            MID_Print_4_Field49,MID_Print_4_Field50,MID_Print_4_Field51,MID_Print_4_Field52,
-            MID_Print_4_Field53,MID_Print_4_Field54,MID_Print_4_Field55,MID_Print_4_Field56,
-            MID_Print_4_Field57,MID_Print_4_Field58,MID_Print_4_Field59,MID_Print_4_Field60,
-            MID_Print_4_Field61,MID_Print_4_Field62,MID_Print_4_Field63,MID_Print_4_Field64,
-            MID_Print_4_Field65,MID_Print_4_Field66,MID_Print_4_Field67,MID_Print_4_Field68,
-            MID_Print_4_Field69,MID_Print_4_Field70,MID_Print_4_Field71,MID_Print_4_Field72,
-            MID_Print_4_Field73,MID_Print_4_Field74,MID_Print_4_Field75,MID_Print_4_Field76,
-            MID_Print_4_Field77,MID_Print_4_Field78,MID_Print_4_Field79,MID_Print_4_Field80,
-            MID_Print_4_Field81,MID_Print_4_Field82,MID_Print_4_Field83,MID_Print_4_Field84,
-            MID_Print_4_Field85,MID_Print_4_Field86,MID_Print_4_Field87,MID_Print_4_Field88,
-            MID_Print_4_Field89,MID_Print_4_Field90,MID_Print_4_Field91,MID_Print_4_Field92,
-            MID_Print_4_Field93,MID_Print_4_Field94,MID_Print_4_Field95,MID_Print_4_Field96,
-            MID_Print_4_Field97,MID_Print_4_Field98,MID_Print_4_Field99,MID_Print_4_Field100
-        };
+            READ1 = 1,
+            READ2,
+            READ3
+        }
 
         #endregion
 
@@ -179,17 +70,16 @@ namespace R71Mate.Entities
             // a change made to one case has to be repeated in the other three.
             switch(printType)
             {
-                // Print type 1 uses the first block, with PrinterTemp at position 0 and its fields
-                // at 1 to 50.
+                // Print type 1 uses the first block, with PrinterTemp at MID 146 and its fields at
+                // 148 to 197.
                 case 1:
                    // This write has to come first so that the reads after it return the fields of
                    // template next. The command text is "WRMID", the MID value and the TID value,
                    // joined by single spaces.
                    cmdList.Add("WRMID " + GetMIDValue(MID.MID_Print_1_PrinterTemp) + " " +
                         GetTIDValue(GetEnumName(typeof(TID_PrintTemplate), next)));
-                   // Only Field1 to Field50 are read, in ascending order, although each block
-                   // declares a hundred fields. Each read is "RDMID" followed by a space and the
-                   // MID value.
+                   // Field1 to Field50 are read, in ascending order. Each read is "RDMID"
+                   // followed by a space and the MID value.
                    cmdList.Add("RDMID " + GetMIDValue(MID.MID_Print_1_Field1));
                    cmdList.Add("RDMID " + GetMIDValue(MID.MID_Print_1_Field2));
                    cmdList.Add("RDMID " + GetMIDValue(MID.MID_Print_1_Field3));
@@ -257,8 +147,8 @@ namespace R71Mate.Entities
                         GetTIDValue(GetEnumName(typeof(TID_PrintTemplate), current)));
                    }
                 break;
-                // Print type 2 uses the second block, with PrinterTemp at position 101 and its
-                // fields at 102 to 151.
+                // Print type 2 uses the second block, with PrinterTemp at MID 246 and its fields
+                // at 248 to 297.
                 case 2:
                    cmdList.Add("WRMID " + GetMIDValue(MID.MID_Print_2_PrinterTemp) + " " +
                         GetTIDValue(GetEnumName(typeof(TID_PrintTemplate), next)));
@@ -320,8 +210,8 @@ namespace R71Mate.Entities
                         GetTIDValue(GetEnumName(typeof(TID_PrintTemplate), current)));
                    }
                 break;
-                // Print type 3 uses the third block, with PrinterTemp at position 202 and its
-                // fields at 203 to 252.
+                // Print type 3 uses the third block, with PrinterTemp at MID 346 and its fields
+                // at 348 to 397.
                 case 3:
                    cmdList.Add("WRMID " + GetMIDValue(MID.MID_Print_3_PrinterTemp) + " " +
                         GetTIDValue(GetEnumName(typeof(TID_PrintTemplate), next)));
@@ -383,8 +273,8 @@ namespace R71Mate.Entities
                         GetTIDValue(GetEnumName(typeof(TID_PrintTemplate), current)));
                    }
                 break;
-                // Print type 4 uses the fourth block, with PrinterTemp at position 303 and its
-                // fields at 304 to 353.
+                // Print type 4 uses the fourth block, with PrinterTemp at MID 451 and its fields
+                // at 453 to 502.
                 case 4:
                    cmdList.Add("WRMID " + GetMIDValue(MID.MID_Print_4_PrinterTemp) + " " +
                         GetTIDValue(GetEnumName(typeof(TID_PrintTemplate), next)));

@@ -9,6 +9,7 @@ using System.Net.Sockets;
 using System.Threading;
 using System.Timers;
 using System.Windows.Forms;
+using AlneBex.Files;
 using R71Mate.UserMessages;
 using R71Mate.Files;
 using R71Mate.Entities;

@@ -1,3 +1,4 @@
+using AlneBex.Files;
 using R71Mate.Files;
 using R71Mate.UserMessages;
 

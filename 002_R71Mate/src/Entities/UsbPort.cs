@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;
+using AlneBex.Files;
 using R71Mate.Files;
 using R71Mate.UserMessages;
 

@@ -7,7 +7,6 @@ namespace R71Mate.Files {
     using System.Runtime.Remoting.Channels;
     using Microsoft.Office.Interop.Excel;
     using Microsoft;
-    using R71Mate.BusinessLayer;
     using R71Mate.Entities;
     
     public partial class ExcelFile {

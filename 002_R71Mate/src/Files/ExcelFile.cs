@@ -13,7 +13,7 @@ namespace R71Mate.Files
         /// startX is the header row and startY the first column, both 1-based as Excel cells are;
         /// headers go in row startX and data in the rows below it.
         /// </summary>
-        public static void AddTableWithComments(System.Data.DataTable dt, string ws, int startX, int startY)
+        public static void Write(System.Data.DataTable dt, string ws, int startX, int startY)
         {
             try
             {

@@ -3,11 +3,8 @@ using System.Text;
 using System.IO;
 using R71Mate.Entities;
 using R71Mate.Constants;
-using R71Mate.Common;
 using R71Mate.Utils;
-using R71Mate.Logs;
 using System.Windows.Forms;
-using R71Mate.Language;
 using R71Mate.UserMessages;
 
 namespace R71Mate.Files

@@ -14,6 +14,21 @@ namespace AlneBex.Files
     {
         #region PublicFields
 
+        /// <summary>
+        /// Levels passed to Write. Initialize fixes the written level at 2, so DEBUG lines are kept.
+        /// </summary>
+        public static class LOG_LEVEL
+        {
+            public const int DEBUG = 2;
+        }
+
+        /// <summary>
+        /// Levels as R71Mate passes them: LOG_SHOW for settings and errors, LOG_HIDE for sent and
+        /// received data.
+        /// </summary>
+        public const int LOG_SHOW = 1;
+        public const int LOG_HIDE = 2;
+
         private static string m_strDirectory = string.Empty;
         private static string m_strFullPath = string.Empty;
         private static string m_strPath = string.Empty;
