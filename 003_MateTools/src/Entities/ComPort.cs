@@ -170,8 +170,9 @@ namespace MateTools.Entities
             string strStopBits = IniFile.GetStopBits();
             string strFlowControl = IniFile.GetFlowControl();
 
-            // The file stores only the number, so "3" becomes "COM3".
-            m_strPort = "COM" + strPort;
+            // The file stores only the number, so "3" becomes "COM3". A device name that does not start
+            // with COM (Linux /dev/tty...) is stored whole and kept as it is.
+            m_strPort = strPort.StartsWith("/") ? strPort : "COM" + strPort;
             m_strBaudRate = strBaudRate;
             m_strDataBits = strDataBits;
             // A stored value matching none of the three names yields "" as the display text.

@@ -229,8 +229,9 @@ namespace MateTools.Entities
             string usbStopBits = IniFile.GetUsbStopBits();
             string usbFlowControl = IniFile.GetUsbFlowControl();
 
-            // A stored "3" becomes "COM3". An empty stored port becomes just "COM".
-            m_strPort = "COM" + usbPort;
+            // A stored "3" becomes "COM3". An empty stored port becomes just "COM". A device name that
+            // does not start with COM (Linux /dev/tty...) is stored whole and kept as it is.
+            m_strPort = usbPort.StartsWith("/") ? usbPort : "COM" + usbPort;
             m_strBaudRate = usbBaudRate;
             m_strDataBits = usbDataBits;
             m_strParity = GetParityName(usbParity);
