@@ -8,6 +8,7 @@ using T52Mate.Files;
 using T52Mate.Utils;
 using System.Windows.Forms.VisualStyles;
 using System.Runtime.InteropServices;
+using AlneBex.Files;
 using LibraryNum = T52Mate.Constants.Constant.LibraryNum;
 
 namespace T52Mate

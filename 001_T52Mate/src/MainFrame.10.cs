@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using T52Mate.Files;
 using T52Mate.Entities;
 using T52Mate.UserMessages;
+using AlneBex.Files;
 
 namespace T52Mate
 {

@@ -46,7 +46,6 @@ namespace T52Mate
 
         internal delegate void VO2ScreenDelegate(T52MenuVO menu);
         internal delegate void PrintVO2ScreenDelegate(MenuPrintVO print);
-        internal delegate void PrintVO2P1ScreenDelegate(MenuPrintVO print);
         internal delegate void PrintVO2P2ScreenDelegate(MenuPrintVO print);
         internal delegate void PrintVO2P3ScreenDelegate(MenuPrintVO print);
         /// <summary>
@@ -54,19 +53,12 @@ namespace T52Mate
         /// </summary>
         internal delegate void InitializeScaleMenuDelegate(String model);
 
-        internal delegate void P1AfterReadDelegate();
         internal delegate void P2AfterReadDelegate();
         internal delegate void P3AfterReadDelegate();
 
-        internal delegate void LibraryList2AlibiScreenDelegate(List<LibraryVO> libraryList);
         internal delegate void LibraryList2P1ScreenDelegate(List<LibraryVO> libraryList);
         internal delegate void LibraryList2P2ScreenDelegate(List<LibraryVO> libraryList);
         internal delegate void LibraryList2P3ScreenDelegate(List<LibraryVO> libraryList);
-        internal delegate void LibraryList2P4ScreenDelegate(List<LibraryVO> libraryList);
-        /// <summary>
-        /// Edit data arrives as raw bytes rather than as LibraryVO records.
-        /// </summary>
-        internal delegate void LibraryList2EditScreenDelegate(List<Byte> editBytes);
         internal delegate void LibraryAfterReadDelegate(int mode);
     }
 }

@@ -12,6 +12,8 @@ namespace T52Mate
     using T52Mate.Entities;
     using T52Mate.Files;
     using T52Mate.UserMessages;
+    using AlneBex.Entities;
+    using AlneBex.Files;
 
     #endregion
 

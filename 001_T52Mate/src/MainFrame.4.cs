@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing.Drawing2D;
 using System.IO.Ports;
 using System.Windows.Forms;
-using T52Mate.Data_Config;
 using T52Mate.Entities;
 
 namespace T52Mate

@@ -15,7 +15,7 @@ using T52Mate.Entities;
 using T52Mate.Files;
 using T52Mate.Utils;
 using T52Mate.UserMessages;
-using T52Mate.DataTypes;
+using AlneBex.Files;
 
 namespace T52Mate
 {

@@ -9,6 +9,7 @@ using T52Mate.Entities;
 using T52Mate.Files;
 using T52Mate.Utils;
 using T52Mate.UserMessages;
+using AlneBex.Files;
 
 namespace T52Mate
 {
@@ -301,7 +302,7 @@ namespace T52Mate
         {
             SetScreenValue(ddl_M_Setup_CapUnit, (uint)CapaUnit.g);
             SetScreenValue(ddl_M_Setup_Range, (uint)WeighingRange.Single);
-            SetScreenValue(ddl_M_Setup_Language, (uint)Language.English);
+            SetScreenValue(ddl_M_Setup_Language, (uint)T52MenuUtil.TID_Language.TID_ENGLISH);
             SetScreenValue(chk_M_Setup_PowerOnZero, (uint)PowerOnZero.On);
             SetScreenValue(ddl_M_Setup_PowerOnUnit, (uint)PowerOnUnit.Current);
             SetScreenValue(chk_M_Setup_KeepBeep, (uint)KeepBeep.On);

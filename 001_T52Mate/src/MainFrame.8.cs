@@ -5,14 +5,13 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Collections.Generic;
 using System.Text;
-using T52Mate.App;
 using T52Mate.Utils;
-using T52Mate.Exports;
 using T52Mate.Files;
 using T52Mate.Entities;
 using T52Mate.UserMessages;
 using T52Mate.Constants;
 using System.Runtime.InteropServices;
+using AlneBex.Files;
 
 namespace T52Mate
 {

@@ -14,7 +14,7 @@ using T52Mate.Utils;
 using T52Mate.Files;
 using T52Mate.Constants;
 using System.Data.SqlClient;
-using T52Mate.Repositories;
+using AlneBex.Files;
 
 namespace T52Mate
 {

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using T52Mate.Entities;
 using System.Threading;
+using AlneBex.Entities;
 
 namespace T52Mate
 {

@@ -4,87 +4,18 @@ using System.Data;
 using System.Drawing;
 using System.IO.Ports;
 using System.Windows.Forms;
-using T52Mate.Commands.Base;
-using T52Mate.Commands.Level2;
-using T52Mate.Components.Base;
-using T52Mate.Components.Commands;
 using T52Mate.Constants;
 using T52Mate.Entities;
 using T52Mate.Files;
-using T52Mate.Log;
-using T52Mate.Serial.Base;
-using T52Mate.Serial.Structs;
-using T52Mate.Serial.Types;
-using T52Mate.Sql;
-using T52Mate.Sql.Types;
-using T52Mate.Structs;
 using T52Mate.Utils;
-using T52Mate.Value;
+using AlneBex.Entities;
+using AlneBex.Files;
 using Constant = T52Mate.Constants.Constant;
-using Version = T52Mate.Serial.Base.Version;
 
 namespace T52Mate
 {
     public partial class MainFrame : Form
     {
-        private Panel pan_P1_GMP;
-
-        private Button btn_P1_Reset;
-
-        private Button btn_P1_Write;
-
-        private Button btn_P1_Read;
-
-        private Button btn_P1_Export;
-
-        private Button btn_P1_Import;
-
-        private Button btn_L_Read;
-
-        private Button btn_L_Import;
-
-        private Button btn_M_Write;
-
-        private Button btn_M_Read;
-
-        private Button btn_M_Reset;
-
-        private GroupBox grp_M_Unit_CustomUnit;
-
-        private TextBox txt_M_Setup_NextTransation;
-
-        private Button btn_M_Export;
-
-        private Button btn_M_Import;
-
-        private Button btn_L2_Read;
-
-        private Button btn_L2_Import;
-
-        private Button btn_L3_Read;
-
-        private Button btn_L3_Import;
-
-        private Panel pan_Waitting;
-
-        private Button btn_L4_Read;
-
-        private Button btn_L4_Import;
-
-        private TextBox txt_M_Ethernet_Version;
-
-        private TextBox txt_M_Ethernet_Port;
-
-        private TextBox txt_M_Ethernet_MACAddress;
-
-        private TextBox txt_M_WIFI_MACAddress;
-
-        private Button btn_CancelOperation;
-
-        private GroupBox grp_M_Setup_SetPassword;
-
-        private TextBox txt_M_Bluetooth_DeviceName;
-
         // Methods
 
         private void SetComboListValue(ComboBox cb, List<string> lstValue)

@@ -14,6 +14,7 @@ using T52Mate.Utils;
 using T52Mate.Constants;
 using T52Mate.UserMessages;
 using TD52Mate.Files;
+using AlneBex.Files;
 
 namespace T52Mate
 {

@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 using T52Mate.Entities;
-using T52Mate.Utilities;
-using T52Mate.Properties;
 
 namespace T52Mate
 {

@@ -11,6 +11,8 @@ namespace T52Mate.Entities
     using T52Mate.Files;
     using T52Mate.UserMessages;
     using T52Mate.Utils;
+    using AlneBex.Entities;
+    using AlneBex.Files;
     using Timer = System.Timers.Timer;
     using UserMessage = T52Mate.UserMessages.UserMessage;
 

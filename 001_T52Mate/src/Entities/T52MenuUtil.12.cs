@@ -3,7 +3,7 @@ namespace T52Mate.Entities
     /// <summary>
     /// Holds only the nested TID enum, so members are written as T52MenuUtil.TID.Name.
     /// </summary>
-    public class T52MenuUtil
+    public partial class T52MenuUtil
     {
       
       /// <summary>

@@ -5,7 +5,7 @@ namespace T52Mate.Entities
     /// code is its position from 0. Inserting, removing or reordering members changes the codes
     /// stored in T52MenuVO's uint fields.
     /// </summary>
-    public class T52MenuUtil
+    public partial class T52MenuUtil
     {
         public enum TID_AZT
         {

@@ -157,13 +157,13 @@ namespace T52Mate.Entities
             // pattern becomes "dd/MM/yyyy HH:mm:ss" when combined with military time.
             switch (menu.GMP_DateFormat)
             {
-                case (ushort)TID_DateFormat.MM_DD_YYYY:
+                case (ushort)TID_DateFormat.TID_DATEFMT_MDY:
                     datePattern = "MM/dd/yyyy";
                     break;
-                case (ushort)TID_DateFormat.DD_MM_YYYY:
+                case (ushort)TID_DateFormat.TID_DATEFMT_DMY:
                     datePattern = "dd/MM/yyyy";
                     break;
-                case (ushort)TID_DateFormat.YYYY_MM_DD:
+                case (ushort)TID_DateFormat.TID_DATEFMT_YMD:
                     datePattern = "yyyy/MM/dd";
                     break;
             }
@@ -172,10 +172,10 @@ namespace T52Mate.Entities
             {
                 // In 12-hour mode the string must end with an AM/PM marker, for example "02:05:09
                 // PM".
-                case (ushort)TID_TimeFormat.UPM:
+                case (ushort)TID_TimeFormat.TID_TIMEFMT_12HR:
                     timePattern = "hh:mm:ss tt";
                     break;
-                case (ushort)TID_TimeFormat.MILITARY:
+                case (ushort)TID_TimeFormat.TID_TIMEFMT_24HR:
                     timePattern = "HH:mm:ss";
                     break;
             }

@@ -1,6 +1,5 @@
 using System;
 using T52Mate.Entities;
-using T52Mate.Entities.Struct;
 using T52Mate.Utils;
 
 namespace T52Mate.Entities
@@ -58,58 +57,58 @@ namespace T52Mate.Entities
                 // up in TID_Field. The two enums are therefore matched by member name, not by
                 // numeric value, so renaming a member in one enum without the other changes how
                 // that field is mapped.
-                templateVO.Field1 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex]));
-                templateVO.Field2 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 1]));
-                templateVO.Field3 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 2]));
-                templateVO.Field4 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 3]));
-                templateVO.Field5 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 4]));
-                templateVO.Field6 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 5]));
-                templateVO.Field7 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 6]));
-                templateVO.Field8 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 7]));
-                templateVO.Field9 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 8]));
-                templateVO.Field10 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 9]));
-                templateVO.Field11 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 10]));
-                templateVO.Field12 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 11]));
-                templateVO.Field13 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 12]));
-                templateVO.Field14 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 13]));
-                templateVO.Field15 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 14]));
-                templateVO.Field16 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 15]));
-                templateVO.Field17 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 16]));
-                templateVO.Field18 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 17]));
-                templateVO.Field19 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 18]));
-                templateVO.Field20 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 19]));
-                templateVO.Field21 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 20]));
-                templateVO.Field22 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 21]));
-                templateVO.Field23 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 22]));
-                templateVO.Field24 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 23]));
-                templateVO.Field25 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 24]));
-                templateVO.Field26 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 25]));
-                templateVO.Field27 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 26]));
-                templateVO.Field28 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 27]));
-                templateVO.Field29 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 28]));
-                templateVO.Field30 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 29]));
-                templateVO.Field31 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 30]));
-                templateVO.Field32 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 31]));
-                templateVO.Field33 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 32]));
-                templateVO.Field34 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 33]));
-                templateVO.Field35 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 34]));
-                templateVO.Field36 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 35]));
-                templateVO.Field37 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 36]));
-                templateVO.Field38 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 37]));
-                templateVO.Field39 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 38]));
-                templateVO.Field40 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 39]));
-                templateVO.Field41 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 40]));
-                templateVO.Field42 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 41]));
-                templateVO.Field43 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 42]));
-                templateVO.Field44 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 43]));
-                templateVO.Field45 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 44]));
-                templateVO.Field46 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 45]));
-                templateVO.Field47 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 46]));
-                templateVO.Field48 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 47]));
-                templateVO.Field49 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 48]));
+                templateVO.Field1 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex]));
+                templateVO.Field2 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 1]));
+                templateVO.Field3 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 2]));
+                templateVO.Field4 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 3]));
+                templateVO.Field5 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 4]));
+                templateVO.Field6 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 5]));
+                templateVO.Field7 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 6]));
+                templateVO.Field8 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 7]));
+                templateVO.Field9 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 8]));
+                templateVO.Field10 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 9]));
+                templateVO.Field11 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 10]));
+                templateVO.Field12 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 11]));
+                templateVO.Field13 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 12]));
+                templateVO.Field14 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 13]));
+                templateVO.Field15 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 14]));
+                templateVO.Field16 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 15]));
+                templateVO.Field17 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 16]));
+                templateVO.Field18 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 17]));
+                templateVO.Field19 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 18]));
+                templateVO.Field20 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 19]));
+                templateVO.Field21 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 20]));
+                templateVO.Field22 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 21]));
+                templateVO.Field23 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 22]));
+                templateVO.Field24 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 23]));
+                templateVO.Field25 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 24]));
+                templateVO.Field26 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 25]));
+                templateVO.Field27 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 26]));
+                templateVO.Field28 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 27]));
+                templateVO.Field29 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 28]));
+                templateVO.Field30 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 29]));
+                templateVO.Field31 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 30]));
+                templateVO.Field32 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 31]));
+                templateVO.Field33 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 32]));
+                templateVO.Field34 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 33]));
+                templateVO.Field35 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 34]));
+                templateVO.Field36 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 35]));
+                templateVO.Field37 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 36]));
+                templateVO.Field38 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 37]));
+                templateVO.Field39 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 38]));
+                templateVO.Field40 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 39]));
+                templateVO.Field41 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 40]));
+                templateVO.Field42 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 41]));
+                templateVO.Field43 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 42]));
+                templateVO.Field44 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 43]));
+                templateVO.Field45 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 44]));
+                templateVO.Field46 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 45]));
+                templateVO.Field47 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 46]));
+                templateVO.Field48 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 47]));
+                templateVO.Field49 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 48]));
                 // The last of the 50 fields is startIndex + 49, which is the final entry of this
                 // template's block.
-                templateVO.Field50 = (TID_Field)GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 49]));
+                templateVO.Field50 = GetEnumValue(typeof(TID_Field), GetTIDName((TID)menuStruct.Print.field[startIndex + 49]));
             }
 
             #endregion

@@ -11,6 +11,8 @@ using System.Windows.Forms;
 using T52Mate.Files;
 using T52Mate.Utils;
 using System.Runtime.InteropServices;
+using AlneBex.Entities;
+using AlneBex.Files;
 
 namespace T52Mate.Entities
 {

@@ -1,4 +1,5 @@
 using T52Mate.Files;
+using AlneBex.Files;
 
 namespace T52Mate.Entities
 {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO.Ports;
 using T52Mate.Files;
 using T52Mate.UserMessages;
+using AlneBex.Files;
 
 namespace T52Mate.Entities
 {

@@ -8,8 +8,6 @@ using System.Diagnostics;
 using Microsoft.Office.Interop.Excel;
 using Microsoft.Win32;
 
-using T52Mate.Functions;
-using T52Mate.Language;
 
 using System.Text;
 

@@ -7,7 +7,7 @@ namespace T52Mate.Utils
     /// <summary>
     /// T52 菜单软件计算工具类
     /// </summary>
-    public class Calculate
+    public static class Calculate
     {
         /// <summary>
         /// accuracy is the number of decimal places for the "F" format, and the current culture's
@@ -95,7 +95,7 @@ namespace T52Mate.Utils
         /// array, a pattern longer than the source, or no match gives -1. For example, {1,2,3,2,3}
         /// searched for {2,3} gives 1.
         /// </summary>
-        public static int IndexOf(byte[] srcBytes, byte[] searchBytes)
+        public static int IndexOf(this byte[] srcBytes, byte[] searchBytes)
         {
             if (srcBytes == null) return -1;
             if (searchBytes == null) return -1;
@@ -141,7 +141,7 @@ namespace T52Mate.Utils
         /// <param name="bytes">输入报文</param>
         /// <param name="strcutType">对应结构体</param>
         /// <returns>转换后的结构体</returns>
-        public static object BytesToStruct(Byte[] bytes, Type strcutType)
+        public static object BytesToStruct(this Byte[] bytes, Type strcutType)
 	    {
 		    // Only the first SizeOf bytes are read, and extra bytes are ignored. Input that is too
 		    // short returns null instead of throwing.

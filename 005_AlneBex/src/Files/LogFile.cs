@@ -188,6 +188,21 @@ namespace AlneBex.Files
             }
         }
 
+        /// <summary>
+        /// Levels as T52Mate passes them; each value is the level given to Write(string, int).
+        /// </summary>
+        public enum LogType
+        {
+            Error = 0,
+            Important = 1,
+            NotImportant = 2
+        }
+
+        public static void Write(string message, LogType type)
+        {
+            Write(message, (int)type);
+        }
+
         #endregion
     }
 }
