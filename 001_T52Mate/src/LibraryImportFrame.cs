@@ -21,6 +21,32 @@ namespace T52Mate
         private const double DEFAULT_VALUE = 999999.0;
 
         /// <summary>
+        /// Library modes (m_iMode): 1 weighing, 2 counting, 3 check, 4 user.
+        /// </summary>
+        private enum WeighMode
+        {
+            Normal = 1,
+            Percent = 2,
+            Count = 3,
+            UserID = 4
+        }
+
+        /// <summary>
+        /// Columns of dgv_Library after col_Select (0).
+        /// </summary>
+        private enum ColumnNo
+        {
+            Pn = 1,
+            Name,
+            Apw,
+            Under,
+            Over,
+            TareWt,
+            UserId,
+            UserName
+        }
+
+        /// <summary>
         /// 有效显示精度
         /// </summary>
         private int m_iAccuracy = 3;

@@ -598,7 +598,7 @@ namespace T52Mate
 						// Rows are validated before the file is opened, so a failed check leaves
 						// no partly written spreadsheet.
 						List<LibraryVO> libraryList = P3Screen2LibraryList(3);
-						CheckLibrary1(libraryList);
+						CheckLibrary3(libraryList);
 						//寫檔
 						ExcelFile2.Initialize(strPath, this);
 						ExcelFile2.OpenFile();

@@ -383,6 +383,36 @@ namespace T52Mate.Entities
             TID_Editable
         }
         /// <summary>
+        /// Menu numbers sent with RDMenu; each selects the struct of the reply (23 is not used).
+        /// </summary>
+        public enum TID_Menu
+        {
+            TID_MENU_SETUP = 1,
+            TID_MENU_READOUT,
+            TID_MENU_WEIGHING,
+            TID_MENU_COUNTING,
+            TID_MENU_CHECK,
+            TID_MENU_PERCENT,
+            TID_MENU_DYNAMIC,
+            TID_MENU_UNITS,
+            TID_MENU_GMP,
+            TID_MENU_RS232_VOLUME,
+            TID_OPTION_RS232_VOLUME,
+            TID_USB_VOLUME,
+            TID_RS485_VOLUME,
+            TID_ETHERNET_VOLUME,
+            TID_WIFI_VOLUME,
+            TID_PRINT_RS232,
+            TID_OPTION_PRINT_RS232,
+            TID_PRINT_USB,
+            TID_PRINT_RS485,
+            TID_PRINT_ETHERNET,
+            TID_PRINT_WIFI,
+            TID_ANALOG_OUTPUT,
+            TID_SDCARD = 24,
+            TID_PRINT
+        }
+        /// <summary>
         /// The numbers in these names are not the codes: TID_GEO_4 is 0 and TID_GEO_10 is 3. Don't
         /// mix these up with the identically named members of TID_GEO.
         /// </summary>
