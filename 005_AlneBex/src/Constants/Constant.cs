@@ -12,6 +12,24 @@ namespace AlneBex.Constants
 
         public static readonly bool IsTestMenu = false;
 
+        /// <summary>
+        /// Numbers used as connection types, tab numbers, read types and sheet positions. The
+        /// upper-case strings are the connection types as config.ini stores them.
+        /// </summary>
+        public static class Number
+        {
+            public const int Zero = 0;
+            public const int One = 1;
+            public const int Two = 2;
+            public const int Three = 3;
+            public const int Four = 4;
+            public const int Five = 5;
+
+            public const string ONE = "1";
+            public const string TWO = "2";
+            public const string THREE = "3";
+        }
+
         public static class SectionKey
         {
             // 言語

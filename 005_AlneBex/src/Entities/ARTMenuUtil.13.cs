@@ -7,7 +7,7 @@ namespace AlneBex.Entities
     /// Member names repeat across enums with different numbers, so cast through the enum that
     /// belongs to the field.
     /// </summary>
-    public class ARTMenuUtil
+    public partial class ARTMenuUtil
     {
         //Setup
         public enum TID_Assignment

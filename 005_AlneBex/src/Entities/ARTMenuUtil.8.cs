@@ -45,22 +45,22 @@ namespace AlneBex.Entities
                 // Picks the layout for the current position in the cycle, not the active one.
                 switch (mid_MAX)
                 {
-                    case (uint)TID_PrintTemplate.Simple:
+                    case (uint)TID_PrintTemplate.TID_Simple:
                         templateVO = print.TemplateVO_Simple;
                         break;
-                    case (uint)TID_PrintTemplate.Custom1:
+                    case (uint)TID_PrintTemplate.TID_Customer1:
                         templateVO = print.TemplateVO_Custom1;
                         break;
-                    case (uint)TID_PrintTemplate.Custom2:
+                    case (uint)TID_PrintTemplate.TID_Customer2:
                         templateVO = print.TemplateVO_Custom2;
                         break;
-                    case (uint)TID_PrintTemplate.Custom3:
+                    case (uint)TID_PrintTemplate.TID_Customer3:
                         templateVO = print.TemplateVO_Custom3;
                         break;
-                    case (uint)TID_PrintTemplate.Custom4:
+                    case (uint)TID_PrintTemplate.TID_Customer4:
                         templateVO = print.TemplateVO_Custom4;
                         break;
-                    case (uint)TID_PrintTemplate.Custom5:
+                    case (uint)TID_PrintTemplate.TID_Customer5:
                         templateVO = print.TemplateVO_Custom5;
                         break;
                 }
@@ -158,22 +158,22 @@ namespace AlneBex.Entities
             //마지막
             switch (mid)
             {
-                case (uint)TID_PrintTemplate.Simple:
+                case (uint)TID_PrintTemplate.TID_Simple:
                     templateVO = print.TemplateVO_Simple;
                     break;
-                case (uint)TID_PrintTemplate.Custom1:
+                case (uint)TID_PrintTemplate.TID_Customer1:
                     templateVO = print.TemplateVO_Custom1;
                     break;
-                case (uint)TID_PrintTemplate.Custom2:
+                case (uint)TID_PrintTemplate.TID_Customer2:
                     templateVO = print.TemplateVO_Custom2;
                     break;
-                case (uint)TID_PrintTemplate.Custom3:
+                case (uint)TID_PrintTemplate.TID_Customer3:
                     templateVO = print.TemplateVO_Custom3;
                     break;
-                case (uint)TID_PrintTemplate.Custom4:
+                case (uint)TID_PrintTemplate.TID_Customer4:
                     templateVO = print.TemplateVO_Custom4;
                     break;
-                case (uint)TID_PrintTemplate.Custom5:
+                case (uint)TID_PrintTemplate.TID_Customer5:
                     templateVO = print.TemplateVO_Custom5;
                     break;
             }

@@ -68,6 +68,10 @@ namespace AlneBex.Entities
         /// </summary>
         static int m_iUnlockCount = 0;
         static Thread ot = null;
+        /// <summary>
+        /// Under Mono, SerialPort never raises DataReceived; this thread calls the handler instead.
+        /// </summary>
+        static Thread m_MonoReceiveThread = null;
 
         static int m_iCommandListType = 0;
         static Dictionary<string, string> m_dicCommandResult = new Dictionary<string, string>();
@@ -261,7 +265,11 @@ namespace AlneBex.Entities
 
                     // Raises DataReceived for every byte, so the handler itself must wait until a
                     // full CRLF-terminated reply has arrived.
-                    m_SerialPort.ReceivedBytesThreshold = 1;
+                    // Mono's setter throws NotImplementedException; its default is already 1.
+                    if (Type.GetType("Mono.Runtime") == null)
+                    {
+                        m_SerialPort.ReceivedBytesThreshold = 1;
+                    }
                     //对象必须是 DataReceived事件处理程序
                     m_SerialPort.DataReceived -= new SerialDataReceivedEventHandler(SerialPortDataReceived);
                     m_SerialPort.DataReceived += new SerialDataReceivedEventHandler(SerialPortDataReceived);
@@ -289,6 +297,32 @@ namespace AlneBex.Entities
             {
                 m_SerialPort.Open();
                 LogFile.Write("Open Serial Port.", 1);
+
+                // Mono never raises DataReceived, so while the port is open a background thread
+                // calls the handler when bytes are waiting.
+                if (Type.GetType("Mono.Runtime") != null && m_MonoReceiveThread == null)
+                {
+                    m_MonoReceiveThread = new Thread(delegate ()
+                    {
+                        while (true)
+                        {
+                            try
+                            {
+                                if (m_SerialPort.IsOpen && m_SerialPort.BytesToRead > 0)
+                                {
+                                    SerialPortDataReceived(m_SerialPort, null);
+                                }
+                            }
+                            catch (Exception)
+                            {
+                                // The port was closed between the check and the read.
+                            }
+                            Thread.Sleep(10);
+                        }
+                    });
+                    m_MonoReceiveThread.IsBackground = true;
+                    m_MonoReceiveThread.Start();
+                }
             }
         }
 

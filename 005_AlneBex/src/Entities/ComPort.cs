@@ -146,8 +146,9 @@ namespace AlneBex.Entities
             string stopBits = AlneBex.Files.IniFile.GetStopBits();
             string flowControl = AlneBex.Files.IniFile.GetFlowControl();
 
-            // The ini file stores only the port number. For example, 3 becomes "COM3".
-            m_strPort = "COM" + comPort;
+            // The ini file stores only the port number. For example, 3 becomes "COM3"; a device path
+            // such as /dev/ttyUSB0 is kept whole.
+            m_strPort = comPort.StartsWith("/") ? comPort : "COM" + comPort;
             m_strBaudRate = baudRate;
             m_strDataBits = dataBits;
             // A parity value in the ini that does not match None, Odd or Even gives an empty name.

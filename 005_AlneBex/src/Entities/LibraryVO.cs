@@ -359,11 +359,10 @@ namespace AlneBex.Entities
             // Each field is the first segment that contains the key. The value is everything after
             // the last occurrence of the key inside that segment, and it keeps any leading space.
             string data = string.Empty;
-            // Contains is a substring match, so the segment order decides ties between overlapping
-            // keys. "Time:" also matches "EndTime:", and "Temp.:" does not match "Temp.(°C):", but
-            // "Time:" is found in any segment holding "EndTime:". If a segment with a longer key
-            // comes before the intended one, it wins.
-            string result = list.Find( x => x.Contains(key) );
+            // A segment that starts with the key comes first, so "Type:" does not take a "TC Type:"
+            // segment, "Temp.:" a "Ref. Temp.:" one or "Time:" an "EndTime:" one. Only the first
+            // segment also holds the reply's head ("RD2 B "), so it is found by Contains.
+            string result = list.Find( x => x.StartsWith(key) ) ?? list.Find( x => x.Contains(key) );
 
             // A missing key yields an empty string, never null. The Split(' ') calls below rely on
             // that, since splitting an empty string gives a one-element array.
@@ -644,10 +643,8 @@ namespace AlneBex.Entities
                     #region [ Parse New Value ]
                     RecordNum = C2S(GetData(tempList, Key_RecNum));
 
-                    // The end timestamp is looked up by "EndTime:". That key also contains
-                    // "Time:", so layouts using Key_Time can pick up an EndTime segment if it
-                    // comes first. This case reads the end time directly and splits it the same
-                    // way, throwing if there is no space.
+                    // The end timestamp is looked up by "EndTime:" and split the same way,
+                    // throwing if there is no space.
                     temp = C2S(GetData(tempList, Key_EndTime)).Split(' ');
                     Date = temp[0];
                     Time = temp[1];

@@ -160,9 +160,9 @@ namespace AlneBex.Entities
             string flowControl = IniFile.GetUsbFlowControl();
 
 
-            // The prefix is added unconditionally. An INI value of "3" becomes "COM3", and an
-            // empty value becomes just "COM".
-            m_strPort = "COM" + port;
+            // An INI value of "3" becomes "COM3", and an empty value becomes just "COM"; a device
+            // path such as /dev/ttyUSB0 is kept whole.
+            m_strPort = port.StartsWith("/") ? port : "COM" + port;
             m_strBaudRate = baudRate;
             m_strDataBits = dataBits;
             m_strParity = GetParityName(parity);

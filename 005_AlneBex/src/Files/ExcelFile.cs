@@ -123,7 +123,11 @@ namespace AlneBex.Files
                     excel.Workbooks.Close();
                     workbook = null;
                     excel.Quit();
-                    Marshal.ReleaseComObject(excel);
+                    // The Excel stand-in under Mono is no COM object, and ReleaseComObject throws on it.
+                    if (Marshal.IsComObject(excel))
+                    {
+                        Marshal.ReleaseComObject(excel);
+                    }
                     excel = null;
                     GC.Collect();
 
