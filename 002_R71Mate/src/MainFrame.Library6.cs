@@ -877,6 +877,337 @@ namespace R71Mate
             }
         }
 
+        /// <summary>
+        /// Saves the sieve set number before editing, for the swap in Library6CellEndEdit1.
+        /// </summary>
+        private void Library6CellBeginEdit1(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            var dg = (DataGridView)sender;
+            var dgValue = Convert.ToString(dg.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+            if (e.ColumnIndex == 0)
+            {
+                try
+                {
+                    m_dbLastNo = Convert.ToDouble(dgValue);
+                }
+                catch
+                {
+                    m_dbLastNo = 1;
+                }
+            }
+            dg.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = dgValue;
+        }
+
+        /// <summary>
+        /// Set numbers are clamped to 1..SieveNum1 and kept unique by swapping, as in
+        /// Library5CellEndEdit1.
+        /// </summary>
+        private void Library6CellEndEdit1(object sender, DataGridViewCellEventArgs e)
+        {
+            var dg = (DataGridView)sender;
+            var dgValue = Convert.ToString(dg.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+            long lgValue = 0;
+            if (e.ColumnIndex == 0)
+            {
+                try
+                {
+                    lgValue = Convert.ToInt64(dgValue);
+                    if (lgValue < 1)
+                    {
+                        lgValue = 1;
+                    }
+                    if (lgValue > Constant.LibraryNum.SieveNum1)
+                    {
+                        lgValue = Constant.LibraryNum.SieveNum1;
+                    }
+                }
+                catch
+                {
+                    lgValue = 1;
+                }
+                dgValue = Convert.ToString(lgValue).PadLeft(2, '0');
+                if (lgValue != m_dbLastNo)
+                {
+                    for (var loop = 0; loop < dgv_L6_Library1.Rows.Count; loop++)
+                    {
+                        if (loop != e.RowIndex && lgValue == Convert.ToInt64(dgv_L6_Library1.Rows[loop].Cells[0].Value))
+                        {
+                            dgv_L6_Library1.Rows[loop].Cells[0].Value = Convert.ToString(m_dbLastNo).PadLeft(2, '0');
+                            break;
+                        }
+                    }
+                }
+            }
+            dg.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = dgValue;
+        }
+
+        /// <summary>
+        /// Saves the position number before editing, for the swap in Library6CellEndEdit2.
+        /// </summary>
+        private void Library6CellBeginEdit2(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            var dg = (DataGridView)sender;
+            var dgValue = Convert.ToString(dg.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+            if (e.ColumnIndex == 0)
+            {
+                try
+                {
+                    m_dbLastNo2 = Convert.ToDouble(dgValue);
+                }
+                catch
+                {
+                    m_dbLastNo2 = 1;
+                }
+            }
+            dg.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = dgValue;
+        }
+
+        #endregion
+
+        #region Screen
+
+        /// <summary>
+        /// LIBRARY LIST TO P6 SCREEN (THREAD): one row per sieve set, its SieveNum2 positions kept
+        /// in the hidden cell 2; the first set is opened in the second grid.
+        /// </summary>
+        public void LibraryList2P6Screen(List<LibraryVO> libraryList)
+        {
+            if (InvokeRequired)
+            {
+                Invoke(new LibraryList2P6ScreenDelegate(LibraryList2P6Screen), libraryList);
+                return;
+            }
+
+            dgv_L6_Library1.Rows.Clear();
+            if (libraryList == null || libraryList.Count == 0)
+            {
+                libraryList = new List<LibraryVO>();
+                for (var i = 1; i <= Constant.LibraryNum.SieveNum1; i++)
+                {
+                    for (var j = 1; j <= Constant.LibraryNum.SieveNum2; j++)
+                    {
+                        var library = new LibraryVO();
+                        library.IsEmpty = false;
+                        library.Id = i;
+                        library.IsSubEmpty = true;
+                        library.Item = j;
+                        libraryList.Add(library);
+                    }
+                }
+            }
+
+            LibraryVO libraryTmp = null;
+            var strIdName = string.Empty;
+            for (var i = 0; i < Constant.LibraryNum.SieveNum1; i++)
+            {
+                var row = new DataGridViewRow();
+                row.CreateCells(dgv_L6_Library1);
+                var libraryListTmp = new List<LibraryVO>();
+                for (var j = 0; j < Constant.LibraryNum.SieveNum2; j++)
+                {
+                    libraryTmp = libraryList[i * Constant.LibraryNum.SieveNum2 + j];
+                    if (j == 0)
+                    {
+                        strIdName = libraryTmp.IdName;
+                    }
+                    if (!libraryTmp.IsEmpty && !libraryTmp.IsSubEmpty)
+                    {
+                        strIdName = libraryTmp.IdName;
+                    }
+                    libraryTmp.IdName = strIdName;
+                    libraryListTmp.Add(libraryTmp);
+                }
+                row.Cells[0].Value = Convert.ToString(libraryTmp.Id).PadLeft(2, '0');
+                row.Cells[1].Value = libraryTmp.IdName;
+                row.Cells[2].Value = libraryListTmp;
+                dgv_L6_Library1.Rows.Add(row);
+                if (i == 0)
+                {
+                    LibraryList2P6Screen2(libraryListTmp);
+                }
+            }
+            dgv_L6_Library1.Sort(dgv_L6_Library1.Columns[0], ListSortDirection.Ascending);
+            m_iLastSieveId = 0;
+        }
+
+        /// <summary>
+        /// LIBRARY LIST TO P6 SCREEN 2 (THREAD): one row per position, with the cells
+        /// Library6CellEndEdit2 fills: unit, size, display, value in mm, FM, sort key, table index.
+        /// </summary>
+        public void LibraryList2P6Screen2(List<LibraryVO> libraryList)
+        {
+            if (InvokeRequired)
+            {
+                Invoke(new LibraryList2P6Screen2Delegate(LibraryList2P6Screen2), libraryList);
+                return;
+            }
+
+            dgv_L6_Library2.Rows.Clear();
+            if (libraryList == null || libraryList.Count == 0)
+            {
+                libraryList = new List<LibraryVO>();
+                for (var j = 1; j <= Constant.LibraryNum.SieveNum2; j++)
+                {
+                    var library = new LibraryVO();
+                    library.IsEmpty = false;
+                    library.IsSubEmpty = true;
+                    library.Item = j;
+                    libraryList.Add(library);
+                }
+            }
+
+            string[] units = { "", "mm", "inch", "#", "cm" };
+            for (var i = 0; i < Constant.LibraryNum.SieveNum2; i++)
+            {
+                var row = new DataGridViewRow();
+                row.CreateCells(dgv_L6_Library2);
+                var libraryTmp = libraryList[i];
+                row.Cells[0].Value = Convert.ToString(libraryTmp.Item).PadLeft(2, '0');
+                if (!libraryTmp.IsSubEmpty)
+                {
+                    var strUnit = libraryTmp.Unit >= 0 && libraryTmp.Unit < units.Length ? units[libraryTmp.Unit] : string.Empty;
+                    var strDisplay = string.Empty;
+                    if (libraryTmp.ValueInMM == 0)
+                    {
+                        strDisplay = "Pan";
+                    }
+                    else if (strUnit == "mm" || strUnit == "cm")
+                    {
+                        strDisplay = Calculate.FormatData(Calculate.GetDoubleValue(libraryTmp.Value), m_iAccuracy) + strUnit;
+                    }
+                    else if (libraryTmp.IndexInTab >= 0 && libraryTmp.IndexInTab < Constant.sieveTab.Length)
+                    {
+                        strDisplay = Constant.sieveTab[libraryTmp.IndexInTab].Display;
+                    }
+                    row.Cells[1].Value = strUnit;
+                    row.Cells[2].Value = libraryTmp.Value;
+                    row.Cells[3].Value = strDisplay;
+                    row.Cells[4].Value = Calculate.FormatData(libraryTmp.ValueInMM, m_iAccuracy);
+                    row.Cells[5].Value = libraryTmp.CalculateFM == 1 ? "On" : "Off";
+                    row.Cells[6].Value = Calculate.FormatData(libraryTmp.ValueInMM, m_iAccuracy).PadLeft(9, '0');
+                    row.Cells[7].Value = Convert.ToString(libraryTmp.IndexInTab);
+                }
+                else
+                {
+                    row.Cells[1].Value = string.Empty;
+                    row.Cells[2].Value = string.Empty;
+                    row.Cells[3].Value = string.Empty;
+                    row.Cells[4].Value = string.Empty;
+                    row.Cells[5].Value = string.Empty;
+                    row.Cells[6].Value = string.Empty.PadLeft(9, '9');
+                    row.Cells[7].Value = "-1";
+                }
+                dgv_L6_Library2.Rows.Add(row);
+            }
+            dgv_L6_Library2.Sort(dgv_L6_Library2.Columns[0], ListSortDirection.Ascending);
+        }
+
+        /// <summary>
+        /// CHECK SCREEN TO LIBRARY LIST: every set with its SieveNum2 positions, in screen order;
+        /// the selected set's positions are taken from the second grid first.
+        /// </summary>
+        private List<LibraryVO> P6Screen2LibraryList(int mode)
+        {
+            var libraryList = new List<LibraryVO>();
+            for (var i = 0; i < dgv_L6_Library1.Rows.Count; i++)
+            {
+                var row = dgv_L6_Library1.Rows[i];
+                if (row.Cells[0].Selected || row.Cells[1].Selected)
+                {
+                    row.Cells[2].Value = P6Screen2LibraryList2();
+                }
+                var subList = (List<LibraryVO>)row.Cells[2].Value;
+                var blnEmpty = true;
+                foreach (var sub in subList)
+                {
+                    if (!sub.IsSubEmpty)
+                    {
+                        blnEmpty = false;
+                        break;
+                    }
+                }
+                foreach (var sub in subList)
+                {
+                    var library = new LibraryVO();
+                    library.Mode = mode;
+                    library.Id = Convert.ToInt32(row.Cells[0].Value);
+                    library.IdName = Convert.ToString(row.Cells[1].Value);
+                    library.IsEmpty = string.IsNullOrEmpty(library.IdName) ? blnEmpty : false;
+                    library.Item = sub.Item;
+                    library.IsSubEmpty = sub.IsSubEmpty;
+                    library.Value = sub.Value;
+                    library.Unit = sub.Unit;
+                    library.ValueInMM = sub.ValueInMM;
+                    library.IndexInTab = sub.IndexInTab;
+                    library.CalculateFM = sub.CalculateFM;
+                    libraryList.Add(library);
+                }
+            }
+            return libraryList;
+        }
+
+        /// <summary>
+        /// CHECK SCREEN TO LIBRARY LIST 2: the positions of the second grid, in position order. A
+        /// position is empty when it has no value in mm.
+        /// </summary>
+        private List<LibraryVO> P6Screen2LibraryList2()
+        {
+            var libraryList = new List<LibraryVO>();
+            var units = new List<string> { "", "mm", "inch", "#", "cm" };
+            dgv_L6_Library2.Sort(dgv_L6_Library2.Columns[0], ListSortDirection.Ascending);
+            for (var i = 0; i < dgv_L6_Library2.Rows.Count; i++)
+            {
+                var row = dgv_L6_Library2.Rows[i];
+                var library = new LibraryVO();
+                library.Mode = 6;
+                library.IsEmpty = false;
+                library.Item = Convert.ToInt32(row.Cells[0].Value);
+                library.Unit = Math.Max(0, units.IndexOf(Convert.ToString(row.Cells[1].Value)));
+                library.Value = Convert.ToString(row.Cells[2].Value);
+                var strValueInMM = Convert.ToString(row.Cells[4].Value);
+                library.IsSubEmpty = string.IsNullOrEmpty(strValueInMM);
+                library.ValueInMM = library.IsSubEmpty ? -1 : Convert.ToDecimal(Calculate.GetDoubleValue(strValueInMM));
+                int indexInTab;
+                library.IndexInTab = int.TryParse(Convert.ToString(row.Cells[7].Value), out indexInTab) ? indexInTab : -1;
+                library.CalculateFM = Equals("On", row.Cells[5].Value) ? 1 : 0;
+                libraryList.Add(library);
+            }
+            return libraryList;
+        }
+
+        /// <summary>
+        /// CHECK SCREEN TO DATATABLE: the positions in use, with the columns of sheet I00210
+        /// (set number, set name, position, unit, size, value in mm, FM).
+        /// </summary>
+        private DataTable P6Screen2DataTable(List<LibraryVO> libraryList)
+        {
+            var dataTable = new DataTable();
+            dataTable.Columns.Add(new DataColumn(col_L6_Id.HeaderText));
+            dataTable.Columns.Add(new DataColumn(col_L6_IdName.HeaderText));
+            dataTable.Columns.Add(new DataColumn(col_L6_Item.HeaderText));
+            dataTable.Columns.Add(new DataColumn(col_L6_Unit.HeaderText));
+            dataTable.Columns.Add(new DataColumn(col_L6_Value.HeaderText));
+            dataTable.Columns.Add(new DataColumn(col_L6_ValueInMM.HeaderText));
+            dataTable.Columns.Add(new DataColumn(col_L6_FM.HeaderText));
+            string[] units = { "", "mm", "inch", "#", "cm" };
+            foreach (var library in libraryList)
+            {
+                if (!library.IsSubEmpty)
+                {
+                    var dr = dataTable.NewRow();
+                    dr[0] = library.Id;
+                    dr[1] = library.IdName;
+                    dr[2] = library.Item;
+                    dr[3] = library.Unit >= 0 && library.Unit < units.Length ? units[library.Unit] : string.Empty;
+                    dr[4] = library.Value;
+                    dr[5] = library.ValueInMM;
+                    dr[6] = library.CalculateFM == 1 ? "On" : "Off";
+                    dataTable.Rows.Add(dr);
+                }
+            }
+            return dataTable;
+        }
+
         #endregion
     }
 }
