@@ -998,10 +998,10 @@ namespace PrinterMenuSetting
 
             ddl_BaudRate2.SelectedIndex = PrinterMenu.BaudRate;
             ddl_DataBits2.SelectedIndex = PrinterMenu.DataBits;
-            ddl_Parity2.SelectedIndex = PrinterMenu.Parity;
-            // Setting DataBits2 and StopBits2 reruns ChangeParity2. Because StopBits2 is set after
-            // Parity2, it can narrow the parity list and move parity back to index 0.
+            // Setting DataBits2 and StopBits2 reruns ChangeParity2, which narrows or widens the
+            // parity list, so StopBits2 is set before Parity2 and the parity index fits the list.
             ddl_StopBits2.SelectedIndex = PrinterMenu.StopBits;
+            ddl_Parity2.SelectedIndex = PrinterMenu.Parity;
             ddl_FlowControl2.SelectedIndex = PrinterMenu.FlowControl;
         }
 

@@ -53,6 +53,11 @@ namespace PrinterMenuSetting.Entities
 
         private static Thread t = null;
 
+        /// <summary>
+        /// Under Mono, SerialPort never raises DataReceived; this thread calls the handler instead.
+        /// </summary>
+        private static Thread m_MonoReceiveThread = null;
+
         private static MainFrame m_Frame;
 
         #region Properties
@@ -168,7 +173,11 @@ namespace PrinterMenuSetting.Entities
                     }
 
                     m_SerialPort.Handshake = (Handshake)Enum.Parse(typeof(Handshake), ComPort.GetFlowControlValue(ComPort.FlowControlValue));
-                    m_SerialPort.ReceivedBytesThreshold = 1;
+                    // Mono's setter throws NotImplementedException; its default is already 1.
+                    if (Type.GetType("Mono.Runtime") == null)
+                    {
+                        m_SerialPort.ReceivedBytesThreshold = 1;
+                    }
 
                     // The handler is attached on every call, so calling this more than once makes
                     // one read fire several handlers.
@@ -188,6 +197,32 @@ namespace PrinterMenuSetting.Entities
             {
                 m_SerialPort.Open();
                 LogFile.Write(String.Format("Open Serial Port."), 1);
+
+                // Mono never raises DataReceived, so while the port is open a background thread
+                // calls the handler when bytes are waiting.
+                if (Type.GetType("Mono.Runtime") != null && m_MonoReceiveThread == null)
+                {
+                    m_MonoReceiveThread = new Thread(delegate ()
+                    {
+                        while (true)
+                        {
+                            try
+                            {
+                                if (m_SerialPort.IsOpen && m_SerialPort.BytesToRead > 0)
+                                {
+                                    SerialPortDataReceived(m_SerialPort, null);
+                                }
+                            }
+                            catch (Exception)
+                            {
+                                // The port was closed between the check and the read.
+                            }
+                            Thread.Sleep(10);
+                        }
+                    });
+                    m_MonoReceiveThread.IsBackground = true;
+                    m_MonoReceiveThread.Start();
+                }
             }
         }
 

@@ -181,7 +181,8 @@ namespace PrinterMenuSetting.Entities
             String strFlowControl = IniFile.GetFlowControl();
 
             //Config Data To This Instance.
-            m_strPort = "COM" + strPortNumber;
+            // A Linux device path (/dev/tty...) is stored whole and kept whole.
+            m_strPort = strPortNumber.StartsWith("/") ? strPortNumber : "COM" + strPortNumber;
             m_strBaudRate = strBaudRate;
             m_strDataBits = strDataBits;
             // An unknown INI value maps to an empty name, and opening the port later fails on
