@@ -1,6 +1,7 @@
 // Stand-in for Microsoft.Office.Interop.Excel, the automation interface of the Excel host program,
 // which does not exist on Linux. Only the types and members the parts' ExcelFile classes call are
-// here. Cells are kept in memory in a ClosedXML workbook, and SaveAs/Save write a real .xlsx.
+// here. Cells are kept in memory in a ClosedXML workbook, and SaveAs/Save write a real .xlsx
+// (Workbooks.Open reads one; ExportAsFixedFormat writes the cells as a plain-text PDF).
 // The "Excel process" is a child process started with the Application (Hwnd gives its id, which
 // the user32 stand-in hands back from GetWindowThreadProcessId), so the callers' kill path has a
 // real process to end. HKLM\SOFTWARE\Microsoft\Windows\CurrentVersion\App Paths\Excel.exe, which
@@ -9,7 +10,9 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
+using System.Text;
 using ClosedXML.Excel;
 
 namespace Microsoft.Office.Interop.Excel
@@ -19,6 +22,14 @@ namespace Microsoft.Office.Interop.Excel
     public enum XlVAlign { xlVAlignCenter = -4108 }
 
     public enum XlLineStyle { xlContinuous = 1 }
+
+    public enum XlWindowState { xlMaximized = -4137 }
+
+    public enum XlFixedFormatType { xlTypePDF = 0 }
+
+    public enum XlDirection { xlUp = -4162, xlToLeft = -4159 }
+
+    public enum XlReferenceStyle { xlR1C1 = -4150 }
 
     public class Application
     {
@@ -35,6 +46,23 @@ namespace Microsoft.Office.Interop.Excel
         public bool DisplayAlerts { get; set; }
         public bool Interactive { get; set; }
         public Workbooks Workbooks { get; private set; }
+        public XlWindowState WindowState { get; set; }
+
+        /// <summary>The sheets of the active (last opened) workbook.</summary>
+        public Sheets Worksheets
+        {
+            get { return Workbooks.Active.Worksheets; }
+        }
+
+        public object ActiveSheet
+        {
+            get { return Workbooks.Active.Worksheets.Active; }
+        }
+
+        public Range ActiveCell
+        {
+            get { return Workbooks.Active.Worksheets.Active.ActiveCell; }
+        }
 
         /// <summary>The stand-in's window handle is the id of its process.</summary>
         public int Hwnd
@@ -60,6 +88,23 @@ namespace Microsoft.Office.Interop.Excel
             return book;
         }
 
+        internal Workbook Active
+        {
+            get { return m_Books[m_Books.Count - 1]; }
+        }
+
+        /// <summary>Opens a workbook file; an empty file (as a new file is) opens as a new workbook.</summary>
+        public Workbook Open(string Filename, object UpdateLinks, object ReadOnly, object Format, object Password,
+            object WriteResPassword, object IgnoreReadOnlyRecommended, object Origin, object Delimiter,
+            object Editable, object Notify, object Converter, object AddToMru, object Local, object CorruptLoad)
+        {
+            byte[] content = File.ReadAllBytes(Filename);
+            Workbook book = content.Length == 0 ? new Workbook() : new Workbook(new XLWorkbook(new MemoryStream(content)));
+            book.FileName = Filename;
+            m_Books.Add(book);
+            return book;
+        }
+
         public void Close()
         {
             foreach (Workbook book in m_Books)
@@ -81,7 +126,39 @@ namespace Microsoft.Office.Interop.Excel
             Worksheets.Add(null, null, null, null);
         }
 
+        internal Workbook(XLWorkbook book)
+        {
+            Book.Dispose();
+            Book = book;
+            Worksheets = new Sheets(this);
+        }
+
         public Sheets Worksheets { get; private set; }
+
+        /// <summary>
+        /// Writes the cells of every sheet as a PDF, one text line per used row (cells of a row
+        /// separated by two spaces). As in Excel, ".pdf" is appended to a name without it.
+        /// </summary>
+        public void ExportAsFixedFormat(XlFixedFormatType Type, object Filename, object Quality,
+            object IncludeDocProperties, object IgnorePrintAreas, object From, object To,
+            object OpenAfterPublish, object FixedFormatExtClassPtr)
+        {
+            string path = Convert.ToString(Filename);
+            if (!path.EndsWith(".pdf", StringComparison.OrdinalIgnoreCase))
+            {
+                path += ".pdf";
+            }
+            List<string> lines = new List<string>();
+            foreach (IXLWorksheet sheet in Book.Worksheets)
+            {
+                foreach (IXLRow row in sheet.RowsUsed())
+                {
+                    lines.Add(String.Join("  ", row.Cells(1, row.LastCellUsed().Address.ColumnNumber)
+                        .Select(c => Convert.ToString(c.Value))).TrimEnd());
+                }
+            }
+            PdfText.Write(path, lines);
+        }
 
         public void Save()
         {
@@ -110,6 +187,11 @@ namespace Microsoft.Office.Interop.Excel
         public int Count
         {
             get { return m_Workbook.Book.Worksheets.Count; }
+        }
+
+        internal Worksheet Active
+        {
+            get { return this[Math.Min(m_iActive, Count)]; }
         }
 
         public Worksheet this[object Index]
@@ -173,6 +255,26 @@ namespace Microsoft.Office.Interop.Excel
             get { return new Range(m_Sheet.Range(1, 1, XLHelper.MaxRowNumber, XLHelper.MaxColumnNumber)); }
         }
 
+        public Range Rows
+        {
+            get { return new Range(Cells.XLRange, XLHelper.MaxRowNumber); }
+        }
+
+        public Range Columns
+        {
+            get { return new Range(Cells.XLRange, XLHelper.MaxColumnNumber); }
+        }
+
+        internal Range ActiveCell
+        {
+            get { return new Range((m_Sheet.ActiveCell ?? m_Sheet.Cell(1, 1)).AsRange()); }
+        }
+
+        public void Move(object Before, object After)
+        {
+            m_Sheet.Position = ((Worksheet)Before).m_Sheet.Position;
+        }
+
         /// <summary>Range[cell1, cell2] spans two cells.</summary>
         public RangeSpan Range
         {
@@ -189,7 +291,11 @@ namespace Microsoft.Office.Interop.Excel
             object TextVisualLayout, object Local)
         {
             m_Workbook.FileName = Filename;
-            m_Workbook.Book.SaveAs(Filename);
+            // Through a stream, so that a name ending in .xls is written too (as .xlsx content).
+            using (FileStream stream = File.Create(Filename))
+            {
+                m_Workbook.Book.SaveAs(stream);
+            }
         }
     }
 
@@ -212,9 +318,80 @@ namespace Microsoft.Office.Interop.Excel
     {
         private readonly IXLRange m_Range;
 
+        private readonly int m_iCount;
+
         internal Range(IXLRange range)
         {
             m_Range = range;
+        }
+
+        /// <summary>Rows and Columns: the whole sheet, counted in rows or in columns.</summary>
+        internal Range(IXLRange range, int count)
+        {
+            m_Range = range;
+            m_iCount = count;
+        }
+
+        internal IXLRange XLRange
+        {
+            get { return m_Range; }
+        }
+
+        public int Count
+        {
+            get { return m_iCount > 0 ? m_iCount : m_Range.RowCount() * m_Range.ColumnCount(); }
+        }
+
+        /// <summary>The value of the first cell ("" when it is empty).</summary>
+        public object Value2
+        {
+            get { return m_Range.FirstCell().Value; }
+            set { m_Range.FirstCell().Value = value; }
+        }
+
+        /// <summary>
+        /// As Ctrl+arrow from the first cell: inside a block of filled cells, to the block's end;
+        /// otherwise to the next filled cell, or to the sheet's edge.
+        /// </summary>
+        public Range get_End(XlDirection Direction)
+        {
+            IXLCell cell = m_Range.FirstCell();
+            bool left = Direction == XlDirection.xlToLeft;
+            int row = cell.Address.RowNumber;
+            int column = cell.Address.ColumnNumber;
+            HashSet<int> filled = new HashSet<int>((left ? (IEnumerable<IXLCell>)cell.WorksheetRow().CellsUsed() : cell.WorksheetColumn().CellsUsed())
+                .Where(c => Convert.ToString(c.Value) != String.Empty)
+                .Select(c => left ? c.Address.ColumnNumber : c.Address.RowNumber));
+            int at = left ? column : row;
+            if (filled.Contains(at) && filled.Contains(at - 1))
+            {
+                while (filled.Contains(at - 1))
+                {
+                    at--;
+                }
+            }
+            else
+            {
+                at = filled.Where(i => i < at).DefaultIfEmpty(1).Max();
+            }
+            return new Range((left ? cell.Worksheet.Cell(row, at) : cell.Worksheet.Cell(at, column)).AsRange());
+        }
+
+        /// <summary>The first cell's address: "R2C3" in R1C1 style, "$C$2" otherwise.</summary>
+        public string get_Address(object RowAbsolute, object ColumnAbsolute, XlReferenceStyle ReferenceStyle,
+            object External, object RelativeTo)
+        {
+            IXLAddress address = m_Range.FirstCell().Address;
+            return ReferenceStyle == XlReferenceStyle.xlR1C1
+                ? "R" + address.RowNumber + "C" + address.ColumnNumber
+                : address.ToStringFixed();
+        }
+
+        /// <summary>Makes the first cell the active cell of its sheet.</summary>
+        public object Activate()
+        {
+            m_Range.FirstCell().SetActive();
+            return true;
         }
 
         /// <summary>
@@ -286,6 +463,64 @@ namespace Microsoft.Office.Interop.Excel
                 m_Range.Style.Border.OutsideBorder = XLBorderStyleValues.Thin;
                 m_Range.Style.Border.InsideBorder = XLBorderStyleValues.Thin;
             }
+        }
+    }
+
+    /// <summary>A plain PDF of text lines (Courier 9 pt, A4, 70 lines a page), for ExportAsFixedFormat.</summary>
+    internal static class PdfText
+    {
+        internal static void Write(string path, List<string> lines)
+        {
+            const int perPage = 70;
+            int pages = Math.Max(1, (lines.Count + perPage - 1) / perPage);
+            List<string> objects = new List<string>();
+            objects.Add("<< /Type /Catalog /Pages 2 0 R >>");
+            objects.Add("<< /Type /Pages /Kids [" + String.Join(" ", Enumerable.Range(0, pages).Select(i => (4 + 2 * i) + " 0 R"))
+                + "] /Count " + pages + " >>");
+            objects.Add("<< /Type /Font /Subtype /Type1 /BaseFont /Courier >>");
+            for (int p = 0; p < pages; p++)
+            {
+                StringBuilder text = new StringBuilder("BT /F1 9 Tf 11 TL 36 806 Td\n");
+                foreach (string line in lines.Skip(p * perPage).Take(perPage))
+                {
+                    text.Append("(").Append(Escape(line)).Append(") Tj T*\n");
+                }
+                text.Append("ET");
+                objects.Add("<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << /Font << /F1 3 0 R >> >> /Contents "
+                    + (5 + 2 * p) + " 0 R >>");
+                objects.Add("<< /Length " + text.Length + " >>\nstream\n" + text + "\nendstream");
+            }
+            StringBuilder pdf = new StringBuilder("%PDF-1.4\n");
+            List<int> offsets = new List<int>();
+            for (int i = 0; i < objects.Count; i++)
+            {
+                offsets.Add(pdf.Length);
+                pdf.Append(i + 1).Append(" 0 obj\n").Append(objects[i]).Append("\nendobj\n");
+            }
+            int xref = pdf.Length;
+            pdf.Append("xref\n0 ").Append(objects.Count + 1).Append("\n0000000000 65535 f \n");
+            foreach (int offset in offsets)
+            {
+                pdf.Append(offset.ToString("D10")).Append(" 00000 n \n");
+            }
+            pdf.Append("trailer\n<< /Size ").Append(objects.Count + 1).Append(" /Root 1 0 R >>\nstartxref\n")
+                .Append(xref).Append("\n%%EOF\n");
+            File.WriteAllBytes(path, Encoding.ASCII.GetBytes(pdf.ToString()));
+        }
+
+        /// <summary>Characters outside printable ASCII become '?'.</summary>
+        private static string Escape(string line)
+        {
+            StringBuilder sb = new StringBuilder();
+            foreach (char ch in line)
+            {
+                if (ch == '(' || ch == ')' || ch == '\\')
+                {
+                    sb.Append('\\');
+                }
+                sb.Append(ch >= ' ' && ch < 127 ? ch : '?');
+            }
+            return sb.ToString();
         }
     }
 }

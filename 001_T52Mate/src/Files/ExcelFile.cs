@@ -240,7 +240,11 @@ namespace T52Mate.Files
                         worksheet = null;
                         workbook = null;
                         excel.Quit();
-                        Marshal.ReleaseComObject(excel);
+                        // The Excel stand-in under Mono is no COM object, and ReleaseComObject throws on it.
+                        if (Marshal.IsComObject(excel))
+                        {
+                            Marshal.ReleaseComObject(excel);
+                        }
                         excel = null;
                         System.GC.Collect();
                         if (p != null)
@@ -342,7 +346,7 @@ namespace T52Mate.Files
                     long col = 1;
                     // The bottom-right cell is checked first; if it holds a value the whole sheet
                     // counts as full and writing moves to a new sheet.
-                    Excel.Range range = worksheet.Cells[maxRow, maxCol];
+                    Excel.Range range = (Excel.Range)worksheet.Cells[maxRow, maxCol];
                     if(!string.IsNullOrEmpty(Convert.ToString(range.Value2)))
                     {
                         worksheet = (Excel.Worksheet)workbook.Worksheets.Add(missing, missing, missing, missing);
@@ -364,7 +368,7 @@ namespace T52Mate.Files
                         }
                     }
 
-                    range = worksheet.Cells[maxRow, col];
+                    range = (Excel.Range)worksheet.Cells[maxRow, col];
                     string str = Convert.ToString(range.Value2);
                     // Steps right along the last row until an empty cell is found, starting a new
                     // sheet at column 1 when the row runs past the last column.
@@ -377,7 +381,7 @@ namespace T52Mate.Files
                             worksheet = (Excel.Worksheet)workbook.Worksheets.Add(missing, missing, missing, missing);
                             worksheet.Name = "DataExtend_" + DateTime.Now.ToString("yyyyMMddHHmmss");
                         }
-                        range = worksheet.Cells[maxRow, col];
+                        range = (Excel.Range)worksheet.Cells[maxRow, col];
                         str = Convert.ToString(range.Value2);
                     }
                     // Moving up from the last row of the chosen column finds the lowest filled
