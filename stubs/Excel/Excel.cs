@@ -349,6 +349,12 @@ namespace Microsoft.Office.Interop.Excel
             set { m_Range.FirstCell().Value = value; }
         }
 
+        /// <summary>Adds a note with this text to the first cell (kept in the saved .xlsx).</summary>
+        public object AddComment(object Text)
+        {
+            return m_Range.FirstCell().Comment.AddText(Convert.ToString(Text));
+        }
+
         /// <summary>
         /// As Ctrl+arrow from the first cell: inside a block of filled cells, to the block's end;
         /// otherwise to the next filled cell, or to the sheet's edge.
