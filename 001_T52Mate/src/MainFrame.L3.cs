@@ -941,5 +941,188 @@ namespace T52Mate
 
 		#endregion////////////////////////////////////////////////////////////////////////////////////////////////////////////
 		#endregion
+		#region Library3 screen
+
+		/// <summary>
+		/// 庫表儲存-3號內容編輯開始前
+		/// </summary>
+		/// <param name="sender"></param>
+		/// <param name="e"></param>
+		private void Library3CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+		{
+			// The number before the edit is kept for the swap in Library3CellEndEdit; the weight
+			// cells lose their unit suffix so that a bare number is edited.
+			DataGridView dgv = (DataGridView)sender;
+			string strLibraryValue = Convert.ToString(dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+			double dNo = 0;
+			switch (e.ColumnIndex)
+			{
+				case 0:
+					try
+					{
+						dNo = Convert.ToDouble(strLibraryValue);
+					}
+					catch
+					{
+						dNo = 1;
+					}
+					m_dbLastNo = dNo;
+					break;
+				case 3:
+				case 4:
+				case 5:
+				case 6:
+					if (!string.IsNullOrEmpty(strLibraryValue))
+					{
+						try
+						{
+							dNo = Convert.ToDouble(strLibraryValue.Replace(" g", "").Replace(" PCS", "").Replace(" %", ""));
+						}
+						catch
+						{
+							dNo = 0;
+						}
+						strLibraryValue = Convert.ToString(Convert.ToDecimal(dNo));
+					}
+					break;
+			}
+			dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = strLibraryValue;
+		}
+
+		/// <summary>
+		/// 庫表儲存-3號內容顯示
+		/// </summary>
+		/// <param name="libraryList"></param>
+		public void LibraryList2P3Screen(List<LibraryVO> libraryList)
+		{
+			if (InvokeRequired)
+			{
+				Invoke(new LibraryList2P3ScreenDelegate(LibraryList2P3Screen), libraryList);
+				return;
+			}
+			dgv_L3_Library.Rows.Clear();
+			if (libraryList == null || libraryList.Count == 0)
+			{
+				libraryList = new List<LibraryVO>();
+				for (int id = 1; id <= Constant.LibraryNum.WeighingNum; id++)
+				{
+					LibraryVO emptyVo = new LibraryVO();
+					emptyVo.IsEmpty = true;
+					emptyVo.Id = id;
+					libraryList.Add(emptyVo);
+				}
+			}
+			for (int i = 0; i < libraryList.Count; i++)
+			{
+				DataGridViewRow row = new DataGridViewRow();
+				row.CreateCells(dgv_L3_Library);
+				LibraryVO vo = libraryList[i];
+				row.Cells[0].Value = Convert.ToString(vo.Id).PadLeft(5, '0');
+				row.Cells[7].Value = 0;
+				for (int j = 1; j <= 6; j++)
+				{
+					row.Cells[j].Value = string.Empty;
+				}
+				if (!vo.IsEmpty)
+				{
+					// As Library3CellEndEdit shows them: 999999 (and an APW of 0 or less) is
+					// blank, and under/over are piece counts once an APW is set.
+					bool hasApw = vo.Apw > 0 && vo.Apw != 999999;
+					row.Cells[1].Value = vo.Pn;
+					row.Cells[2].Value = vo.Name;
+					if (hasApw)
+					{
+						row.Cells[3].Value = Calculate.FormatData(Convert.ToDecimal(vo.Apw), m_iAccuracy) + " g";
+					}
+					if (vo.UnderLimit != 999999)
+					{
+						row.Cells[4].Value = hasApw ? Calculate.FormatData(Convert.ToDecimal(vo.UnderLimit), 0) + " PCS" : Calculate.FormatData(Convert.ToDecimal(vo.UnderLimit), m_iAccuracy) + " g";
+					}
+					if (vo.OverLimit != 999999)
+					{
+						row.Cells[5].Value = hasApw ? Calculate.FormatData(Convert.ToDecimal(vo.OverLimit), 0) + " PCS" : Calculate.FormatData(Convert.ToDecimal(vo.OverLimit), m_iAccuracy) + " g";
+					}
+					if (vo.TareWt != 999999)
+					{
+						row.Cells[6].Value = Calculate.FormatData(Convert.ToDecimal(vo.TareWt), m_iAccuracy) + " g";
+					}
+					row.Cells[7].Value = vo.refSize;
+				}
+				dgv_L3_Library.Rows.Add(row);
+			}
+			dgv_L3_Library.Sort(dgv_L3_Library.Columns[0], ListSortDirection.Ascending);
+		}
+
+		/// <summary>
+		/// 庫表儲存-3號內容序列化; rows with no PN, name and values are left out, and blank
+		/// values are 999999.
+		/// </summary>
+		/// <param name="mode"></param>
+		/// <returns></returns>
+		private List<LibraryVO> P3Screen2LibraryList(int mode)
+		{
+			List<LibraryVO> libraryList = new List<LibraryVO>();
+			for (int i = 0; i < dgv_L3_Library.Rows.Count; i++)
+			{
+				DataGridViewRow row = dgv_L3_Library.Rows[i];
+				bool isFilled = false;
+				for (int j = 1; j <= 6; j++)
+				{
+					isFilled = isFilled || !string.IsNullOrEmpty(Convert.ToString(row.Cells[j].Value));
+				}
+				if (isFilled)
+				{
+					LibraryVO vo = new LibraryVO();
+					vo.Mode = mode;
+					vo.Id = Convert.ToInt32(row.Cells[0].Value);
+					vo.Pn = Convert.ToString(row.Cells[1].Value);
+					vo.Name = Convert.ToString(row.Cells[2].Value);
+					vo.Apw = Calculate.GetDoubleValueEx(Convert.ToString(row.Cells[3].Value));
+					vo.UnderLimit = Calculate.GetDoubleValueEx(Convert.ToString(row.Cells[4].Value));
+					vo.OverLimit = Calculate.GetDoubleValueEx(Convert.ToString(row.Cells[5].Value));
+					vo.TareWt = Calculate.GetDoubleValueEx(Convert.ToString(row.Cells[6].Value));
+					vo.refSize = Convert.ToInt32(row.Cells[7].Value);
+					vo.IsEmpty = false;
+					libraryList.Add(vo);
+				}
+			}
+			return libraryList;
+		}
+
+		/// <summary>
+		/// 庫表儲存-3號內容 For EXCEL: the visible columns, one row per filled entry.
+		/// </summary>
+		/// <param name="dgv"></param>
+		/// <param name="libraryList"></param>
+		/// <returns></returns>
+		private DataTable P3Screen2DataTable(DataGridView dgv, List<LibraryVO> libraryList)
+		{
+			DataTable dt = new DataTable();
+			for (int i = 0; i < dgv.Columns.Count; i++)
+			{
+				if (dgv.Columns[i].Visible)
+				{
+					dt.Columns.Add(new DataColumn(dgv.Columns[i].HeaderText));
+				}
+			}
+			foreach (LibraryVO vo in libraryList)
+			{
+				if (!vo.IsEmpty)
+				{
+					DataRow dr = dt.NewRow();
+					dr[0] = vo.Id;
+					dr[1] = vo.Pn;
+					dr[2] = vo.Name;
+					dr[3] = (vo.Apw == 999999) ? "" : Convert.ToString(vo.Apw);
+					dr[4] = (vo.UnderLimit == 999999) ? "" : Convert.ToString(vo.UnderLimit);
+					dr[5] = (vo.OverLimit == 999999) ? "" : Convert.ToString(vo.OverLimit);
+					dr[6] = (vo.TareWt == 999999) ? "" : Convert.ToString(vo.TareWt);
+					dt.Rows.Add(dr);
+				}
+			}
+			return dt;
+		}
+
+		#endregion
 	}
 }
