@@ -124,6 +124,7 @@ namespace T52Mate
             // 
             this.mi_Language.Name = "mi_Language";
             resources.ApplyResources(this.mi_Language, "mi_Language");
+            this.mi_Language.Click += new System.EventHandler(this.mi_Language_Click);
             // 
             // mi_Disconnection
             // 

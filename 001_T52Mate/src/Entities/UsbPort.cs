@@ -107,7 +107,7 @@ namespace T52Mate.Entities
 
         /// <summary>
         /// Settings store the port number without its prefix. "COM" is added here, so a stored "3"
-        /// becomes "COM3".
+        /// becomes "COM3"; a Linux device path ("/dev/ttyUSB0") is kept whole.
         /// </summary>
         public static void InitializeUsbPort()
         {
@@ -117,7 +117,7 @@ namespace T52Mate.Entities
             var usbParity = IniFile.GetUsbParity();
             var usbStopBits = IniFile.GetUsbStopBits();
             var usbFlowControl = IniFile.GetUsbFlowControl();
-            m_strPort = "COM" + usbPort;
+            m_strPort = usbPort.StartsWith("/") ? usbPort : "COM" + usbPort;
             m_strBaudRate = usbBaudRate;
             m_strDataBits = usbDataBits;
             // Stored parity and flow-control values are enum names such as "None". They are turned
