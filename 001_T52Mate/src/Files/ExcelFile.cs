@@ -45,14 +45,13 @@ namespace T52Mate.Files
             }
         }
         /// <summary>
-        /// Must run before OpenFile; splits the full path at the last backslash into folder (with
-        /// trailing backslash) and file name.
+        /// Must run before OpenFile; splits the full path into folder and file name.
         /// </summary>
         public static void Initialize(string filePath, MainFrame mainFrame)
         {
             m_strFilePath = filePath;
-            m_strPath = filePath.Substring(0, filePath.LastIndexOf("\\") + 1);
-            m_strName = filePath.Substring(filePath.LastIndexOf("\\") + 1);
+            m_strPath = Path.GetDirectoryName(filePath);
+            m_strName = Path.GetFileName(filePath);
             m_MainFrame = mainFrame;
             m_strExcelVersion = GetExcelVersion();
             // The table name carries a second-resolution timestamp, so two initializations within

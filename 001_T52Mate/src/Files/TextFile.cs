@@ -39,10 +39,9 @@ namespace T52Mate.Files
         {
             m_strFilePath = filePath;
 
-            // The folder part ends with "\\", so OpenFile can pass it straight to Directory.Exists
-            // and CreateDirectory.
-            m_strPath = filePath.Substring(0, filePath.LastIndexOf("\\") + 1);
-            m_strName = filePath.Substring(filePath.LastIndexOf("\\") + 1);
+            // The folder part goes straight to Directory.Exists and CreateDirectory in OpenFile.
+            m_strPath = Path.GetDirectoryName(filePath);
+            m_strName = Path.GetFileName(filePath);
 
             m_MainFrame = mainFrame;
         }
