@@ -163,13 +163,17 @@ namespace Tests
         }
 
         [Fact]
-        public void DisconnectClosesThePort()
+        public void DisconnectClosesThePortAndAReconnectOpensItAgain()
         {
+            Ui(() => Get<ComboBox>("ddl_DataBits").SelectedItem = "7");
             Connect();
             Click("btn_Disconnect_Click");
             Assert.Null(Idle());
             Assert.False(Port().IsOpen);
             Assert.True(Get<Button>("btn_Connect").Enabled && !Get<Button>("btn_Disconnect").Enabled);
+
+            Connect();
+            Assert.True(Port().IsOpen);
         }
 
         [Fact]
