@@ -95,6 +95,7 @@ namespace R71Mate
             // 
             this.mi_Language.Name = "mi_Language";
             resources.ApplyResources(this.mi_Language, "mi_Language");
+            this.mi_Language.Click += new System.EventHandler(this.mi_Language_Click);
             // 
             // ddl_Language
             // 

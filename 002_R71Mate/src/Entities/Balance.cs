@@ -139,6 +139,10 @@ namespace R71Mate.Entities
         /// Background thread that reads the other print templates. The timeout handler aborts it.
         /// </summary>
         private static Thread ot = null;
+        /// <summary>
+        /// Under Mono, SerialPort never raises DataReceived; this thread calls the handler instead.
+        /// </summary>
+        private static Thread m_MonoReceiveThread = null;
 
         /// <summary>
         /// Compared with R71MenuUtil.COMMAND_LIST_TYPE to choose read or write handling of replies.
@@ -275,7 +279,11 @@ namespace R71Mate.Entities
                     // Each threshold of 1 byte raises DataReceived, so a reply arrives in
                     // fragments and is put together in m_strReceiveData.
                     m_SerialPort.Encoding = Encoding.UTF8;
-                    m_SerialPort.ReceivedBytesThreshold = 1;
+                    // Mono's setter throws NotImplementedException; its default is already 1.
+                    if (Type.GetType("Mono.Runtime") == null)
+                    {
+                        m_SerialPort.ReceivedBytesThreshold = 1;
+                    }
                     // The handler is added on every call. Calling this more than once makes
                     // SerialPortDataReceived run several times for each chunk of data.
                     m_SerialPort.DataReceived += new SerialDataReceivedEventHandler(SerialPortDataReceived);
@@ -296,6 +304,32 @@ namespace R71Mate.Entities
             {
                 m_SerialPort.Open();
                 LogFile.Write("Open Serial Port.", LogFile.LOG_SHOW);
+
+                // Mono never raises DataReceived, so while the port is open a background thread
+                // calls the handler when bytes are waiting.
+                if (Type.GetType("Mono.Runtime") != null && m_MonoReceiveThread == null)
+                {
+                    m_MonoReceiveThread = new Thread(delegate ()
+                    {
+                        while (true)
+                        {
+                            try
+                            {
+                                if (m_SerialPort.IsOpen && m_SerialPort.BytesToRead > 0)
+                                {
+                                    SerialPortDataReceived(m_SerialPort, null);
+                                }
+                            }
+                            catch (Exception)
+                            {
+                                // The port was closed between the check and the read.
+                            }
+                            Thread.Sleep(10);
+                        }
+                    });
+                    m_MonoReceiveThread.IsBackground = true;
+                    m_MonoReceiveThread.Start();
+                }
             }
         }
 

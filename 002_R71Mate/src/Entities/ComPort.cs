@@ -172,7 +172,7 @@ namespace R71Mate.Entities
 
             // The ini file holds only the port number, so "3" becomes "COM3". ConfigComPort strips
             // the prefix again before saving.
-            m_strPort = "COM" + strPort;
+            m_strPort = strPort.StartsWith("/") ? strPort : "COM" + strPort;
             m_strBaudRate = strBaudRate;
             m_strDataBits = strDataBits;
             // An unknown stored value maps to an empty label rather than throwing.

@@ -107,7 +107,7 @@ namespace R71Mate.Entities
             string strParity = IniFile.GetUsbParity();
             string strStopBits = IniFile.GetUsbStopBits();
             string strFlowControl = IniFile.GetUsbFlowControl();
-            m_strPort = "COM"+strPort;
+            m_strPort = strPort.StartsWith("/") ? strPort : "COM" + strPort;
             m_strBaudRate = strBaudRate;
             m_strDataBits = strDataBits;
             m_strParity = GetParityName(strParity);
