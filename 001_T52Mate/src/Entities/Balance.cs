@@ -55,6 +55,11 @@ namespace T52Mate.Entities
         /// </summary>
         private static Thread ot = null;
 
+        /// <summary>
+        /// Under Mono, SerialPort never raises DataReceived; this thread calls the handler instead.
+        /// </summary>
+        private static Thread m_MonoReceiveThread = null;
+
         private static int m_iCommandListType = 0;
         private static Dictionary<string, string> m_dicCommandResult = new Dictionary<string, string>();
         private static T52MenuVO m_T52Menu = new T52MenuVO();
@@ -313,7 +318,11 @@ namespace T52Mate.Entities
                             break;
                     }
                     m_SerialPort.Encoding = Encoding.UTF8;
-                    m_SerialPort.ReceivedBytesThreshold = 1;
+                    // Mono's setter throws NotImplementedException; its default is already 1.
+                    if (Type.GetType("Mono.Runtime") == null)
+                    {
+                        m_SerialPort.ReceivedBytesThreshold = 1;
+                    }
                     // Removing the handler before adding it keeps it attached only once when this
                     // method runs again.
                     m_SerialPort.DataReceived -= SerialPortDataReceived;
@@ -334,6 +343,7 @@ namespace T52Mate.Entities
             {
                 m_SerialPort.Open();
                 LogFile.Write("Open Serial Port.", 1);
+                StartMonoReceiveThread();
             }
         }
 
@@ -350,6 +360,38 @@ namespace T52Mate.Entities
             m_SerialPort.BaudRate = baudRate;
             m_SerialPort.Open();
             LogFile.Write("Open Serial Port.", 1);
+            StartMonoReceiveThread();
+        }
+
+        /// <summary>
+        /// Mono never raises DataReceived, so while the port is open a background thread calls the
+        /// handler when bytes are waiting.
+        /// </summary>
+        private static void StartMonoReceiveThread()
+        {
+            if (Type.GetType("Mono.Runtime") != null && m_MonoReceiveThread == null)
+            {
+                m_MonoReceiveThread = new Thread(delegate ()
+                {
+                    while (true)
+                    {
+                        try
+                        {
+                            if (m_SerialPort.IsOpen && m_SerialPort.BytesToRead > 0)
+                            {
+                                SerialPortDataReceived(m_SerialPort, null);
+                            }
+                        }
+                        catch (Exception)
+                        {
+                            // The port was closed between the check and the read.
+                        }
+                        Thread.Sleep(10);
+                    }
+                });
+                m_MonoReceiveThread.IsBackground = true;
+                m_MonoReceiveThread.Start();
+            }
         }
 
         public static void CloseSerialPort()
