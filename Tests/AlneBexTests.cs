@@ -1,6 +1,8 @@
 extern alias alne;
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -149,6 +151,12 @@ namespace Tests
             Assert.True(shown.WaitOne(30000));
         }
 
+        /// <summary>Waits until the window's message loop has ended.</summary>
+        protected bool Ended(int milliseconds)
+        {
+            return m_UiThread.Join(milliseconds);
+        }
+
         protected T Get<T>(string name)
         {
             return Field<T>(Frame, name);
@@ -238,6 +246,220 @@ namespace Tests
                 }
             }
             return null;
+        }
+    }
+}
+
+namespace Tests
+{
+    /// <summary>
+    /// 005's jobs through its MainFrame against the meter stand-in (stubs/indicator, protocol alne.py,
+    /// records of stubs/indicator/alne-records.txt) on a pty of its own. The test host needs
+    /// LD_PRELOAD of stubs/serial/libptyserial.so.
+    /// </summary>
+    [Collection("config.ini")]
+    public class AlneBexJobTests : AlneBexFrame
+    {
+        /// <summary>One pty path per test process, so that test runs side by side do not meet.</summary>
+        private static readonly string Device = "/tmp/alne-tty" + Process.GetCurrentProcess().Id;
+        private readonly string m_Root;
+        private Process m_Indicator;
+
+        public AlneBexJobTests()
+        {
+            m_Root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(m_Root, "stubs/indicator/indicator.py")))
+            {
+                m_Root = Path.GetDirectoryName(m_Root.TrimEnd('/'));
+            }
+            IniFile.Initialize();
+            IniFile.WriteValue(Constant.SectionKey.Connection, Constant.ConnectionKey.Type, "1");
+            IniFile.SetComPort(Device);
+            IniFile.SetBaudRate("9600");
+            IniFile.SetDataBits("8");
+            IniFile.SetParity("None");
+            IniFile.SetStopBits("1");
+            IniFile.SetFlowControl("None");
+            IniFile.SetLanguage("en");
+        }
+
+        public override void Dispose()
+        {
+            base.Dispose();
+            StopIndicator();
+        }
+
+        [Fact]
+        public void ReadPhCalibrationsFillsTab1()
+        {
+            Read(null, "btn_L_Read_Click");
+            Assert.Equal(new[] { "ST400M", "B2024-0001" }, Ui(() => new[] { Get<TextBox>("txt_L_ModelNumber").Text, Get<TextBox>("txt_L_SerialNumber").Text }));
+            Assert.Equal(new[] { "Anna", "PH-01", "2024-05-06", "08:15:00", "4.00", "171.3", "25.0", "7.00", "0.4", "25.1", "10.01", "-170.8", "24.9", "", "", "", "", "", "", "0.4", "99.2" }, Row("dgv_L_Library", 0));
+            Assert.Equal("Ben", Row("dgv_L_Library", 1)[0]);
+        }
+
+        [Fact]
+        public void ReadCellConstantCalibrationsFillsTab2()
+        {
+            Read(null, "btn_L2_Read_Click");
+            Assert.Equal(1, Rows("dgv_L2_Library"));
+            Assert.Equal(new[] { "Anna", "CD-01", "2024-05-06", "10:00:00", "1413 uS/cm", "25.0", "0.998" }, Row("dgv_L2_Library", 0));
+        }
+
+        [Fact]
+        public void ReadPhResultsFillsTab3WithThePhRecordsOnly()
+        {
+            Read(null, "btn_L3_Read_Click");
+            Assert.Equal(2, Rows("dgv_L3_Library"));
+            Assert.Equal(new[] { "Ben", "Tap-2", "PH-02", "2024-05-08", "12:00:00", "mV", "Manual", "7.85", "-48.0", "21.0", "MTC", "-1.2", "98.1" }, Row("dgv_L3_Library", 1));
+        }
+
+        [Fact]
+        public void ReadConductivityResultsFillsTab4WithTheCondRecordsOnly()
+        {
+            Read(null, "btn_L4_Read_Click");
+            Assert.Equal(1, Rows("dgv_L4_Library"));
+            Assert.Equal(new[] { "Anna", "Lake-1", "CD-01", "2024-05-08", "11:05:00", "Cond", "Timed", "512 uS/cm", "22.4", "25.0", "2.00", "0.998" }, Row("dgv_L4_Library", 0));
+        }
+
+        [Fact]
+        public void ReadTimedSeriesFillsTheBeginRecordsAndEndGrids()
+        {
+            Read(null, "btn_L5_Read_Click");
+            Assert.Equal(new[] { "Anna", "Tank-3", "PH-01", "2024-05-09", "14:00:00", "pH", "ATC", "pH", "0.4", "99.2" }, Row("dgv_L5_Begin", 0));
+            Assert.Equal(3, Rows("dgv_L5_Library"));
+            Assert.Equal(new[] { "3", "00:01:30", "6.95", "3.1", "24.1" }, Row("dgv_L5_Library", 2));
+            Assert.Equal(new[] { "2024-05-09", "14:01:30", "3" }, Row("dgv_L5_End", 0));
+        }
+
+        [Fact]
+        public void CancelStopsARunningReadAndLeavesTheGridEmpty()
+        {
+            string data = Path.GetTempFileName();
+            File.WriteAllLines(data, new[] { "I11 ST400M", "I4 B1" }.Concat(Enumerable.Range(1, 600).Select(i =>
+                "RD2 User ID:U;Sample ID:S" + i + ";Sensor ID:P;Time:2024-01-01 00:00:00;Type:pH;Result(pH):7.00")));
+            StartIndicator(data);
+            Start();
+            Click("btn_L3_Read_Click");
+            Assert.Null(Idle());
+            for (int i = 0; i < 300 && Ui(() => Get<ProgressBar>("bar_Waitting").Value) < 10; i++)
+            {
+                Thread.Sleep(50);
+            }
+            Click("btn_CancelOpertion_Click");
+            for (int i = 0; i < 300 && !Ui(() => Get<TabControl>("tc_Config").Enabled); i++)
+            {
+                Thread.Sleep(50);
+            }
+            Assert.True(Ui(() => Get<TabControl>("tc_Config").Enabled && !Get<Panel>("pan_Waitting").Visible));
+            Assert.Null(Idle());
+            Assert.Equal(0, Rows("dgv_L3_Library"));
+            File.Delete(data);
+        }
+
+        [Fact]
+        public void DisconnectClosesThePort()
+        {
+            Read(null, "btn_L2_Read_Click");
+            Assert.True(Port().IsOpen);
+            Click("mi_Disconnection_Click");
+            Assert.Null(Idle());
+            Assert.False(Port().IsOpen);
+        }
+
+        [Fact]
+        public void ExportWritesTheFiveTabsToOneWorkbook()
+        {
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(m_Root, "stubs/Excel/registry"));
+            string file = Path.Combine(Path.GetTempPath(), "alne-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            Read(null, "btn_L_Read_Click");
+            Click("btn_L5_Read_Click");
+            Assert.Equal(UserMessage.H02008, Box());
+            Click("btn_L_Export_Click");
+            Form dialog = Dialog("DialogForm");
+            Ui(() =>
+            {
+                dialog.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = file;
+                dialog.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+            });
+            Assert.Equal(UserMessager.GetMessage("H02006", UserMessage.H01006), Box());
+            Assert.Equal(file, IniFile.GetString(Constant.SectionKey.File, Constant.FileKey.ART_FILE, ""));
+            using (ClosedXML.Excel.XLWorkbook book = new ClosedXML.Excel.XLWorkbook(file))
+            {
+                Assert.Equal(new[] { UserMessage.I00201, UserMessage.I00202, UserMessage.I00203, UserMessage.I00204, UserMessage.I00205 },
+                    book.Worksheets.Select(s => s.Name));
+                ClosedXML.Excel.IXLWorksheet cal = book.Worksheet(UserMessage.I00201);
+                Assert.Equal(new[] { "User ID", "Anna", "Ben", "" }, new[] { 1, 2, 3, 4 }.Select(r => cal.Cell(r, 1).GetString()));
+                Assert.Equal(UserMessage.B03009, cal.Cell(1, 21).GetString());
+                ClosedXML.Excel.IXLWorksheet series = book.Worksheet(UserMessage.I00205);
+                Assert.Equal(new[] { "User ID", "Anna", "No.", "1", "3", UserMessage.B03003 },
+                    new[] { 1, 2, 5, 6, 8, 12 }.Select(r => series.Cell(r, 1).GetString()));
+                Assert.Equal(new DateTime(2024, 5, 9), series.Cell(13, 1).GetDateTime());
+                Assert.True(book.Worksheet(UserMessage.I00202).Cell(2, 1).IsEmpty());
+            }
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void ConductivityTabRefusesAnotherModel()
+        {
+            string data = Path.GetTempFileName();
+            File.WriteAllLines(data, new[] { "I11 ST300", "I4 B2", "RD1 1 User ID:X;Sensor ID:C;Time:2024-01-01 00:00:00" });
+            Read(data, "btn_L2_Read_Click", UserMessager.GetMessage("H02004"));
+            Assert.Equal("ST300", Ui(() => Get<TextBox>("txt_L2_ModelNumber").Text));
+            Assert.Equal(0, Rows("dgv_L2_Library"));
+            Assert.True(Ui(() => Get<TabControl>("tc_Config").Enabled));
+            File.Delete(data);
+        }
+
+        [Fact]
+        public void ExitClosesThePortAndEndsTheWindow()
+        {
+            Read(null, "btn_L4_Read_Click");
+            Click("mi_Exit_Click");
+            for (int i = 0; i < 100 && Port().IsOpen; i++)
+            {
+                Thread.Sleep(100);
+            }
+            Assert.False(Port().IsOpen);
+            Assert.True(Ended(10000));
+        }
+
+        /// <summary>Starts the stand-in (on the given records, or the shipped ones) and the window, and runs one read to its message.</summary>
+        private void Read(string data, string handler, string message = null)
+        {
+            StartIndicator(data ?? Path.Combine(m_Root, "stubs/indicator/alne-records.txt"));
+            Start();
+            Click(handler);
+            Assert.Equal(message ?? UserMessage.H02008, Box());
+        }
+
+        private void StartIndicator(string data)
+        {
+            StopIndicator();
+            m_Indicator = Process.Start(new ProcessStartInfo("python3", "\"" + m_Root + "/stubs/indicator/indicator.py\" --part alne --device "
+                + Device + " --tcp 0 --data \"" + data + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            Assert.StartsWith("ready", m_Indicator.StandardOutput.ReadLine());
+        }
+
+        private void StopIndicator()
+        {
+            if (m_Indicator != null)
+            {
+                Process.Start("kill", m_Indicator.Id.ToString()).WaitForExit();
+                m_Indicator.WaitForExit();
+                m_Indicator = null;
+            }
+        }
+
+        private int Rows(string grid)
+        {
+            return Ui(() => Get<DataGridView>(grid).Rows.Count);
+        }
+
+        private string[] Row(string grid, int row)
+        {
+            return Ui(() => Get<DataGridView>(grid).Rows[row].Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray());
         }
     }
 }

@@ -39,7 +39,9 @@ namespace Microsoft.Office.Interop.Excel
         {
             Workbooks = new Workbooks();
             Interactive = true;
-            m_Process = Process.Start(new ProcessStartInfo("sleep", "600") { UseShellExecute = false });
+            // Own pipes, so that the process holds none of the caller's.
+            m_Process = Process.Start(new ProcessStartInfo("sleep", "600") { UseShellExecute = false,
+                RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true });
         }
 
         public bool Visible { get; set; }
@@ -164,7 +166,11 @@ namespace Microsoft.Office.Interop.Excel
         {
             if (FileName != null)
             {
-                Book.SaveAs(FileName);
+                // Through a memory stream, so that a name ending in .xls is written too (as .xlsx
+                // content). ClosedXML copies the last saved stream on the next save, so it stays open.
+                MemoryStream stream = new MemoryStream();
+                Book.SaveAs(stream);
+                File.WriteAllBytes(FileName, stream.ToArray());
             }
         }
     }
@@ -291,11 +297,7 @@ namespace Microsoft.Office.Interop.Excel
             object TextVisualLayout, object Local)
         {
             m_Workbook.FileName = Filename;
-            // Through a stream, so that a name ending in .xls is written too (as .xlsx content).
-            using (FileStream stream = File.Create(Filename))
-            {
-                m_Workbook.Book.SaveAs(stream);
-            }
+            m_Workbook.Save();
         }
     }
 

@@ -42,10 +42,9 @@ namespace AlneBex.Files
         public static void Initialize(String filePath, MainFrame mainFrame)
         {
             m_strFilePath = filePath;
-            // The folder keeps its trailing backslash; with no backslash in filePath the folder is
-            // empty and the name is the whole path.
-            m_strPath = filePath.Substring(0, filePath.LastIndexOf("\\") + 1);
-            m_strName = filePath.Substring(filePath.LastIndexOf("\\") + 1);
+            // With no folder in filePath the folder is empty and the name is the whole path.
+            m_strPath = System.IO.Path.GetDirectoryName(filePath);
+            m_strName = System.IO.Path.GetFileName(filePath);
 
             m_MainFrame = mainFrame;
 

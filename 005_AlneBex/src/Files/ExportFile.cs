@@ -55,8 +55,8 @@ namespace AlneBex.Files
         {
             m_strFilePath = filePath;
             m_strFileType = fileType;
-            m_strPath = filePath.Substring(0, filePath.LastIndexOf("\\") + 1);
-            m_strName = filePath.Substring(filePath.LastIndexOf("\\") + 1);
+            m_strPath = Path.GetDirectoryName(filePath);
+            m_strName = Path.GetFileName(filePath);
 
             m_MainFrame = mainFrame;
 
