@@ -201,7 +201,10 @@ namespace Tests
             return Ui(() => OpenBox(false));
         }
 
-        /// <summary>Waits for a message box, answers it with OK and returns its text.</summary>
+        /// <summary>
+        /// Waits for a message box, answers it with OK and returns its text once it has closed, so
+        /// that the next click is not run inside the box's own message loop.
+        /// </summary>
         protected string Box()
         {
             for (int i = 0; i < 300; i++)
@@ -209,6 +212,10 @@ namespace Tests
                 string text = Ui(() => OpenBox(true));
                 if (text != null)
                 {
+                    for (int j = 0; j < 100 && Ui(() => OpenBox(false)) != null; j++)
+                    {
+                        Thread.Sleep(50);
+                    }
                     return text;
                 }
                 Thread.Sleep(100);

@@ -421,7 +421,13 @@ namespace Microsoft.Office.Interop.Excel
             }
             set
             {
-                m_Range.Cell(Convert.ToInt32(RowIndex), Convert.ToInt32(ColumnIndex)).Value = value;
+                IXLCell cell = m_Range.Cell(Convert.ToInt32(RowIndex), Convert.ToInt32(ColumnIndex));
+                cell.Value = value;
+                // Like Excel, a text read as a date is shown in the short date format.
+                if (cell.DataType == XLDataType.DateTime && cell.Style.NumberFormat.NumberFormatId == 0)
+                {
+                    cell.Style.NumberFormat.NumberFormatId = 14;
+                }
             }
         }
 
