@@ -105,5 +105,31 @@ namespace Tests
                 launcher.Dispose();
             }
         }
-    }
+
+
+        [Fact]
+        public void EachSoftwareIdOpensItsOwnPart()
+        {
+            Program.Initialize();
+            MainFrame launcher = new MainFrame();
+            try
+            {
+                launcher.Show();
+                foreach (var part in new[] { Tuple.Create(Software.SoftwareType.R71, "R71Mate.MainFrame"),
+                    Tuple.Create(Software.SoftwareType.T52, "T52Mate.MainFrame"),
+                    Tuple.Create(Software.SoftwareType.ART, "AlneBex.MainFrame") })
+                {
+                    Form frame = launcher.StartSoftware((int)part.Item1);
+                    Assert.Equal(part.Item2, frame.GetType().FullName);
+                    Assert.Equal(part.Item1, Software.GetCurrentSoftware());
+                    frame.Dispose();
+                    Assert.True(launcher.Visible);
+                }
+            }
+            finally
+            {
+                launcher.Dispose();
+            }
+        }
+}
 }

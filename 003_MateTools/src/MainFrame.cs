@@ -314,6 +314,9 @@ namespace MateTools
             switch (Software.GetCurrentSoftware())
             {
                 case Software.SoftwareType.Printer: frame = new PrinterMenuSetting.MainFrame(this, language); break;
+                case Software.SoftwareType.R71: frame = new R71Mate.MainFrame(this, language); break;
+                case Software.SoftwareType.T52: frame = new T52Mate.MainFrame(this, language); break;
+                case Software.SoftwareType.ART: frame = new AlneBex.MainFrame(this, language); break;
             }
 
             if (frame == null)
