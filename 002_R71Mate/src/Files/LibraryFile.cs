@@ -68,8 +68,8 @@ namespace R71Mate.Files
         public static void Initialize(string fileFullPath)
         {
             m_strFullPath = fileFullPath;
-            m_strPath = fileFullPath.Substring(0, fileFullPath.LastIndexOf('\\') + 1);
-            m_strName = fileFullPath.Substring(fileFullPath.LastIndexOf('\\') + 1);
+            m_strPath = System.IO.Path.GetDirectoryName(fileFullPath);
+            m_strName = System.IO.Path.GetFileName(fileFullPath);
         }
 
         /// <summary>

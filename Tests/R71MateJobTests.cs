@@ -1,0 +1,268 @@
+extern alias r71;
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using r71::R71Mate;
+using r71::R71Mate.Entities;
+using r71::R71Mate.UserMessages;
+using Xunit;
+using R71IniFile = r71::AlneBex.Files.IniFile;
+using R71MainFrame = r71::R71Mate.MainFrame;
+
+namespace Tests
+{
+    /// <summary>
+    /// Jobs of 002 (R71Mate) through its MainFrame, against the instrument stand-in (stubs/indicator,
+    /// protocol r71.py) on a pty at /dev/ttyUSB6, its users and library 1 from a data file. The test
+    /// host needs LD_PRELOAD of stubs/serial/libptyserial.so. The stand-in's TCP side tells what the
+    /// device holds.
+    /// </summary>
+    [Collection("config.ini")]
+    public class R71MateJobTests : IDisposable
+    {
+        private const string Device = "/dev/ttyUSB6";
+        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+        private readonly string m_Dir = Path.Combine(Path.GetTempPath(), "r71job" + Guid.NewGuid().ToString("N"));
+        private readonly Process m_Indicator;
+        private readonly int m_TcpPort;
+        private R71MainFrame m_Frame;
+        private Thread m_UiThread;
+
+        public R71MateJobTests()
+        {
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "stubs/indicator/indicator.py")))
+            {
+                root = Path.GetDirectoryName(root.TrimEnd('/'));
+            }
+            Directory.CreateDirectory(m_Dir);
+            File.WriteAllText(m_Dir + "/data.txt", "7 ID: 1 UserName: admin UserPSWD: 1234 UserAuthority: 2 ModifyDate: 2026/12/01\n"
+                + "1 ID: 1 PN: P100 Name: Bolts Tare Wt: 0.5\n");
+            m_Indicator = Process.Start(new ProcessStartInfo("python3", "\"" + root + "/stubs/indicator/indicator.py\" --part r71 --device "
+                + Device + " --tcp 0 --data " + m_Dir + "/data.txt") { UseShellExecute = false, RedirectStandardOutput = true });
+            string ready = m_Indicator.StandardOutput.ReadLine();
+            m_TcpPort = Int32.Parse(ready.Substring(ready.LastIndexOf(':') + 1));
+            R71IniFile.Initialize();
+            R71IniFile.WriteValue("CONNECTION", "TYPE", "1");
+            R71IniFile.SetComPort(Device);
+            R71IniFile.SetBaudRate("9600");
+            R71IniFile.SetDataBits("8");
+            R71IniFile.SetParity("None");
+            R71IniFile.SetStopBits("1");
+            R71IniFile.SetFlowControl("None");
+            Start();
+        }
+
+        public void Dispose()
+        {
+            for (int i = 0; i < 10 && m_UiThread.IsAlive && Ui(() => OpenBox(true)) != null; i++)
+            {
+                Thread.Sleep(200);
+            }
+            if (m_UiThread.IsAlive)
+            {
+                m_Frame.BeginInvoke(new MethodInvoker(m_Frame.Close));
+                m_UiThread.Join(10000);
+            }
+            Balance.CloseSerialPort();
+            Process.Start("kill", m_Indicator.Id.ToString()).WaitForExit();
+            m_Indicator.WaitForExit();
+            Directory.Delete(m_Dir, true);
+        }
+
+        [Fact]
+        public void ReadMenuShowsWhatTheDeviceHolds()
+        {
+            Ask("WRMID " + R71MenuUtil.GetMIDValue(R71MenuUtil.MID.MID_LCDBrightness) + " 45");
+            Ask("C1FACTOR 1.5");
+            Read("btn_M_Read_Click");
+            Assert.Equal("R71MD6", Get<TextBox>("txt_M_ModelNumber").Text);
+            Assert.Equal("45", Get<TextBox>("txt_M_Readout_Brightness").Text);
+            Assert.Equal("1.5000000", Get<TextBox>("txt_M_Unit_Factor").Text);
+        }
+
+        [Fact]
+        public void WriteMenuAsksForTheAdministratorAndSendsTheScreen()
+        {
+            Read("btn_M_Read_Click");
+            Ui(() => Get<TextBox>("txt_M_Readout_Brightness").Text = "60");
+            Click("btn_M_Write_Click");
+            Login("admin", "12");
+            Assert.Equal("Wrong administrator name or password.", Box());
+            Login("admin", "1234");
+            Assert.Equal(UserMessage.H02009, Box());
+            Assert.Equal("60", Ask("RDMID " + R71MenuUtil.GetMIDValue(R71MenuUtil.MID.MID_LCDBrightness)));
+        }
+
+        [Fact]
+        public void MenuFileKeepsTheScreen()
+        {
+            Read("btn_M_Read_Click");
+            Ui(() => Get<TextBox>("txt_M_Readout_Brightness").Text = "70");
+            Click("btn_M_Export_Click");
+            FileDialog(m_Dir + "/menu.mnux");
+            Assert.Equal(UserMessager.GetMessage("H02006", UserMessage.H01002), Box());
+            Ui(() => Get<TextBox>("txt_M_Readout_Brightness").Text = "90");
+            Click("btn_M_Import_Click");
+            FileDialog(m_Dir + "/menu.mnux");
+            Assert.Equal(UserMessager.GetMessage("H02005", UserMessage.H01002), Box());
+            Assert.Equal("70", Get<TextBox>("txt_M_Readout_Brightness").Text);
+        }
+
+        [Fact]
+        public void Library1IsReadWrittenExportedAndImported()
+        {
+            Read("btn_L_Read_Click");
+            DataGridView grid = Get<DataGridView>("dgv_L_Library");
+            Assert.Equal(new object[] { "0001", "P100", "Bolts" }, Ui(() => grid.Rows[0].Cells.Cast<DataGridViewCell>().Take(3).Select(c => c.Value).ToArray()));
+            Ui(() => { grid.Rows[1].Cells[1].Value = "P200"; grid.Rows[1].Cells[2].Value = "Nuts"; return 0; });
+            Click("btn_L_Write_Click");
+            Login("admin", "1234");
+            Assert.Equal(UserMessage.H02009, Box());
+            Assert.Equal("ID: 2 PN: P200 Name: Nuts Tare Wt: 999999", AskLines("RD 1")[3]);
+
+            Click("btn_L_Export_Click");
+            FileDialog(m_Dir + "/lib.libx");
+            Box();
+            Ui(() => { grid.Rows[1].Cells[2].Value = "Washers"; return 0; });
+            Click("btn_L_Import_Click");
+            FileDialog(m_Dir + "/lib.libx");
+            Form import = Wait(f => f is LibraryImportFrame);
+            import.BeginInvoke(new MethodInvoker(() =>
+            {
+                ((CheckBox)typeof(LibraryImportFrame).GetField("chk_SelectAll", Private).GetValue(import)).Checked = true;
+                typeof(LibraryImportFrame).GetMethod("btn_OK_Click", Private).Invoke(import, new object[] { import, EventArgs.Empty });
+            }));
+            Assert.Equal("Nuts", Ui(() => grid.Rows[1].Cells[2].Value));
+        }
+
+        private void Start()
+        {
+            ManualResetEvent shown = new ManualResetEvent(false);
+            m_UiThread = new Thread(() =>
+            {
+                m_Frame = new R71MainFrame();
+                m_Frame.Shown += delegate { shown.Set(); };
+                Application.Run(m_Frame);
+            });
+            m_UiThread.SetApartmentState(ApartmentState.STA);
+            m_UiThread.Start();
+            Assert.True(shown.WaitOne(30000));
+        }
+
+        /// <summary>Runs a read job and answers its closing box, which must be H02008.</summary>
+        private void Read(string handler)
+        {
+            Click(handler);
+            Assert.Equal(UserMessage.H02008, Box());
+        }
+
+        /// <summary>Sends one command to the stand-in over TCP and returns its reply.</summary>
+        private string Ask(string command)
+        {
+            using (TcpClient client = new TcpClient("127.0.0.1", m_TcpPort))
+            {
+                byte[] bytes = Encoding.UTF8.GetBytes(command + "\r\n");
+                client.GetStream().Write(bytes, 0, bytes.Length);
+                return new StreamReader(client.GetStream()).ReadLine();
+            }
+        }
+
+        /// <summary>Answers the administrator login with a name and password.</summary>
+        private void Login(string user, string password)
+        {
+            Form login = Wait(f => f is LoginFrame);
+            login.BeginInvoke(new MethodInvoker(() =>
+            {
+                ((TextBox)typeof(LoginFrame).GetField("txt_UserName", Private).GetValue(login)).Text = user;
+                ((TextBox)typeof(LoginFrame).GetField("txt_Password", Private).GetValue(login)).Text = password;
+                typeof(LoginFrame).GetMethod("btn_OK_Click", Private).Invoke(login, new object[] { login, EventArgs.Empty });
+            }));
+        }
+
+        /// <summary>Answers an open or save file dialog with a path.</summary>
+        private void FileDialog(string path)
+        {
+            Form form = Wait(f => f.GetType().Name == "DialogForm");
+            form.BeginInvoke(new MethodInvoker(() =>
+            {
+                object dialog = form.GetType().GetField("owner", Private).GetValue(form);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Private).GetValue(dialog)).Text = path;
+                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Private).Invoke(dialog, new object[] { null, EventArgs.Empty });
+            }));
+        }
+
+        private string[] AskLines(string command)
+        {
+            using (TcpClient client = new TcpClient("127.0.0.1", m_TcpPort))
+            {
+                byte[] bytes = Encoding.UTF8.GetBytes(command + "\r\n");
+                client.GetStream().Write(bytes, 0, bytes.Length);
+                StreamReader reader = new StreamReader(client.GetStream());
+                return Enumerable.Range(0, 100).Select(i => reader.ReadLine()).TakeWhile(l => l != "END").ToArray();
+            }
+        }
+
+        private T Get<T>(string name)
+        {
+            return (T)typeof(R71MainFrame).GetField(name, Private).GetValue(m_Frame);
+        }
+
+        private T Ui<T>(Func<T> func)
+        {
+            return (T)m_Frame.Invoke(func);
+        }
+
+        /// <summary>Runs a handler of the form on its UI thread, as a click does, without waiting.</summary>
+        private void Click(string handler)
+        {
+            MethodInfo method = typeof(R71MainFrame).GetMethod(handler, Private);
+            m_Frame.BeginInvoke(new MethodInvoker(() => method.Invoke(m_Frame, new object[] { m_Frame, EventArgs.Empty })));
+        }
+
+        /// <summary>Waits for an open form that the test picks, and returns it.</summary>
+        private Form Wait(Func<Form, bool> pick)
+        {
+            for (int i = 0; i < 300; i++)
+            {
+                Form form = Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(pick));
+                if (form != null)
+                {
+                    return form;
+                }
+                Thread.Sleep(100);
+            }
+            throw new TimeoutException("no such form; open: " + Ui(() => string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " " + OpenBox(false)))));
+        }
+
+        /// <summary>Waits for a message box, answers it with OK and returns its text.</summary>
+        private string Box()
+        {
+            Wait(f => f.GetType().Name == "MessageBoxForm");
+            return Ui(() => OpenBox(true));
+        }
+
+        private static string OpenBox(bool answer)
+        {
+            foreach (Form form in Application.OpenForms)
+            {
+                if (form.GetType().Name == "MessageBoxForm")
+                {
+                    string text = (string)form.GetType().GetField("msgbox_text", Private).GetValue(form);
+                    if (answer)
+                    {
+                        form.DialogResult = DialogResult.OK;
+                    }
+                    return text;
+                }
+            }
+            return null;
+        }
+    }
+}
