@@ -17,19 +17,19 @@ using ClosedXML.Excel;
 
 namespace Microsoft.Office.Interop.Excel
 {
-    public enum XlHAlign { xlHAlignCenter = -4108 }
+    public enum XlHAlign { xlHAlignCenter }
 
-    public enum XlVAlign { xlVAlignCenter = -4108 }
+    public enum XlVAlign { xlVAlignCenter }
 
-    public enum XlLineStyle { xlContinuous = 1 }
+    public enum XlLineStyle { xlContinuous }
 
-    public enum XlWindowState { xlMaximized = -4137 }
+    public enum XlWindowState { xlMaximized }
 
-    public enum XlFixedFormatType { xlTypePDF = 0 }
+    public enum XlFixedFormatType { xlTypePDF }
 
-    public enum XlDirection { xlUp = -4162, xlToLeft = -4159 }
+    public enum XlDirection { xlUp, xlToLeft }
 
-    public enum XlReferenceStyle { xlR1C1 = -4150 }
+    public enum XlReferenceStyle { xlR1C1 }
 
     public class Application
     {
