@@ -5,8 +5,9 @@ It opens a pseudo-terminal, links it at the device path given (e.g. /dev/ttyUSB9
 SerialPort.GetPortNames lists it) and listens on 127.0.0.1:<port> for the TCP connection type.
 Each received line (ended by CR LF) goes to the protocol of the part it is started for, a module
 beside this file (pms.py for 004 PrinterMenuSetting, ...), whose class Device is constructed with
-the data file path and answers one command line with its reply; the reply goes back ended by CR LF
-(None: no reply).
+the data file path and answers one command line with its reply (text, or bytes for a binary
+reply); the reply goes back ended by CR LF (None: no reply). Bytes that are not UTF-8 reach the
+module as surrogate escapes.
 Mono opens the pty only with the serial stand-in preloaded (stubs/serial/).
 
     python3 stubs/indicator/indicator.py --part pms --device /dev/ttyUSB9 --tcp 9761 [--data FILE]
@@ -69,10 +70,10 @@ def main():
                 data = buffers.get(key.fileobj, b"") + chunk
                 *lines, buffers[key.fileobj] = data.split(b"\n")
                 for line in lines:
-                    command = line.decode("utf-8", "replace").strip("\r")
+                    command = line.decode("utf-8", "surrogateescape").strip("\r")
                     reply = device.reply(command) if command else None
                     if reply is not None:
-                        write((reply + "\r\n").encode("utf-8"))
+                        write((reply if isinstance(reply, bytes) else reply.encode("utf-8")) + b"\r\n")
     finally:
         if os.path.islink(args.device):
             os.unlink(args.device)
