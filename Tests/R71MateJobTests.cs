@@ -142,6 +142,89 @@ namespace Tests
             Assert.Equal("Nuts", Ui(() => grid.Rows[1].Cells[2].Value));
         }
 
+        [Fact]
+        public void PrintTemplatesAreWrittenAndReadBack()
+        {
+            Read("btn_P1_Read_Click");
+            Ui(() => Get<ComboBox>("ddl_P1_Field1").SelectedIndex = 3);
+            Click("btn_P1_Write_Click");
+            Login("admin", "1234");
+            Assert.Equal(UserMessage.H02009, Box());
+            Assert.NotEqual(Ask("RDMID 149"), Ask("RDMID 148"));
+            Ui(() => Get<ComboBox>("ddl_P1_Field1").SelectedIndex = 0);
+            Read("btn_P1_Read_Click");
+            Assert.Equal(3, Get<ComboBox>("ddl_P1_Field1").SelectedIndex);
+        }
+
+        [Fact]
+        public void ConnectionSettingsSwitchToTcpAndBack()
+        {
+            Ask("WRMID " + R71MenuUtil.GetMIDValue(R71MenuUtil.MID.MID_LCDBrightness) + " 55");
+            Settings(f =>
+            {
+                Field<ComboBox>(f, "ddl_Type").SelectedIndex = 2;
+                Field<TextBox>(f, "txt_IpAddress").Text = "127.0.0.1";
+                Field<TextBox>(f, "txt_TcpIpPort").Text = m_TcpPort.ToString();
+            });
+            Assert.Equal("3", R71IniFile.GetString("CONNECTION", "TYPE", ""));
+            Read("btn_M_Read_Click");
+            Assert.Equal("55", Get<TextBox>("txt_M_Readout_Brightness").Text);
+            Read("btn_L_Read_Click");
+            Assert.Equal(6000d, Get<double>("m_dCapacity"));
+
+            Settings(f =>
+            {
+                Field<ComboBox>(f, "ddl_Type").SelectedIndex = 0;
+                Field<ComboBox>(f, "ddl_Port").SelectedItem = Device;
+            });
+            Assert.Equal("1", R71IniFile.GetString("CONNECTION", "TYPE", ""));
+            Read("btn_M_Read_Click");
+        }
+
+        [Fact]
+        public void LanguageIsChosenAndExitClosesThePort()
+        {
+            Click("mi_Language_Click");
+            Form language = Wait(f => f is LanguageFrame);
+            language.BeginInvoke(new MethodInvoker(() =>
+            {
+                Field<ComboBox>(language, "ddl_Language").SelectedItem = "Deutsch";
+                typeof(LanguageFrame).GetMethod("btn_OK_Click", Private).Invoke(language, new object[] { language, EventArgs.Empty });
+            }));
+            for (int i = 0; i < 100 && R71IniFile.GetLanguage() != "de"; i++)
+            {
+                Thread.Sleep(100);
+            }
+            Assert.Equal("de", R71IniFile.GetLanguage());
+            R71IniFile.SetLanguage("en");
+
+            Read("btn_M_Read_Click");
+            Click("mi_Exit_Click");
+            Assert.True(m_UiThread.Join(10000));
+            Assert.False(((System.IO.Ports.SerialPort)typeof(Balance).GetField("m_SerialPort", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).IsOpen);
+        }
+
+        /// <summary>Opens the connection settings, lets the test fill them in and answers OK.</summary>
+        private void Settings(Action<Form> fill)
+        {
+            Click("mi_Setting_Click");
+            Form settings = Wait(f => f is ComPortFrame);
+            settings.BeginInvoke(new MethodInvoker(() =>
+            {
+                fill(settings);
+                typeof(ComPortFrame).GetMethod("btn_OK_Click", Private).Invoke(settings, new object[] { settings, EventArgs.Empty });
+            }));
+            for (int i = 0; i < 100 && Ui(() => Application.OpenForms.Cast<Form>().Any(f => f is ComPortFrame)); i++)
+            {
+                Thread.Sleep(100);
+            }
+        }
+
+        private static T Field<T>(Form form, string name)
+        {
+            return (T)form.GetType().GetField(name, Private).GetValue(form);
+        }
+
         private void Start()
         {
             ManualResetEvent shown = new ManualResetEvent(false);

@@ -209,10 +209,7 @@ namespace R71Mate
                 case R71Mate.Entities.ConnectType.ConnectTcp:
                     {
                         TcpBalance.SentCommand("XP0301");
-                        // The TCP branch sends through TcpBalance but reads the reply from
-                        // Balance.RxData. The parsing below depends on that buffer holding the TCP
-                        // reply.
-                        sResponse = Balance.RxData;
+                        sResponse = TcpBalance.RxData;
                         break;
                     }
                 default:

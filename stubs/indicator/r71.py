@@ -2,8 +2,8 @@
 
 HP0000 4712 unlocks ("XP0000 A"); XP0301 and XP0304 give model and serial ("XP030x A "text""); PV the
 version line ("T: ..."); OPSTATE the option state. RDMID/RDSTRING <mid> read a menu value (bare) or a
-string (quoted), WRMID/WRSTRING <mid> <value> write them; C1FACTOR and DATETIME read or, with a value,
-write the custom unit factor and the clock. The print fields (MIDs 48..97 of each print block of 100)
+string (quoted), WRMID/WRSTRING <mid> <value> write them ("OK"); C1FACTOR and DATETIME read or, with a
+value, write the custom unit factor and the clock. The print fields (MIDs 48..97 of each print block of 100)
 are kept per template, the one that the block's PrinterTemp MID (46) selects (until written, a field
 holds its power-on value in every template). Libraries: DE n clears
 library n, WR <record> adds one ("mode"fields..." as R71Mate sends it), SA n keeps what was written, and
@@ -85,17 +85,17 @@ class Device:
             return '"%s"' % self.strings.get(args[0], "")
         if command == "WRMID" and len(args) == 2 and args[0].isdigit():
             self.menu[self.key(args[0])] = args[1].strip()
-            return "WRMID A"
+            return "OK"
         if command == "WRSTRING" and args[0].isdigit():
             self.strings[args[0]] = args[1] if len(args) == 2 else ""
-            return "WRSTRING A"
+            return "OK"
         if command == "C1FACTOR":
             if not written:
                 return self.factor
             if not value.strip():
                 return "ES"
             self.factor = value
-            return "C1FACTOR A"
+            return "OK"
         if command == "DATETIME":
             now = datetime.datetime.now() + self.clock_offset
             if not written:
@@ -104,7 +104,7 @@ class Device:
                 self.clock_offset += datetime.datetime.strptime(value, self.clock_format(False)) - now
             except ValueError:
                 return "ES"
-            return "DATETIME A"
+            return "OK"
         if command in ("RD", "DE", "SA") and value.isdigit() and int(value) in self.libraries:
             n = int(value)
             if command == "RD":

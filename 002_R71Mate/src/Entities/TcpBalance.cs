@@ -481,8 +481,9 @@ namespace R71Mate.Entities {
                                     break;
                             }
                         }
-                        // Cleared so the next command's reply does not append to this one.
-                        m_strReceiveData            = string.Empty;
+                        // Not cleared here: the next command has gone out already, and its
+                        // reply may be arriving on the new receive thread (SendCommandByTcp
+                        // clears before each send).
                     }
                 }
             } catch (InvalidOperationException ex) {
@@ -660,9 +661,10 @@ namespace R71Mate.Entities {
             // m_iCommandListIndex counts commands already sent, so the reply to entry i-1 triggers
             // entry i.
             if (m_iCommandListIndex < m_lstCommandList.Count) {
-                SendCommandByTcp(m_lstCommandList[m_iCommandListIndex]);
-
+                // Counted before the send: the reply may come back on the new receive thread
+                // before this thread goes on.
                 m_iCommandListIndex++;
+                SendCommandByTcp(m_lstCommandList[m_iCommandListIndex - 1]);
             } else {
                 // XP0400 is the one command that starts no receive thread, so its reply is never
                 // read.
@@ -972,8 +974,10 @@ namespace R71Mate.Entities {
             // When the list is finished, the collected results are applied on the UI thread
             // according to m_iReadType.
             if (m_iCommandListIndex < m_lstCommandList.Count) {
-                SendCommandByTcp(m_lstCommandList[m_iCommandListIndex]);
+                // Counted before the send: the reply may come back on the new receive thread
+                // before this thread goes on.
                 m_iCommandListIndex++;
+                SendCommandByTcp(m_lstCommandList[m_iCommandListIndex - 1]);
             } else {
                 DisableTimeoutTimer();
                 LogFile.Write("Note: Read End.", 2);
