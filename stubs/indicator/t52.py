@@ -1,7 +1,8 @@
 """Protocol of the T52 weighing indicator for 001 T52Mate (stand-in; see indicator.py).
 
 Text replies: ON -> "OK!", I11/I4/OPSTATE -> "<cmd> A <value>", PV -> "Sr <value>"; RDMID/RDSTRING/RDVALUE n
-give the value stored under menu id n ("ES" when none), WRMID/WRSTRING/WRVALUE n v store it ("OK");
+give the value stored under menu id n ("ES" when none), WRMID/WRSTRING/WRVALUE n v store it ("OK"); the
+print fields of RS232 port 1 are kept per print template, the one chosen at its SelectTemp id;
 DATETIME reads the clock text, DATETIME <text> sets it ("DATETIME A"). Binary replies carry the
 terminal's little-endian structs (Pack=4 unless said): RDIdx n -> "RDIdx A " + index info (Pack=1),
 RDLib i j -> "RDLib B " + 2-byte number + record padded to 128 bytes per record i..j, then "RDLib A"
@@ -20,6 +21,7 @@ The data file holds one entry a line ('#' starts a comment; fields after the kin
 import struct
 
 FORMATS = {1: "<32s32sd", 2: "<32s32sidd", 3: "<32s32sidddd", 4: "<32s32s32sIBBH"}
+SELECT_TEMPLATE, TEMPLATE_FIELDS = 150, range(152, 202)  # MID_RS232_1_SelectTemp, MID_RS232_1_Field1..50
 TYPES = {1: (bytes, bytes, float), 2: (bytes, bytes, int, float, float), 3: (bytes, bytes, int, float, float, float, float)}
 
 
@@ -28,7 +30,7 @@ class Device:
         self.info = {"I11": "T52P", "I4": "B0001", "PV": "T52P V1.00 LFT OFF", "OPSTATE": "1 1 1"}
         self.clock = "01/01/2030 00:00:00"
         self.menu, self.libraries, self.alibi, self.files = {}, {1: [], 2: [], 3: [], 4: []}, [], []
-        self.library = 1
+        self.library, self.fields = 1, {}
         if data_file:
             with open(data_file, encoding="utf-8") as f:
                 for line in f:
@@ -62,10 +64,13 @@ class Device:
         if command == "PV":
             return "Sr " + self.info["PV"]
         if command in ("RDMID", "RDSTRING", "RDVALUE") and len(args) == 1:
-            return self.menu.get(int(args[0]), "ES")
+            return self.fields.get(self.field(int(args[0])), self.menu.get(int(args[0]), "ES"))
         if command in ("WRMID", "WRSTRING", "WRVALUE") and args:
             number, _, text = value.partition(" ")
-            self.menu[int(number)] = text
+            if int(number) in TEMPLATE_FIELDS:
+                self.fields[self.field(int(number))] = text
+            else:
+                self.menu[int(number)] = text
             return "OK"
         if command == "DATETIME":
             if not value:
@@ -104,6 +109,9 @@ class Device:
         if command == "R01":
             return None
         return "ES"
+
+    def field(self, number):
+        return (self.menu.get(SELECT_TEMPLATE), number) if number in TEMPLATE_FIELDS else None
 
 
 def pack_record(mode, fields):
