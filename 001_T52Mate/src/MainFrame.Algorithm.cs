@@ -170,10 +170,8 @@ namespace T52Mate
             menu.OptionRS232PVO.PrintOptions = GetScreenValue(ddl_M_2ndRS232_PrintOptions);
             menu.OptionRS232PVO.StableWeightOnly = GetScreenValue(chk_M_2ndRS232_StableWeightOnly);
             menu.OptionRS232PVO.AutoMode = GetScreenValue(ddl_M_2ndRS232_Mode);
-            // The second port's interval and template are read from the first RS232 port's
-            // controls.
-            menu.OptionRS232PVO.Interval = GetScreenValue(txt_M_RS232_Time);
-            menu.OptionRS232PVO.PrintTemplate = GetScreenValue(ddl_M_RS232_PrintTemplate);   
+            menu.OptionRS232PVO.Interval = GetScreenValue(txt_M_2ndRS232_Time);
+            menu.OptionRS232PVO.PrintTemplate = GetScreenValue(ddl_M_2ndRS232_PrintTemplate);   
             #endregion
 
             #region USB
