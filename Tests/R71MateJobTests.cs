@@ -27,6 +27,8 @@ namespace Tests
     public class R71MateJobTests : IDisposable
     {
         private const string Device = "/dev/ttyUSB6";
+        private const string Formulation = "ID: 1 Name: Mix Item: 2 PN: A1 Name: FlourPlatform: 1 Weight: 100 Tare: 0.5";
+        private const string Sieve = "ID: 1 Name: Sand Item: 1 Value: 2mm Unit: 1 ValueInMM: 2 IndexInTab: 3 FM: 0";
         private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
         private readonly string m_Dir = Path.Combine(Path.GetTempPath(), "r71job" + Guid.NewGuid().ToString("N"));
         private readonly Process m_Indicator;
@@ -43,7 +45,7 @@ namespace Tests
             }
             Directory.CreateDirectory(m_Dir);
             File.WriteAllText(m_Dir + "/data.txt", "7 ID: 1 UserName: admin UserPSWD: 1234 UserAuthority: 2 ModifyDate: 2026/12/01\n"
-                + "1 ID: 1 PN: P100 Name: Bolts Tare Wt: 0.5\n");
+                + "1 ID: 1 PN: P100 Name: Bolts Tare Wt: 0.5\n" + "5 " + Formulation + "\n6 " + Sieve + "\n");
             m_Indicator = Process.Start(new ProcessStartInfo("python3", "\"" + root + "/stubs/indicator/indicator.py\" --part r71 --device "
                 + Device + " --tcp 0 --data " + m_Dir + "/data.txt") { UseShellExecute = false, RedirectStandardOutput = true });
             string ready = m_Indicator.StandardOutput.ReadLine();
@@ -140,6 +142,22 @@ namespace Tests
                 typeof(LibraryImportFrame).GetMethod("btn_OK_Click", Private).Invoke(import, new object[] { import, EventArgs.Empty });
             }));
             Assert.Equal("Nuts", Ui(() => grid.Rows[1].Cells[2].Value));
+        }
+
+        [Fact]
+        public void FormulationAndSieveLibrariesGoBackAsTheyWereRead()
+        {
+            foreach (int library in new[] { 5, 6 })
+            {
+                Read("btn_L" + library + "_Read_Click");
+                Ask("DE " + library);
+                Ask("SA " + library);
+                Click("btn_L" + library + "_Write_Click");
+                Login("admin", "1234");
+                Assert.Equal(UserMessage.H02009, Box());
+            }
+            Assert.Equal(new[] { "1", "START", Formulation }, AskLines("RD 5"));
+            Assert.Equal(new[] { "1", "START", Sieve }, AskLines("RD 6"));
         }
 
         [Fact]

@@ -15,7 +15,6 @@ stored library records, "<library> ID: ..." a line, as RD returns them.
 """
 import datetime
 import os
-import re
 
 # Field names of a library record after the mode, as WR sends them and RD shows them ("#" = the
 # record's number, not shown; None = a value that RD does not show).
@@ -122,7 +121,9 @@ class Device:
                 shown = [(name, v) for name, v in zip(FIELDS[n], fields[1:]) if name != "#"]
                 if n in (5, 6) and len(fields) > 3 and fields[3] == "1000":
                     shown = shown[:2] + [("Item", "NULL")]
-                text = " ".join("%s: %s" % (name, "" if v == "~" else v) for name, v in shown)
-                self.written[n].append(re.sub(r"^ID: 0*(\d)", r"ID: \1", text))
+                shown = [(name, str(int(v)) if name in ("ID", "Item") and v.isdigit() else "" if v == "~" else v)
+                         for name, v in shown]
+                # Platform follows the item name with no space between (R71Mate's key for it has none).
+                self.written[n].append(" ".join("%s: %s" % f for f in shown).replace(" Platform: ", "Platform: "))
                 return "WR A"
         return "ES"
