@@ -608,13 +608,11 @@ namespace T52Mate
             SetScreenValue2(txt_M_WIFI_AC_Print, (uint)AC.Print);
             SetScreenValue2(txt_M_WIFI_AC_Tare, (uint)AC.Tare);
             SetScreenValue2(txt_M_WIFI_AC_Zero, (uint)AC.Zero);
-            // This writes to the Ethernet address boxes, so during a full reset it replaces the
-            // Ethernet defaults that ResetEthernetConfig set just before.
-            txt_M_Ethernet_IPAddress.Text = "0.0.0.0";
+            txt_M_WIFI_IPAddress.Text = "0.0.0.0";
             txt_M_WIFI_Port.Text = "6060";
-            txt_M_Ethernet_Gateway.Text = "0.0.0.0";
-            txt_M_Ethernet_SubnetMask.Text = "0.0.0.0";
-            txt_M_Ethernet_PrimaryDNS.Text = "0.0.0.0";
+            txt_M_WIFI_Gateway.Text = "0.0.0.0";
+            txt_M_WIFI_SubnetMask.Text = "0.0.0.0";
+            txt_M_WIFI_PrimaryDNS.Text = "0.0.0.0";
             txt_M_Ethernet_SecondaryDNS.Text = "0.0.0.0";
         }
 
