@@ -98,7 +98,7 @@ namespace Tests
             Login("admin", "12");
             Assert.Equal("Wrong administrator name or password.", Box());
             Login("admin", "1234");
-            Assert.Equal(UserMessage.H02009, Box());
+            Written();
             Assert.Equal("60", Ask("RDMID " + R71MenuUtil.GetMIDValue(R71MenuUtil.MID.MID_LCDBrightness)));
         }
 
@@ -126,7 +126,7 @@ namespace Tests
             Ui(() => { grid.Rows[1].Cells[1].Value = "P200"; grid.Rows[1].Cells[2].Value = "Nuts"; return 0; });
             Click("btn_L_Write_Click");
             Login("admin", "1234");
-            Assert.Equal(UserMessage.H02009, Box());
+            Written();
             Assert.Equal("ID: 2 PN: P200 Name: Nuts Tare Wt: 999999", AskLines("RD 1")[3]);
 
             Click("btn_L_Export_Click");
@@ -154,7 +154,7 @@ namespace Tests
                 Ask("SA " + library);
                 Click("btn_L" + library + "_Write_Click");
                 Login("admin", "1234");
-                Assert.Equal(UserMessage.H02009, Box());
+                Written();
             }
             Assert.Equal(new[] { "1", "START", Formulation }, AskLines("RD 5"));
             Assert.Equal(new[] { "1", "START", Sieve }, AskLines("RD 6"));
@@ -167,7 +167,7 @@ namespace Tests
             Ui(() => Get<ComboBox>("ddl_P1_Field1").SelectedIndex = 3);
             Click("btn_P1_Write_Click");
             Login("admin", "1234");
-            Assert.Equal(UserMessage.H02009, Box());
+            Written();
             Assert.NotEqual(Ask("RDMID 149"), Ask("RDMID 148"));
             Ui(() => Get<ComboBox>("ddl_P1_Field1").SelectedIndex = 0);
             Read("btn_P1_Read_Click");
@@ -262,6 +262,16 @@ namespace Tests
         {
             Click(handler);
             Assert.Equal(UserMessage.H02008, Box());
+        }
+
+        /// <summary>
+        /// Answers the closing box of a write (H02009). Its receive thread still has to come back from
+        /// showing it before the next job goes out, as it has by the time a person clicks again.
+        /// </summary>
+        private void Written()
+        {
+            Assert.Equal(UserMessage.H02009, Box());
+            Thread.Sleep(500);
         }
 
         /// <summary>Sends one command to the stand-in over TCP and returns its reply.</summary>
