@@ -172,6 +172,22 @@ namespace Tests
             Ui(() => Get<ComboBox>("ddl_P1_Field1").SelectedIndex = 0);
             Read("btn_P1_Read_Click");
             Assert.Equal(3, Get<ComboBox>("ddl_P1_Field1").SelectedIndex);
+
+            Click("btn_P1_Export_Click");
+            FileDialog(m_Dir + "/print.prtx");
+            Assert.Equal(UserMessager.GetMessage("H02006", UserMessage.H01008), Box());
+            Ui(() => Get<ComboBox>("ddl_P1_Field1").SelectedIndex = 0);
+            Click("btn_P1_Import_Click");
+            FileDialog(m_Dir + "/print.prtx");
+            Assert.Equal(UserMessager.GetMessage("H02005", UserMessage.H01008), Box());
+            Assert.Equal(3, Get<ComboBox>("ddl_P1_Field1").SelectedIndex);
+        }
+
+        [Fact]
+        public void UsersAreRead()
+        {
+            Read("btn_L7_Read_Click");
+            Assert.Equal("admin", Ui(() => Get<DataGridView>("dgv_L7_Library").Rows[0].Cells[1].Value));
         }
 
         [Fact]
