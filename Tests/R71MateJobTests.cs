@@ -141,6 +141,12 @@ namespace Tests
                 ((CheckBox)typeof(LibraryImportFrame).GetField("chk_SelectAll", Private).GetValue(import)).Checked = true;
                 typeof(LibraryImportFrame).GetMethod("btn_OK_Click", Private).Invoke(import, new object[] { import, EventArgs.Empty });
             }));
+            // The page takes the records once the dialog has closed and ShowDialog has returned.
+            for (int i = 0; i < 100 && Ui(() => Application.OpenForms.Cast<Form>().Any(f => f is LibraryImportFrame)); i++)
+            {
+                Thread.Sleep(100);
+            }
+            Thread.Sleep(500);
             Assert.Equal("Nuts", Ui(() => grid.Rows[1].Cells[2].Value));
         }
 
