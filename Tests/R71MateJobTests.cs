@@ -286,14 +286,10 @@ namespace Tests
             Assert.Equal(UserMessage.H02008, Box());
         }
 
-        /// <summary>
-        /// Answers the closing box of a write (H02009). Its receive thread still has to come back from
-        /// showing it before the next job goes out, as it has by the time a person clicks again.
-        /// </summary>
+        /// <summary>Answers the closing box of a write (H02009).</summary>
         private void Written()
         {
             Assert.Equal(UserMessage.H02009, Box());
-            Thread.Sleep(500);
         }
 
         /// <summary>Sends one command to the stand-in over TCP and returns its reply.</summary>
@@ -378,7 +374,11 @@ namespace Tests
         private string Box()
         {
             Wait(f => f.GetType().Name == "MessageBoxForm");
-            return Ui(() => OpenBox(true));
+            string text = Ui(() => OpenBox(true));
+            // The job's receive thread still has to come back from its box before the next job
+            // starts (a new TCP job aborts it), as it has by the time a person clicks again.
+            Thread.Sleep(500);
+            return text;
         }
 
         private static string OpenBox(bool answer)
