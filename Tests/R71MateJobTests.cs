@@ -43,6 +43,8 @@ namespace Tests
             {
                 root = Path.GetDirectoryName(root.TrimEnd('/'));
             }
+            // The spreadsheet files go through the Excel stand-in, whose version key is in its registry folder.
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(root, "stubs/Excel/registry"));
             Directory.CreateDirectory(m_Dir);
             File.WriteAllText(m_Dir + "/data.txt", "7 ID: 1 UserName: admin UserPSWD: 1234 UserAuthority: 2 ModifyDate: 2026/12/01\n"
                 + "1 ID: 1 PN: P100 Name: Bolts Tare Wt: 0.5\n" + "5 " + Formulation + "\n6 " + Sieve + "\n");
@@ -135,19 +137,25 @@ namespace Tests
             Ui(() => { grid.Rows[1].Cells[2].Value = "Washers"; return 0; });
             Click("btn_L_Import_Click");
             FileDialog(m_Dir + "/lib.libx");
-            Form import = Wait(f => f is LibraryImportFrame);
-            import.BeginInvoke(new MethodInvoker(() =>
-            {
-                ((CheckBox)typeof(LibraryImportFrame).GetField("chk_SelectAll", Private).GetValue(import)).Checked = true;
-                typeof(LibraryImportFrame).GetMethod("btn_OK_Click", Private).Invoke(import, new object[] { import, EventArgs.Empty });
-            }));
-            // The page takes the records once the dialog has closed and ShowDialog has returned.
-            for (int i = 0; i < 100 && Ui(() => Application.OpenForms.Cast<Form>().Any(f => f is LibraryImportFrame)); i++)
-            {
-                Thread.Sleep(100);
-            }
-            Thread.Sleep(500);
+            ImportAll();
             Assert.Equal("Nuts", Ui(() => grid.Rows[1].Cells[2].Value));
+        }
+
+        [Fact]
+        public void Library1SpreadsheetKeepsTheScreen()
+        {
+            Read("btn_L_Read_Click");
+            DataGridView grid = Get<DataGridView>("dgv_L_Library");
+            Click("btn_L_Export_Click");
+            SpreadsheetFilter();
+            FileDialog(m_Dir + "/lib.xlsx");
+            Assert.Equal(UserMessager.GetMessage("H02006", UserMessage.H01006), Box());
+            Ui(() => { grid.Rows[0].Cells[2].Value = "Washers"; return 0; });
+            Click("btn_L_Import_Click");
+            SpreadsheetFilter();
+            FileDialog(m_Dir + "/lib.xlsx");
+            ImportAll();
+            Assert.Equal("Bolts", Ui(() => grid.Rows[0].Cells[2].Value));
         }
 
         [Fact]
@@ -313,6 +321,29 @@ namespace Tests
                 ((TextBox)typeof(LoginFrame).GetField("txt_Password", Private).GetValue(login)).Text = password;
                 typeof(LoginFrame).GetMethod("btn_OK_Click", Private).Invoke(login, new object[] { login, EventArgs.Empty });
             }));
+        }
+
+        /// <summary>Chooses the spreadsheet filter (the second) in the open file dialog.</summary>
+        private void SpreadsheetFilter()
+        {
+            Form dialog = Wait(f => f.GetType().Name == "DialogForm");
+            Ui(() => dialog.Controls.OfType<ComboBox>().First(c => c.Items.Count == 2).SelectedIndex = 1);
+        }
+
+        /// <summary>Takes every record in the library import dialog; the page has them once ShowDialog has returned.</summary>
+        private void ImportAll()
+        {
+            Form import = Wait(f => f is LibraryImportFrame);
+            import.BeginInvoke(new MethodInvoker(() =>
+            {
+                ((CheckBox)typeof(LibraryImportFrame).GetField("chk_SelectAll", Private).GetValue(import)).Checked = true;
+                typeof(LibraryImportFrame).GetMethod("btn_OK_Click", Private).Invoke(import, new object[] { import, EventArgs.Empty });
+            }));
+            for (int i = 0; i < 100 && Ui(() => Application.OpenForms.Cast<Form>().Any(f => f is LibraryImportFrame)); i++)
+            {
+                Thread.Sleep(100);
+            }
+            Thread.Sleep(500);
         }
 
         /// <summary>Answers an open or save file dialog with a path.</summary>
