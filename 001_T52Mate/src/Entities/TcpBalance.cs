@@ -1208,12 +1208,13 @@ namespace T52Mate.Entities
 
         private static void SendWriteCommandList()
         {
-            // The index is advanced after sending. The progress bar receives this index when the
-            // next answer arrives.
+            // The progress bar receives this index when the next answer arrives.
             if (!m_bCancelOperation && m_iCommandListIndex < m_lstWriteCommandList.Count)
             {
-                SendCommandByTcp(m_lstWriteCommandList[m_iCommandListIndex]);
+                // Counted before the send: the reply may come back on the new receive thread
+                // before this thread goes on.
                 m_iCommandListIndex++;
+                SendCommandByTcp(m_lstWriteCommandList[m_iCommandListIndex - 1]);
             }
             else
             {
@@ -1347,8 +1348,10 @@ namespace T52Mate.Entities
         {
             if (!m_bCancelOperation && m_iCommandListIndex < m_lstReadCommandList.Count)
             {
-                SendCommandByTcp(m_lstReadCommandList[m_iCommandListIndex]);
+                // Counted before the send: the reply may come back on the new receive thread
+                // before this thread goes on.
                 m_iCommandListIndex++;
+                SendCommandByTcp(m_lstReadCommandList[m_iCommandListIndex - 1]);
             }
             else
             {
