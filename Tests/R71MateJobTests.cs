@@ -47,7 +47,10 @@ namespace Tests
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(root, "stubs/Excel/registry"));
             Directory.CreateDirectory(m_Dir);
             File.WriteAllText(m_Dir + "/data.txt", "7 ID: 1 UserName: admin UserPSWD: 1234 UserAuthority: 2 ModifyDate: 2026/12/01\n"
-                + "1 ID: 1 PN: P100 Name: Bolts Tare Wt: 0.5\n" + "5 " + Formulation + "\n6 " + Sieve + "\n");
+                + "1 ID: 1 PN: P100 Name: Bolts Tare Wt: 0.5\n" + "5 " + Formulation + "\n6 " + Sieve + "\n"
+                + "2 ID: 1 PN: C100 Name: Screws APW: 0.5 Size: 20 Tare Wt: 0.1\n"
+                + "3 ID: 1 PN: K100 Name: Pins APW: 0.25 Size: 10 Under Limit: 9 Over Limit: 11 Tare Wt: 0.2\n"
+                + "4 ID: 1 PN: F100 Name: Flour APW: 1 TargetWt: 100 SP1: 90 SP2: 95 TareWt: 0.5\n");
             m_Indicator = Process.Start(new ProcessStartInfo("python3", "\"" + root + "/stubs/indicator/indicator.py\" --part r71 --device "
                 + Device + " --tcp 0 --data " + m_Dir + "/data.txt") { UseShellExecute = false, RedirectStandardOutput = true });
             string ready = m_Indicator.StandardOutput.ReadLine();
@@ -172,6 +175,22 @@ namespace Tests
             }
             Assert.Equal(new[] { "1", "START", Formulation }, AskLines("RD 5"));
             Assert.Equal(new[] { "1", "START", Sieve }, AskLines("RD 6"));
+        }
+
+        [Fact]
+        public void Libraries2To4AreReadAndWrittenBack()
+        {
+            foreach (string[] page in new[] { new[] { "2", "C100", "Screws" }, new[] { "3", "K100", "Pins" }, new[] { "4", "F100", "Flour" } })
+            {
+                Read("btn_L" + page[0] + "_Read_Click");
+                DataGridView grid = Get<DataGridView>("dgv_L" + page[0] + "_Library");
+                Assert.Equal(new object[] { "0001", page[1], page[2] }, Ui(() => grid.Rows[0].Cells.Cast<DataGridViewCell>().Take(3).Select(c => c.Value).ToArray()));
+                Ui(() => { grid.Rows[0].Cells[2].Value = "Changed"; return 0; });
+                Click("btn_L" + page[0] + "_Write_Click");
+                Login("admin", "1234");
+                Written();
+                Assert.StartsWith("ID: 1 PN: " + page[1] + " Name: Changed ", AskLines("RD " + page[0])[2]);
+            }
         }
 
         [Fact]
