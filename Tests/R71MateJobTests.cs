@@ -224,7 +224,7 @@ namespace Tests
         }
 
         [Fact]
-        public void ConnectionSettingsSwitchToTcpAndBack()
+        public void ConnectionSettingsSwitchToTcpComAndUsb()
         {
             Ask("WRMID " + R71MenuUtil.GetMIDValue(R71MenuUtil.MID.MID_LCDBrightness) + " 55");
             Settings(f =>
@@ -246,6 +246,18 @@ namespace Tests
             });
             Assert.Equal("1", R71IniFile.GetString("CONNECTION", "TYPE", ""));
             Read("btn_M_Read_Click");
+
+            Settings(f =>
+            {
+                Field<ComboBox>(f, "ddl_Type").SelectedIndex = 1;
+                ComboBox port = Field<ComboBox>(f, "ddl_Port");
+                if (!port.Items.Contains(Device)) port.Items.Add(Device);
+                port.SelectedItem = Device;
+            });
+            Assert.Equal("2", R71IniFile.GetString("CONNECTION", "TYPE", ""));
+            Ask("WRMID " + R71MenuUtil.GetMIDValue(R71MenuUtil.MID.MID_LCDBrightness) + " 35");
+            Read("btn_M_Read_Click");
+            Assert.Equal("35", Get<TextBox>("txt_M_Readout_Brightness").Text);
         }
 
         [Fact]
