@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using MateTools;
@@ -70,6 +71,34 @@ namespace Tests
             UsbPort.ConfigUsbPort();
             UsbPort.InitializeUsbPort();
             Assert.Equal("/dev/ttyACM0", UsbPort.PortValue);
+        }
+
+        [Fact]
+        public void ALanguageChangeKeepsTheChosenPortWhenThePortListChanged()
+        {
+            string[] devices = { "/dev/ttyUSB40", "/dev/ttyUSB41" };
+            foreach (string device in devices)
+            {
+                File.Create(device).Dispose();
+            }
+            Program.Initialize();
+            MainFrame launcher = new MainFrame();
+            try
+            {
+                ComboBox port = Field<ComboBox[]>(launcher, "ddl_Com")[0];
+                // The later-listed one is chosen, then the other one goes away and the chosen one moves up.
+                string chosen = port.Items.IndexOf(devices[0]) > port.Items.IndexOf(devices[1]) ? devices[0] : devices[1];
+                port.SelectedItem = chosen;
+                File.Delete(chosen == devices[0] ? devices[1] : devices[0]);
+                Field<ComboBox>(launcher, "ddl_Language").SelectedItem = "Deutsch";
+                Assert.Equal(chosen, port.SelectedItem);
+                Field<ComboBox>(launcher, "ddl_Language").SelectedItem = "English";
+            }
+            finally
+            {
+                launcher.Dispose();
+                Array.ForEach(devices, File.Delete);
+            }
         }
 
         [Fact]

@@ -199,13 +199,13 @@ namespace MateTools
                 ddl_Software.SelectedValue = softwareId;
             }
 
-            FillList(ddl_Com[0], ComPort.GetInitialComPortList(), ComPort.PortValue);
+            FillList(ddl_Com[0], ComPort.GetInitialComPortList(), ComPort.PortValue, false);
             FillList(ddl_Com[1], ComPort.GetInitialBaudRateList(), ComPort.BaudRateValue);
             FillList(ddl_Com[2], ComPort.GetInitialDataBitsList(), ComPort.DataBitsValue);
             FillList(ddl_Com[3], ComPort.GetInitialParityList(), ComPort.ParityValue);
             FillList(ddl_Com[4], ComPort.GetInitialStopBitsList(), ComPort.StopBitsValue);
             FillList(ddl_Com[5], ComPort.GetInitialFlowControlList(), ComPort.FlowControlValue);
-            FillList(ddl_Usb[0], UsbPort.GetInitialUsbPortList(), UsbPort.PortValue);
+            FillList(ddl_Usb[0], UsbPort.GetInitialUsbPortList(), UsbPort.PortValue, false);
             FillList(ddl_Usb[1], UsbPort.GetInitialBaudRateList(), UsbPort.BaudRateValue);
             FillList(ddl_Usb[2], UsbPort.GetInitialDataBitsList(), UsbPort.DataBitsValue);
             FillList(ddl_Usb[3], UsbPort.GetInitialParityList(), UsbPort.ParityValue);
@@ -213,9 +213,13 @@ namespace MateTools
             FillList(ddl_Usb[5], UsbPort.GetInitialFlowControlList(), UsbPort.FlowControlValue);
         }
 
-        private static void FillList(ComboBox ddl, List<string> items, string value)
+        /// <summary>
+        /// The chosen item stays where it is still listed; a translated list keeps the position of its choice.
+        /// </summary>
+        private static void FillList(ComboBox ddl, List<string> items, string value, bool translated = true)
         {
-            int index = ddl.SelectedIndex;
+            int index = items.IndexOf(ddl.SelectedItem as string);
+            index = index < 0 && translated ? ddl.SelectedIndex : index;
             ddl.Items.Clear();
             ddl.Items.AddRange(items.ToArray());
             ddl.SelectedIndex = index >= 0 && index < items.Count ? index : items.IndexOf(value);
