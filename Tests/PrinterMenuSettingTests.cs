@@ -1,6 +1,9 @@
 using System;
 using System.IO;
+using System.IO.Ports;
+using System.Reflection;
 using System.Windows.Forms;
+using PrinterMenuSetting;
 using PrinterMenuSetting.Entities;
 using PrinterMenuSetting.Files;
 using PrinterMenuSetting.UserMessages;
@@ -12,6 +15,8 @@ namespace Tests
     [Collection("config.ini")]
     public class PrinterMenuSettingTests
     {
+        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+
         [Fact]
         public void ComPortSettingsAreSavedToConfigIniAndReadBack()
         {
@@ -36,6 +41,36 @@ namespace Tests
             Assert.Equal(UserMessage.I302, ComPort.ParityValue);
             Assert.Equal("2", ComPort.StopBitsValue);
             Assert.Equal(UserMessage.I305, ComPort.FlowControlValue);
+        }
+
+        [Fact]
+        public void ChineseTextsComeFromTheSatelliteAndTheSavedPortSettingsStillConfigureThePort()
+        {
+            File.Create("/dev/ttyUSB42").Dispose();
+            IniFile.Initialize();
+            ComPort.PortValue = "/dev/ttyUSB42";
+            ComPort.BaudRateValue = "19200";
+            ComPort.DataBitsValue = "7";
+            ComPort.ParityValue = UserMessage.I302;
+            ComPort.StopBitsValue = "1";
+            ComPort.FlowControlValue = UserMessage.I305;
+            ComPort.ConfigComPort();
+            MainFrame frame = new MainFrame();
+            ComboBox language = (ComboBox)typeof(MainFrame).GetField("ddl_Language", Private).GetValue(frame);
+            try
+            {
+                language.SelectedItem = "中文";
+                Assert.Equal("COM 设置", ((GroupBox)typeof(MainFrame).GetField("grp_ComSetting", Private).GetValue(frame)).Text);
+                typeof(MainFrame).GetMethod("ConfigComPort", Private).Invoke(frame, null);
+                Balance.InitializeSerialPort();
+                SerialPort port = (SerialPort)typeof(Balance).GetField("m_SerialPort", Private | BindingFlags.Static).GetValue(null);
+                Assert.Equal("/dev/ttyUSB42 19200 7 Odd XOnXOff", string.Join(" ", port.PortName, port.BaudRate, port.DataBits, port.Parity, port.Handshake));
+            }
+            finally
+            {
+                language.SelectedItem = "English";
+                File.Delete("/dev/ttyUSB42");
+            }
         }
 
         [Fact]
