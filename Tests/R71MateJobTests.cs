@@ -261,8 +261,10 @@ namespace Tests
         }
 
         [Fact]
-        public void LanguageIsChosenAndExitClosesThePort()
+        public void GermanTextsComeFromTheSatelliteTheSavedPortStillReadsAndExitClosesThePort()
         {
+            // As a click does, the handlers keep the culture they set (no test thread's context flows in).
+            AsyncFlowControl flow = ExecutionContext.SuppressFlow();
             Click("mi_Language_Click");
             Form language = Wait(f => f is LanguageFrame);
             language.BeginInvoke(new MethodInvoker(() =>
@@ -276,8 +278,12 @@ namespace Tests
             }
             Assert.Equal("de", R71IniFile.GetLanguage());
             R71IniFile.SetLanguage("en");
+            Assert.Equal("Lesen", Ui(() => Get<Button>("btn_M_Read").Text));
 
-            Read("btn_M_Read_Click");
+            // The port settings read at the start (in English) still open the port.
+            Click("btn_M_Read_Click");
+            flow.Undo();
+            Assert.Equal("Lesen abgeschlossen.", Box());
             Click("mi_Exit_Click");
             Assert.True(m_UiThread.Join(10000));
             Assert.False(((System.IO.Ports.SerialPort)typeof(Balance).GetField("m_SerialPort", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).IsOpen);
