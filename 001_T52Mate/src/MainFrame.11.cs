@@ -468,8 +468,10 @@ namespace T52Mate
 				}
 			}	
 		}
+		private bool m_bCloseRefused;
 		protected override void WndProc(ref Message m) 
 		{
+			if (m.Msg == 0x0010 && m_bCloseRefused) return;
 			// WM_SYSCOMMAND with SC_CLOSE
 			if ( m.Msg == 0x0112 && (int)m.WParam == 0xF060 ) 
 			{					
@@ -485,6 +487,12 @@ namespace T52Mate
 					Dispose();
 					Application.Exit();
 				}             
+				else
+				{
+					// Mono follows the title bar's SC_CLOSE with a WM_CLOSE; after a No it is refused too, until the queue moves on.
+					m_bCloseRefused = true;
+					BeginInvoke(new MethodInvoker(delegate { m_bCloseRefused = false; }));
+				}
 				return;         
 			}         
 			// Pass on to base class

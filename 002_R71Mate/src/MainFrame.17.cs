@@ -377,9 +377,11 @@ namespace R71Mate {
         #endregion
         #endregion
 
+        private bool m_bCloseRefused;
         // For exit program, override WndProc of Form.
         // http://stackoverflow.com/questions/1839154/having-trouble-capturing-close-before-form-closes
         protected override void WndProc(ref Message m) {
+            if (m.Msg == 0x0010 && m_bCloseRefused) return;
             // X (Close) 버튼을 막는 코드
             if (m.Msg == 0x0112 && (int)m.WParam == 0xF060) { // WM_SYSCOMMAND 이벤트
                 // Only the system-menu close command is intercepted. Every other message goes
@@ -392,6 +394,10 @@ namespace R71Mate {
                     this.Dispose();
                     // Exit ends the message loop after the form has already been disposed.
                     System.Windows.Forms.Application.Exit();
+                } else {
+                    // Mono follows the title bar's SC_CLOSE with a WM_CLOSE; after a No it is refused too, until the queue moves on.
+                    m_bCloseRefused = true;
+                    BeginInvoke(new MethodInvoker(delegate { m_bCloseRefused = false; }));
                 }
                 // Returning without calling base.WndProc swallows the close request, so answering
                 // No leaves the window open.

@@ -1126,12 +1126,14 @@ namespace PrinterMenuSetting
 
         #region Override Method
 
+        private bool m_bCloseRefused;
         /// <summary>
         /// 274 is WM_SYSCOMMAND and 61536 is SC_CLOSE. Because this message is not passed to base,
         /// answering No cancels the close.
         /// </summary>
         protected override void WndProc(ref Message m)
         {
+            if (m.Msg == 0x0010 && m_bCloseRefused) return;
             //Ask before the system menu's close command
             if (m.Msg == 274 && (int)m.WParam == 61536)
             {
@@ -1143,6 +1145,12 @@ namespace PrinterMenuSetting
                     Balance.CloseSerialPort();
                     this.Dispose();
                     Application.Exit();
+                }
+                else
+                {
+                    // Mono follows the title bar's SC_CLOSE with a WM_CLOSE; after a No it is refused too, until the queue moves on.
+                    m_bCloseRefused = true;
+                    BeginInvoke(new MethodInvoker(delegate { m_bCloseRefused = false; }));
                 }
             }
             else

@@ -1441,8 +1441,10 @@ namespace AlneBex
             }
         }
 
+        private bool m_bCloseRefused;
         protected override void WndProc(ref Message m)
         {
+            if (m.Msg == 0x0010 && m_bCloseRefused) return;
             const int WM_SYSCOMMAND = 0x0112;
             const int SC_CLOSE = 0xF060;
 
@@ -1458,6 +1460,12 @@ namespace AlneBex
                     // culture, closes the port again and either exits or shows m_MateTools.
                     Dispose();
                     Application.Exit();
+                }
+                else
+                {
+                    // Mono follows the title bar's SC_CLOSE with a WM_CLOSE; after a No it is refused too, until the queue moves on.
+                    m_bCloseRefused = true;
+                    BeginInvoke(new MethodInvoker(delegate { m_bCloseRefused = false; }));
                 }
                 return;
             }
