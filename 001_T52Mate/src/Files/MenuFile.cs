@@ -472,9 +472,8 @@ namespace T52Mate.Files
                             param.beepVolume = (UInt16)T52MenuUtil.GetTIDValue(T52MenuUtil.GetEnumName(typeof(T52MenuUtil.TID_BeepVolume), menu.Setup_BeepVolume));
                             param.TransCounter = (UInt16)T52MenuUtil.GetTIDValue(T52MenuUtil.GetEnumName(typeof(T52MenuUtil.TID_Enable), menu.Setup_TransCounter));
                             // Fixed-size buffers must match the struct's marshalled array lengths.
-                            // CopyTo throws ArgumentException if the ASCII text is longer, for
-                            // example 9 or more characters here, and shorter text is left
-                            // zero-padded.
+                            // Each box's MaxLength (MainFrame.resx) keeps its text within its
+                            // buffer, and shorter text is left zero-padded.
                             param.nextTrans = new byte[8];
                             // Encoding.ASCII replaces characters outside 7-bit ASCII with '?'.
                             Encoding.ASCII.GetBytes(menu.Setup_NextTrans).CopyTo(param.nextTrans, 0);
@@ -626,8 +625,7 @@ namespace T52Mate.Files
                             param.parity = (UInt16)T52MenuUtil.GetTIDValue(T52MenuUtil.GetEnumName(typeof(T52MenuUtil.TID_Parity), menu.RS232MVO.Parity));
                             param.stopbit = (UInt16)T52MenuUtil.GetTIDValue(T52MenuUtil.GetEnumName(typeof(T52MenuUtil.TID_Stopbits), menu.RS232MVO.Stop));
                             param.handshake = (UInt16)T52MenuUtil.GetTIDValue(T52MenuUtil.GetEnumName(typeof(T52MenuUtil.TID_Handshake), menu.RS232MVO.HandSh));
-                            // Each alternate command gets two bytes, so an AC_ string longer than
-                            // 2 characters throws on CopyTo.
+                            // Each alternate command gets two bytes, its box's MaxLength.
                             param.altPrint = new byte[2];
                             param.altTare = new byte[2];
                             param.altZero = new byte[2];

@@ -269,9 +269,8 @@ namespace T52Mate.Files
                     }
 
                     // String k starts at byte (k-1)*42, so String3 starts at 84. Bytes not written
-                    // stay zero. An encoding longer than the remaining space makes CopyTo throw,
-                    // and one over 42 bytes but still within range runs into the next string's
-                    // slot.
+                    // stay zero. Its box takes 14 characters (MaxLength), which UTF-8 encodes in
+                    // at most 42 bytes.
                     System.Text.Encoding.UTF8.GetBytes(print.TemplateVO_Simple.String1).CopyTo(tPrint.editstring, 0 * 42);
                     System.Text.Encoding.UTF8.GetBytes(print.TemplateVO_Simple.String2).CopyTo(tPrint.editstring, 1 * 42);
                     System.Text.Encoding.UTF8.GetBytes(print.TemplateVO_Simple.String3).CopyTo(tPrint.editstring, 2 * 42);
