@@ -4,6 +4,8 @@ using System.Collections.Generic;
 using System.IO.Ports;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using t52::T52Mate.Entities;
@@ -104,6 +106,27 @@ namespace Tests
                 Assert.Equal(new[] { 2, 5 }, new[] { stability.SelectedIndex, baud.SelectedIndex });
                 Assert.Equal(new[] { 4, 11, 37 }, new[] { stability.Items.Count, baud.Items.Count, field.Items.Count });
             });
+        }
+
+        [Fact]
+        public void UserRecordWrittenHoldsZerosForThePasswordItLeavesOut()
+        {
+            List<LibraryVO> users = new List<LibraryVO> { new LibraryVO { Mode = 4, Id = 1, UserId = "admin", UserName = "Boss" } };
+            T52MenuUtil.GetLibraryWriteCommandList(4, users);
+            // Memory freed just before holds other bytes; Mono's AllocHGlobal may hand it out again.
+            IntPtr[] used = Enumerable.Range(0, 64).Select(i => Marshal.AllocHGlobal(104)).ToArray();
+            foreach (IntPtr block in used)
+            {
+                Marshal.Copy(Enumerable.Repeat((byte)0x4D, 104).ToArray(), 0, block, 104);
+                Marshal.FreeHGlobal(block);
+            }
+            byte[] command = T52MenuUtil.GetLibraryWriteCommandList(4, users)[1];
+            // "WRLib " and then each byte of the record as two nibbles.
+            byte[] record = Enumerable.Range(0, (command.Length - 6) / 2).Select(i => (byte)((command[6 + 2 * i] & 15) << 4 | command[7 + 2 * i] & 15)).ToArray();
+            Assert.Equal(104, record.Length);
+            Assert.Equal(new[] { "admin", "Boss" }, new[] { 0, 32 }.Select(o => Encoding.ASCII.GetString(record, o, 32).TrimEnd('\0')));
+            // Password (32 bytes), role and date: left out, so zeros, as .NET sends them.
+            Assert.Equal(new byte[40], record.Skip(64));
         }
 
         [Fact]

@@ -179,6 +179,8 @@ namespace T52Mate.Utils
 
 		    try
 		    {
+			    // .NET writes a null fixed-size array as zeros, Mono leaves what the buffer held.
+			    Marshal.Copy(new Byte[size], 0, buffer, size);
 			    Marshal.StructureToPtr(structObj, buffer, false);
 			    Byte[] bytes = new Byte[size];
 			    Marshal.Copy(buffer, bytes, 0, size);
