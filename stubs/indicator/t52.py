@@ -3,32 +3,36 @@
 Text replies: ON -> "OK!", I11/I4/OPSTATE -> "<cmd> A <value>", PV -> "Sr <value>"; RDMID/RDSTRING/RDVALUE n
 give the value stored under menu id n ("ES" when none), WRMID/WRSTRING/WRVALUE n v store it ("OK"); the
 print fields of RS232 port 1 are kept per print template, the one chosen at its SelectTemp id;
-DATETIME reads the clock text, DATETIME <text> sets it ("DATETIME A"). Binary replies carry the
-terminal's little-endian structs (Pack=4 unless said): RDIdx n -> "RDIdx A " + index info (Pack=1),
-RDLib i j -> "RDLib B " + 2-byte number + record padded to 128 bytes per record i..j, then "RDLib A"
-(none: "RDLib I"); DE n clears library n ("DE A"), WRLib <nibble-coded record> adds to it ("WRLib A");
+DATETIME reads the running clock as T52Mate reads it, in the date and time formats of menu ids 124 and 126
+with seconds; DATETIME <date> <time> sets it from those formats, seconds optional ("DATETIME A", else "ES").
+Binary replies carry the terminal's little-endian structs (Pack=4 unless said): RDIdx n -> "RDIdx A " + index
+info (Pack=1), RDLib i j -> "RDLib B " + 2-byte number + record padded to 128 bytes per record i..j, then
+"RDLib A" (none: "RDLib I"); DE n clears library n ("DE A"), WRLib <nibble-coded record> adds to it ("WRLib A");
 RDAI -> "RDAI A " + alibi info, RDAD n -> "RDAD A " + record n; RDMemIdx -> "RDMemIdx B " + name(16) and
 length per file, then "RDMemIdx A"; RDMem name offset count -> "RDMem A " + those bytes. R01 gets no reply.
 
 The data file holds one entry a line ('#' starts a comment; fields after the kind split at ';'):
 
-    I11 T52P / I4 B0001 / PV T52P V1.00 LFT OFF / OPSTATE 1 1 1 / DATETIME 01/02/2030 03:04:05
+    I11 T52P / I4 B0001 / PV T52P V1.00 LFT OFF / OPSTATE 1 1 1 / DATETIME 01/02/2030 03:04:05 AM
     MID <n> <value>                          menu value
     LIB1 PN;Name;tare                        weighing library      LIB2 PN;Name;refSize;APW;tare
     LIB3 PN;Name;refSize;under;over;APW;tare check library       LIB4 ID;Name;Password;role;d/m/yyyy
     ALIBI id;d/m/yyyy h:m:s;net;tare         alibi record          EDIT name;text   edit memory file
 """
+import datetime
 import struct
 
 FORMATS = {1: "<32s32sd", 2: "<32s32sidd", 3: "<32s32sidddd", 4: "<32s32s32sIBBH"}
 SELECT_TEMPLATE, TEMPLATE_FIELDS = 150, range(152, 202)  # MID_RS232_1_SelectTemp, MID_RS232_1_Field1..50
+DATE_FORMATS = {"307": "%m/%d/%Y", "308": "%d/%m/%Y", "309": "%Y/%m/%d", "310": "%Y/%d/%m"}  # TID_DATEFMT_MDY..YDM
+TIME_FORMATS = {"311": "%I:%M:%S %p", "312": "%H:%M:%S"}  # TID_TIMEFMT_12HR, TID_TIMEFMT_24HR
 TYPES = {1: (bytes, bytes, float), 2: (bytes, bytes, int, float, float), 3: (bytes, bytes, int, float, float, float, float)}
 
 
 class Device:
     def __init__(self, data_file=None):
         self.info = {"I11": "T52P", "I4": "B0001", "PV": "T52P V1.00 LFT OFF", "OPSTATE": "1 1 1"}
-        self.clock = "01/01/2030 00:00:00"
+        self.offset, clock = datetime.timedelta(), "01/01/2030 00:00:00"
         self.menu, self.libraries, self.alibi, self.files = {}, {1: [], 2: [], 3: [], 4: []}, [], []
         self.library, self.fields = 1, {}
         if data_file:
@@ -41,7 +45,7 @@ class Device:
                     if kind in self.info:
                         self.info[kind] = rest
                     elif kind == "DATETIME":
-                        self.clock = rest
+                        clock = rest
                     elif kind == "MID":
                         number, _, value = rest.partition(" ")
                         self.menu[int(number)] = value
@@ -53,6 +57,7 @@ class Device:
                                                       fields[2].encode(), fields[3].encode()))
                     elif kind == "EDIT":
                         self.files.append((fields[0], fields[1].encode()))
+        self.set_clock(clock)
 
     def reply(self, line):
         command, _, value = line.partition(" ")
@@ -74,9 +79,8 @@ class Device:
             return "OK"
         if command == "DATETIME":
             if not value:
-                return self.clock
-            self.clock = value
-            return "DATETIME A"
+                return (datetime.datetime.now() + self.offset).strftime(" ".join(self.formats()))
+            return "DATETIME A" if self.set_clock(value) else "ES"
         if command == "RDIdx" and args and int(args[0]) in self.libraries:
             self.library = int(args[0])
             return b"RDIdx A " + struct.pack("<10sBH", b"T52LIB", self.library, len(self.libraries[self.library]))
@@ -109,6 +113,19 @@ class Device:
         if command == "R01":
             return None
         return "ES"
+
+    def formats(self):
+        return DATE_FORMATS.get(self.menu.get(124), "%m/%d/%Y"), TIME_FORMATS.get(self.menu.get(126), "%H:%M:%S")
+
+    def set_clock(self, text):
+        date, time = self.formats()
+        for form in (date + " " + time, date + " " + time.replace(":%S", "")):
+            try:
+                self.offset = datetime.datetime.strptime(text, form) - datetime.datetime.now()
+                return True
+            except ValueError:
+                pass
+        return False
 
     def field(self, number):
         return (self.menu.get(SELECT_TEMPLATE), number) if number in TEMPLATE_FIELDS else None
