@@ -101,11 +101,20 @@ namespace Tests
         }
 
         [Fact]
-        public void LanguageMenuAndComboStoreTheLanguage()
+        public void ChineseComesFromTheSatelliteThePortKeepsItsSettingsAndTheMenuStoresTheLanguage()
         {
+            IniFile.Initialize();
+            IniFile.WriteValue(Constant.SectionKey.Connection, Constant.ConnectionKey.Type, "1");
+            IniFile.SetParity("Odd");
             Start();
+            // As a click does, the handlers keep the culture they set (no test thread's context flows in).
+            AsyncFlowControl flow = ExecutionContext.SuppressFlow();
             Ui(() => Get<ComboBox>("ddl_Language").SelectedItem = "中文");
             Assert.Equal("zh-CN", IniFile.GetLanguage());
+            Assert.Equal("pH 校准", Ui(() => Get<TabControl>("tc_Config").TabPages[0].Text));
+            Ui(() => Balance.InitializeSerialPort());
+            flow.Undo();
+            Assert.Equal(System.IO.Ports.Parity.Odd, Port().Parity);
             Click("mi_Language_Click");
             Form dialog = Dialog("LanguageFrame");
             Ui(() =>
