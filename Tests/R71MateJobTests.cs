@@ -194,6 +194,28 @@ namespace Tests
         }
 
         [Fact]
+        public void FillingEntryAddedInTheImportDialogKeepsItsPercentages()
+        {
+            Read("btn_L4_Read_Click");
+            Click("btn_L4_Export_Click");
+            FileDialog(m_Dir + "/fill.libx");
+            Box();
+            Click("btn_L4_Import_Click");
+            FileDialog(m_Dir + "/fill.libx");
+            Form import = Wait(f => f is LibraryImportFrame);
+            import.BeginInvoke(new MethodInvoker(() => typeof(LibraryImportFrame).GetMethod("btn_Add_Click", Private).Invoke(import, new object[] { import, EventArgs.Empty })));
+            Form edit = Wait(f => f is LibraryEditFrame);
+            edit.BeginInvoke(new MethodInvoker(() =>
+            {
+                Field<DataGridView>(edit, "dgv_Library").Rows.Add("S100", "Salt", "1", "100", "50", "75", "0.4");
+                typeof(LibraryEditFrame).GetMethod("btn_OK_Click", Private).Invoke(edit, new object[] { edit, EventArgs.Empty });
+            }));
+            ImportAll();
+            DataGridView grid = Get<DataGridView>("dgv_L4_Library");
+            Assert.Equal(new object[] { "50.000 %", "75.000 %" }, Ui(() => grid.Rows.Cast<DataGridViewRow>().First(r => "S100".Equals(r.Cells[1].Value)).Cells.Cast<DataGridViewCell>().Skip(5).Take(2).Select(c => c.Value).ToArray()));
+        }
+
+        [Fact]
         public void PrintTemplatesAreWrittenAndReadBack()
         {
             Read("btn_P1_Read_Click");

@@ -164,7 +164,7 @@ namespace R71Mate
                         {
                             double number = Math.Max(0, Calculate.GetDoubleValue(value));
                             number = Math.Min(number, column.Name.StartsWith("SP") ? 100 : m_dbMaxValue);
-                            typeof(LibraryVO).GetField(column.Name).SetValue(library, number);
+                            typeof(LibraryVO).GetField(column.Name).SetValue(library, column.Name.StartsWith("SP") ? number / 100 : number);
                         }
                         break;
                 }
