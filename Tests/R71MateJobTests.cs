@@ -216,6 +216,19 @@ namespace Tests
         }
 
         [Fact]
+        public void ClearEmptiesTheWholeFillingAndFormulationItemRow()
+        {
+            Read("btn_L4_Read_Click");
+            Clear("dgv_L4_Library", "Library4CellMouseDown", 0);
+            Click("btn_L4_Write_Click");
+            Login("admin", "1234");
+            Written();
+            Read("btn_L5_Read_Click");
+            Clear("dgv_L5_Library2", "Library5CellMouseDown2", 1);
+            Assert.All(Ui(() => Get<DataGridView>("dgv_L5_Library2").Rows[1].Cells.Cast<DataGridViewCell>().Skip(1).Select(c => Convert.ToString(c.Value)).ToArray()), Assert.Empty);
+        }
+
+        [Fact]
         public void PrintTemplatesAreWrittenAndReadBack()
         {
             Read("btn_P1_Read_Click");
@@ -319,6 +332,15 @@ namespace Tests
             {
                 Thread.Sleep(100);
             }
+        }
+
+        /// <summary>Clears a row of a library grid through its context menu, as a right click and Clear do.</summary>
+        private void Clear(string grid, string mouseDown, int row)
+        {
+            Ui(() => typeof(R71MainFrame).GetMethod(mouseDown, Private).Invoke(m_Frame, new object[] { Get<DataGridView>(grid),
+                new DataGridViewCellMouseEventArgs(1, row, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)) }));
+            Ui(() => { Get<ContextMenuStrip>("cms_Library").Close(); return 0; });
+            Click("tsmi_Clear_Click");
         }
 
         private static T Field<T>(Form form, string name)

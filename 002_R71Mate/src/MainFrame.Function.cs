@@ -368,6 +368,7 @@ namespace R71Mate
                     dgv_L4_Library.Rows[m_iCurrentLibraryRow].Cells[4].Value = string.Empty;
                     dgv_L4_Library.Rows[m_iCurrentLibraryRow].Cells[5].Value = string.Empty;
                     dgv_L4_Library.Rows[m_iCurrentLibraryRow].Cells[6].Value = string.Empty;
+                    dgv_L4_Library.Rows[m_iCurrentLibraryRow].Cells[7].Value = string.Empty;
                     break;
                 // In case 5, only the main part number cell of the selected row is cleared. The
                 // whole secondary table is then redrawn with FormulationNum2 rows that carry only
@@ -393,6 +394,7 @@ namespace R71Mate
                     dgv_L5_Library2.Rows[m_iCurrentLibraryRow].Cells[2].Value = string.Empty;
                     dgv_L5_Library2.Rows[m_iCurrentLibraryRow].Cells[3].Value = string.Empty;
                     dgv_L5_Library2.Rows[m_iCurrentLibraryRow].Cells[4].Value = string.Empty;
+                    dgv_L5_Library2.Rows[m_iCurrentLibraryRow].Cells[5].Value = string.Empty;
                     break;
                 // Same as case 5 for the other paired table: the main cell is cleared and the
                 // secondary table is rebuilt with SieveNum2 blank items.
