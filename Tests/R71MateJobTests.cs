@@ -108,6 +108,26 @@ namespace Tests
         }
 
         [Fact]
+        public void WriteOverTcpWithoutUsersShowsOnlyItsEnd()
+        {
+            Settings(f =>
+            {
+                Field<ComboBox>(f, "ddl_Type").SelectedIndex = 2;
+                Field<TextBox>(f, "txt_IpAddress").Text = "127.0.0.1";
+                Field<TextBox>(f, "txt_TcpIpPort").Text = m_TcpPort.ToString();
+            });
+            Ask("DE 7");
+            Ask("SA 7");
+            Click("btn_M_Read_Click");
+            Wait(f => f.GetType().Name == "MessageBoxForm");
+            // Write is clicked as the read's box closes: the read's receive thread is still in it.
+            Ui(() => { OpenBox(true); return typeof(R71MainFrame).GetMethod("btn_M_Write_Click", Private).Invoke(m_Frame, new object[] { m_Frame, EventArgs.Empty }); });
+            Written();
+            Thread.Sleep(1000);
+            Assert.Null(Ui(() => OpenBox(false)));
+        }
+
+        [Fact]
         public void MenuFileKeepsTheScreen()
         {
             Read("btn_M_Read_Click");

@@ -496,6 +496,7 @@ namespace R71Mate.Entities {
                         m_Frame.ResetWaitingBar(-1);
                     }));
                 }
+            } catch (ThreadAbortException) {
             } catch (Exception ex) {
                     Language.ChangeUILanguage();
                 LogFile.Write("Message: " + ex.Message, 1);
