@@ -108,6 +108,26 @@ namespace Tests
         }
 
         [Fact]
+        public void WriteOverTcpWithoutUsersShowsOnlyItsEnd()
+        {
+            Settings(f =>
+            {
+                Field<ComboBox>(f, "ddl_Type").SelectedIndex = 2;
+                Field<TextBox>(f, "txt_IpAddress").Text = "127.0.0.1";
+                Field<TextBox>(f, "txt_TcpIpPort").Text = m_TcpPort.ToString();
+            });
+            Ask("DE 7");
+            Ask("SA 7");
+            Click("btn_M_Read_Click");
+            Wait(f => f.GetType().Name == "MessageBoxForm");
+            // Write is clicked as the read's box closes: the read's receive thread is still in it.
+            Ui(() => { OpenBox(true); return typeof(R71MainFrame).GetMethod("btn_M_Write_Click", Private).Invoke(m_Frame, new object[] { m_Frame, EventArgs.Empty }); });
+            Written();
+            Thread.Sleep(1000);
+            Assert.Null(Ui(() => OpenBox(false)));
+        }
+
+        [Fact]
         public void MenuFileKeepsTheScreen()
         {
             Read("btn_M_Read_Click");
@@ -191,6 +211,41 @@ namespace Tests
                 Written();
                 Assert.StartsWith("ID: 1 PN: " + page[1] + " Name: Changed ", AskLines("RD " + page[0])[2]);
             }
+        }
+
+        [Fact]
+        public void FillingEntryAddedInTheImportDialogKeepsItsPercentages()
+        {
+            Read("btn_L4_Read_Click");
+            Click("btn_L4_Export_Click");
+            FileDialog(m_Dir + "/fill.libx");
+            Box();
+            Click("btn_L4_Import_Click");
+            FileDialog(m_Dir + "/fill.libx");
+            Form import = Wait(f => f is LibraryImportFrame);
+            import.BeginInvoke(new MethodInvoker(() => typeof(LibraryImportFrame).GetMethod("btn_Add_Click", Private).Invoke(import, new object[] { import, EventArgs.Empty })));
+            Form edit = Wait(f => f is LibraryEditFrame);
+            edit.BeginInvoke(new MethodInvoker(() =>
+            {
+                Field<DataGridView>(edit, "dgv_Library").Rows.Add("S100", "Salt", "1", "100", "50", "75", "0.4");
+                typeof(LibraryEditFrame).GetMethod("btn_OK_Click", Private).Invoke(edit, new object[] { edit, EventArgs.Empty });
+            }));
+            ImportAll();
+            DataGridView grid = Get<DataGridView>("dgv_L4_Library");
+            Assert.Equal(new object[] { "50.000 %", "75.000 %" }, Ui(() => grid.Rows.Cast<DataGridViewRow>().First(r => "S100".Equals(r.Cells[1].Value)).Cells.Cast<DataGridViewCell>().Skip(5).Take(2).Select(c => c.Value).ToArray()));
+        }
+
+        [Fact]
+        public void ClearEmptiesTheWholeFillingAndFormulationItemRow()
+        {
+            Read("btn_L4_Read_Click");
+            Clear("dgv_L4_Library", "Library4CellMouseDown", 0);
+            Click("btn_L4_Write_Click");
+            Login("admin", "1234");
+            Written();
+            Read("btn_L5_Read_Click");
+            Clear("dgv_L5_Library2", "Library5CellMouseDown2", 1);
+            Assert.All(Ui(() => Get<DataGridView>("dgv_L5_Library2").Rows[1].Cells.Cast<DataGridViewCell>().Skip(1).Select(c => Convert.ToString(c.Value)).ToArray()), Assert.Empty);
         }
 
         [Fact]
@@ -303,6 +358,15 @@ namespace Tests
             {
                 Thread.Sleep(100);
             }
+        }
+
+        /// <summary>Clears a row of a library grid through its context menu, as a right click and Clear do.</summary>
+        private void Clear(string grid, string mouseDown, int row)
+        {
+            Ui(() => typeof(R71MainFrame).GetMethod(mouseDown, Private).Invoke(m_Frame, new object[] { Get<DataGridView>(grid),
+                new DataGridViewCellMouseEventArgs(1, row, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)) }));
+            Ui(() => { Get<ContextMenuStrip>("cms_Library").Close(); return 0; });
+            Click("tsmi_Clear_Click");
         }
 
         private static T Field<T>(Form form, string name)
