@@ -10,6 +10,15 @@ namespace T52Mate.Entities
     {
         #region VO转换
         /// <summary>
+        /// The length of the text in a zero-padded field: up to its first zero byte, or the whole field.
+        /// </summary>
+        private static int TextLength(byte[] text)
+        {
+            int index = Calculate.IndexOf(text, new byte[1]);
+            return index < 0 ? text.Length : index;
+        }
+
+        /// <summary>
         /// 设置设定菜单结构体参数到MenuVO参数
         /// </summary>
         /// <param name="menuStruct"></param>
@@ -33,15 +42,16 @@ namespace T52Mate.Entities
             menu.Setup_TransCounter = (ushort)GetEnumValue(typeof(TID_Enable), GetTIDName(menuStruct.Setup.TransCounter));
             // The scale stores text in fixed-size byte fields padded with zero bytes. This looks
             // up the first zero byte so that only the bytes before it are decoded. For example,
-            // the bytes 'A','B',0,0 give index 2 and the string "AB". Each text field below
+            // the bytes 'A','B',0,0 give index 2 and the string "AB"; a text that fills its field
+            // has no zero byte and is taken whole (TextLength). Each text field below
             // follows the same pattern and reuses index, so each lookup must sit directly before
             // its own GetString call.
-            index = Calculate.IndexOf(menuStruct.Setup.nextTrans, new byte[1]);
+            index = TextLength(menuStruct.Setup.nextTrans);
             menu.Setup_NextTrans = Encoding.ASCII.GetString(menuStruct.Setup.nextTrans, 0, index);
             menu.Setup_Password = (ushort)GetEnumValue(typeof(TID_Enable), GetTIDName(menuStruct.Setup.password));
-            index = Calculate.IndexOf(menuStruct.Setup.setpassword, new byte[1]);
+            index = TextLength(menuStruct.Setup.setpassword);
             menu.Setup_SetPassword = Encoding.ASCII.GetString(menuStruct.Setup.setpassword, 0, index);
-            index = Calculate.IndexOf(menuStruct.Setup.confirmpassword, new byte[1]);
+            index = TextLength(menuStruct.Setup.confirmpassword);
             menu.Setup_ConfirmPassword = Encoding.ASCII.GetString(menuStruct.Setup.confirmpassword, 0, index);
         }
         /// <summary>
@@ -183,13 +193,13 @@ namespace T52Mate.Entities
             // with no ushort cast. The switch statements below compare them against 0, 1 and 2.
             menu.GMP_DateFormat = GetEnumValue(typeof(TID_DateFormat), GetTIDName(menuStruct.GMP.dateFmt));
             menu.GMP_TimeFormat = GetEnumValue(typeof(TID_TimeFormat), GetTIDName(menuStruct.GMP.timeFmt));
-            index = Calculate.IndexOf(menuStruct.GMP.projectId, new byte[1]);
+            index = TextLength(menuStruct.GMP.projectId);
             menu.GMP_ProjectID = Encoding.ASCII.GetString(menuStruct.GMP.projectId, 0, index);
-            index = Calculate.IndexOf(menuStruct.GMP.scaleId, new byte[1]);
+            index = TextLength(menuStruct.GMP.scaleId);
             menu.GMP_ScaleID = Encoding.ASCII.GetString(menuStruct.GMP.scaleId, 0, index);
-            index = Calculate.IndexOf(menuStruct.GMP.date, new byte[1]);
+            index = TextLength(menuStruct.GMP.date);
             menu.GMP_Date = Encoding.ASCII.GetString(menuStruct.GMP.date, 0, index);
-            index = Calculate.IndexOf(menuStruct.GMP.time, new byte[1]);
+            index = TextLength(menuStruct.GMP.time);
             menu.GMP_Time = Encoding.ASCII.GetString(menuStruct.GMP.time, 0, index);
 
             // The date and time texts are joined with a single space. The format pattern built
@@ -257,11 +267,11 @@ namespace T52Mate.Entities
             menu.RS232MVO.HandSh = GetEnumValue(typeof(TID_Handshake), GetTIDName(menuStruct.RS232MVO.handshake));
             // The alternate command characters for print, tare and zero are zero-terminated text,
             // cut off at the first zero byte the same way as the Setup text fields.
-            index = Calculate.IndexOf(menuStruct.RS232MVO.altPrint, new byte[1]);
+            index = TextLength(menuStruct.RS232MVO.altPrint);
             menu.RS232MVO.AC_Print = Encoding.ASCII.GetString(menuStruct.RS232MVO.altPrint, 0, index);
-            index = Calculate.IndexOf(menuStruct.RS232MVO.altTare, new byte[1]);
+            index = TextLength(menuStruct.RS232MVO.altTare);
             menu.RS232MVO.AC_Tare = Encoding.ASCII.GetString(menuStruct.RS232MVO.altTare, 0, index);
-            index = Calculate.IndexOf(menuStruct.RS232MVO.altZero, new byte[1]);
+            index = TextLength(menuStruct.RS232MVO.altZero);
             menu.RS232MVO.AC_Zero = Encoding.ASCII.GetString(menuStruct.RS232MVO.altZero, 0, index);
         }
         /// <summary>
@@ -276,11 +286,11 @@ namespace T52Mate.Entities
             menu.OptionRS232MVO.Parity = GetEnumValue(typeof(TID_Parity), GetTIDName(menuStruct.OptionRS232MVO.parity));
             menu.OptionRS232MVO.Stop = GetEnumValue(typeof(TID_Stopbits), GetTIDName(menuStruct.OptionRS232MVO.stopbit));
             menu.OptionRS232MVO.HandSh = GetEnumValue(typeof(TID_Handshake), GetTIDName(menuStruct.OptionRS232MVO.handshake));
-            index = Calculate.IndexOf(menuStruct.OptionRS232MVO.altPrint, new byte[1]);
+            index = TextLength(menuStruct.OptionRS232MVO.altPrint);
             menu.OptionRS232MVO.AC_Print = Encoding.ASCII.GetString(menuStruct.OptionRS232MVO.altPrint, 0, index);
-            index = Calculate.IndexOf(menuStruct.OptionRS232MVO.altTare, new byte[1]);
+            index = TextLength(menuStruct.OptionRS232MVO.altTare);
             menu.OptionRS232MVO.AC_Tare = Encoding.ASCII.GetString(menuStruct.OptionRS232MVO.altTare, 0, index);
-            index = Calculate.IndexOf(menuStruct.OptionRS232MVO.altZero, new byte[1]);
+            index = TextLength(menuStruct.OptionRS232MVO.altZero);
             menu.OptionRS232MVO.AC_Zero = Encoding.ASCII.GetString(menuStruct.OptionRS232MVO.altZero, 0, index);
         }
         /// <summary>
@@ -295,11 +305,11 @@ namespace T52Mate.Entities
             menu.USBMVO.Parity = GetEnumValue(typeof(TID_Parity), GetTIDName(menuStruct.USBMVO.parity));
             menu.USBMVO.Stop = GetEnumValue(typeof(TID_Stopbits), GetTIDName(menuStruct.USBMVO.stopbit));
             menu.USBMVO.HandSh = GetEnumValue(typeof(TID_Handshake), GetTIDName(menuStruct.USBMVO.handshake));
-            index = Calculate.IndexOf(menuStruct.USBMVO.altPrint, new byte[1]);
+            index = TextLength(menuStruct.USBMVO.altPrint);
             menu.USBMVO.AC_Print = Encoding.ASCII.GetString(menuStruct.USBMVO.altPrint, 0, index);
-            index = Calculate.IndexOf(menuStruct.USBMVO.altTare, new byte[1]);
+            index = TextLength(menuStruct.USBMVO.altTare);
             menu.USBMVO.AC_Tare = Encoding.ASCII.GetString(menuStruct.USBMVO.altTare, 0, index);
-            index = Calculate.IndexOf(menuStruct.USBMVO.altZero, new byte[1]);
+            index = TextLength(menuStruct.USBMVO.altZero);
             menu.USBMVO.AC_Zero = Encoding.ASCII.GetString(menuStruct.USBMVO.altZero, 0, index);
         }
         /// <summary>
@@ -317,11 +327,11 @@ namespace T52Mate.Entities
             menu.RS485MVO.Parity = GetEnumValue(typeof(TID_Parity), GetTIDName(menuStruct.RS485MVO.parity));
             menu.RS485MVO.Stop = GetEnumValue(typeof(TID_Stopbits), GetTIDName(menuStruct.RS485MVO.stopbit));
             menu.RS485MVO.HandSh = GetEnumValue(typeof(TID_Handshake), GetTIDName(menuStruct.RS485MVO.handshake));
-            index = Calculate.IndexOf(menuStruct.RS485MVO.altPrint, new byte[1]);
+            index = TextLength(menuStruct.RS485MVO.altPrint);
             menu.RS485MVO.AC_Print = Encoding.ASCII.GetString(menuStruct.RS485MVO.altPrint, 0, index);
-            index = Calculate.IndexOf(menuStruct.RS485MVO.altTare, new byte[1]);
+            index = TextLength(menuStruct.RS485MVO.altTare);
             menu.RS485MVO.AC_Tare = Encoding.ASCII.GetString(menuStruct.RS485MVO.altTare, 0, index);
-            index = Calculate.IndexOf(menuStruct.RS485MVO.altZero, new byte[1]);
+            index = TextLength(menuStruct.RS485MVO.altZero);
             menu.RS485MVO.AC_Zero = Encoding.ASCII.GetString(menuStruct.RS485MVO.altZero, 0, index);
         }
         /// <summary>
