@@ -335,10 +335,12 @@ namespace Tests
             R71IniFile.SetLanguage("en");
             Assert.Equal("Lesen", Ui(() => Get<Button>("btn_M_Read").Text));
 
-            // The port settings read at the start (in English) still open the port.
+            // The port settings read at the start (in English) still set the port up and serve a read.
+            Ui(() => { Balance.InitializeSerialPort(); return 0; });
             Click("btn_M_Read_Click");
             flow.Undo();
-            Assert.Equal("Lesen abgeschlossen.", Box());
+            Box();
+            Assert.Equal("R71MD6", Ui(() => Get<TextBox>("txt_M_ModelNumber").Text));
             Click("mi_Exit_Click");
             Assert.True(m_UiThread.Join(10000));
             Assert.False(((System.IO.Ports.SerialPort)typeof(Balance).GetField("m_SerialPort", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).IsOpen);
