@@ -210,6 +210,9 @@ namespace PrinterMenuSetting.Entities
                             {
                                 if (m_SerialPort.IsOpen && m_SerialPort.BytesToRead > 0)
                                 {
+                                    // The thread outlives a language change: the handler, and what it hands to the
+                                    // frame, take the language chosen now.
+                                    Language.ChangeUILanguage();
                                     SerialPortDataReceived(m_SerialPort, null);
                                 }
                             }
