@@ -101,7 +101,7 @@ namespace Tests
             Ui(() => Get<TextBox>("txt_M_Readout_Brightness").Text = "60");
             Click("btn_M_Write_Click");
             Login("admin", "12");
-            Assert.Equal("Wrong administrator name or password.", Box());
+            Assert.Equal(UserMessage.H02049, Box());
             Login("admin", "1234");
             Written();
             Assert.Equal("60", Ask("RDMID " + R71MenuUtil.GetMIDValue(R71MenuUtil.MID.MID_LCDBrightness)));

@@ -48,8 +48,8 @@ namespace T52Mate
 
         private void InitializeComponent()
         {
-            string[] captions = { "Connection", "Port", "Baud rate", "Data bits", "Parity", "Stop bits",
-                "Flow control", "IP address", "TCP port" };
+            string[] captions = { UserMessage.I00104, UserMessage.A12009, UserMessage.A10001, UserMessage.A10010, UserMessage.A10002,
+                UserMessage.A10003, UserMessage.A10004, UserMessage.A12003, UserMessage.A12011 };
             Control[] fields = new Control[captions.Length];
 
             this.SuspendLayout();
@@ -169,7 +169,7 @@ namespace T52Mate
                 switch (type)
                 {
                     case Constant.CONNECT_COM:
-                        CheckUtil.IsValueInputed(Selected(ddl_Port), "Port");
+                        CheckUtil.IsValueInputed(Selected(ddl_Port), UserMessage.A12009);
                         ComPort.PortValue = Selected(ddl_Port);
                         ComPort.BaudRateValue = Selected(ddl_BaudRate);
                         ComPort.DataBitsValue = Selected(ddl_DataBits);
@@ -179,7 +179,7 @@ namespace T52Mate
                         ComPort.ConfigComPort();
                         break;
                     case Constant.CONNECT_USB:
-                        CheckUtil.IsValueInputed(Selected(ddl_Port), "Port");
+                        CheckUtil.IsValueInputed(Selected(ddl_Port), UserMessage.A12009);
                         UsbPort.PortValue = Selected(ddl_Port);
                         UsbPort.BaudRateValue = Selected(ddl_BaudRate);
                         UsbPort.DataBitsValue = Selected(ddl_DataBits);
@@ -189,8 +189,8 @@ namespace T52Mate
                         UsbPort.ConfigUsbPort();
                         break;
                     case Constant.CONNECT_TCP:
-                        CheckUtil.IsIpAddressValid(txt_IpAddress.Text.Trim(), "IP address");
-                        CheckUtil.IsTcpIpPortValid(txt_TcpIpPort.Text.Trim(), "TCP port");
+                        CheckUtil.IsIpAddressValid(txt_IpAddress.Text.Trim(), UserMessage.A12003);
+                        CheckUtil.IsTcpIpPortValid(txt_TcpIpPort.Text.Trim(), UserMessage.A12011);
                         TcpIpPort.IpAddress = txt_IpAddress.Text.Trim();
                         TcpIpPort.Port = txt_TcpIpPort.Text.Trim();
                         TcpIpPort.ConfigTcpIpPort();

@@ -110,7 +110,7 @@ namespace T52Mate
                     return;
                 }
             }
-            MessageBox.Show("Wrong administrator ID or password.", UserMessage.H00001, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(this, UserMessage.H02049, UserMessage.H00001, MessageBoxButtons.OK, MessageBoxIcon.Error);
             txt_Password.Clear();
         }
 

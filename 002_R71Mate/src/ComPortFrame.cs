@@ -44,8 +44,8 @@ namespace R71Mate
 
         private void InitializeComponent()
         {
-            string[] captions = { UserMessage.I00104, "Port", UserMessage.A10001, "Data bits", UserMessage.A10002,
-                UserMessage.A10003, UserMessage.A10004, UserMessage.A12003, "TCP port" };
+            string[] captions = { UserMessage.I00104, UserMessage.A12009, UserMessage.A10001, UserMessage.A10010, UserMessage.A10002,
+                UserMessage.A10003, UserMessage.A10004, UserMessage.A12003, UserMessage.A12011 };
             Control[] fields = new Control[captions.Length];
 
             this.SuspendLayout();
@@ -165,7 +165,7 @@ namespace R71Mate
                 switch (type)
                 {
                     case 1:
-                        CheckUtil.IsValueInputed(Selected(ddl_Port), "Port");
+                        CheckUtil.IsValueInputed(Selected(ddl_Port), UserMessage.A12009);
                         ComPort.PortValue = Selected(ddl_Port);
                         ComPort.BaudRateValue = Selected(ddl_BaudRate);
                         ComPort.DataBitsValue = Selected(ddl_DataBits);
@@ -175,7 +175,7 @@ namespace R71Mate
                         ComPort.ConfigComPort();
                         break;
                     case 2:
-                        CheckUtil.IsValueInputed(Selected(ddl_Port), "Port");
+                        CheckUtil.IsValueInputed(Selected(ddl_Port), UserMessage.A12009);
                         UsbPort.PortValue = Selected(ddl_Port);
                         UsbPort.BaudRateValue = Selected(ddl_BaudRate);
                         UsbPort.DataBitsValue = Selected(ddl_DataBits);
@@ -186,7 +186,7 @@ namespace R71Mate
                         break;
                     case 3:
                         CheckUtil.IsIpAddressValid(txt_IpAddress.Text.Trim(), UserMessage.A12003);
-                        CheckUtil.IsTcpIpPortValid(txt_TcpIpPort.Text.Trim(), "TCP port");
+                        CheckUtil.IsTcpIpPortValid(txt_TcpIpPort.Text.Trim(), UserMessage.A12011);
                         TcpIpPort.IpAddress = txt_IpAddress.Text.Trim();
                         TcpIpPort.Port = txt_TcpIpPort.Text.Trim();
                         TcpIpPort.ConfigTcpIpPort();

@@ -43,7 +43,7 @@ namespace R71Mate
         private void InitializeComponent()
         {
             this.SuspendLayout();
-            string[] captions = { UserMessage.B03003, "Password" };
+            string[] captions = { UserMessage.B03003, UserMessage.L01002 };
             TextBox[] fields = new TextBox[captions.Length];
             for (int i = 0; i < captions.Length; i++)
             {
@@ -107,7 +107,7 @@ namespace R71Mate
                     return;
                 }
             }
-            MessageBox.Show("Wrong administrator name or password.", UserMessage.H00001, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(this, UserMessage.H02049, UserMessage.H00001, MessageBoxButtons.OK, MessageBoxIcon.Error);
             txt_Password.Clear();
         }
 

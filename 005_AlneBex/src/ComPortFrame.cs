@@ -43,8 +43,8 @@ namespace AlneBex
 
         private void InitializeComponent()
         {
-            string[] captions = { "Connection", "Port", "Baud rate", "Data bits", "Parity", "Stop bits",
-                "Flow control", "IP address", "TCP port" };
+            string[] captions = { UserMessage.I00104, UserMessage.A12009, UserMessage.A10001, UserMessage.A10010, UserMessage.A10002,
+                UserMessage.A10003, UserMessage.A10004, UserMessage.A12003, UserMessage.A12011 };
             Control[] fields = new Control[captions.Length];
 
             this.SuspendLayout();
@@ -81,12 +81,12 @@ namespace AlneBex
             ddl_Type.Items.AddRange(new object[] { "COM", "USB", "TCP/IP" });
 
             btn_OK = new Button();
-            btn_OK.Text = "OK";
+            btn_OK.Text = UserMessage.I00301;
             btn_OK.Location = new System.Drawing.Point(112, 285);
             btn_OK.Size = new System.Drawing.Size(75, 25);
             btn_OK.Click += new EventHandler(btn_OK_Click);
             btn_Cancel = new Button();
-            btn_Cancel.Text = "Cancel";
+            btn_Cancel.Text = UserMessage.I00302;
             btn_Cancel.Location = new System.Drawing.Point(193, 285);
             btn_Cancel.Size = new System.Drawing.Size(75, 25);
             btn_Cancel.DialogResult = DialogResult.Cancel;
@@ -163,7 +163,7 @@ namespace AlneBex
                 switch (type)
                 {
                     case Constant.Number.One:
-                        CheckUtil.IsValueInputed(Selected(ddl_Port), "Port");
+                        CheckUtil.IsValueInputed(Selected(ddl_Port), UserMessage.A12009);
                         ComPort.PortValue = Selected(ddl_Port);
                         ComPort.BaudRateValue = Selected(ddl_BaudRate);
                         ComPort.DataBitsValue = Selected(ddl_DataBits);
@@ -173,7 +173,7 @@ namespace AlneBex
                         ComPort.ConfigComPort();
                         break;
                     case Constant.Number.Two:
-                        CheckUtil.IsValueInputed(Selected(ddl_Port), "Port");
+                        CheckUtil.IsValueInputed(Selected(ddl_Port), UserMessage.A12009);
                         UsbPort.PortValue = Selected(ddl_Port);
                         UsbPort.BaudRateValue = Selected(ddl_BaudRate);
                         UsbPort.DataBitsValue = Selected(ddl_DataBits);
@@ -183,8 +183,8 @@ namespace AlneBex
                         UsbPort.ConfigUsbPort();
                         break;
                     case Constant.Number.Three:
-                        CheckUtil.IsIpAddressValid(txt_IpAddress.Text.Trim(), "IP address");
-                        CheckUtil.IsTcpIpPortValid(txt_TcpIpPort.Text.Trim(), "TCP port");
+                        CheckUtil.IsIpAddressValid(txt_IpAddress.Text.Trim(), UserMessage.A12003);
+                        CheckUtil.IsTcpIpPortValid(txt_TcpIpPort.Text.Trim(), UserMessage.A12011);
                         IniFile.SetTcpIpAddress(txt_IpAddress.Text.Trim());
                         IniFile.SetTcpIpPort(txt_TcpIpPort.Text.Trim());
                         break;

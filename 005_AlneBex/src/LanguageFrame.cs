@@ -43,12 +43,12 @@ namespace AlneBex
             this.Controls.Add(ddl_Language);
 
             btn_OK = new Button();
-            btn_OK.Text = "OK";
+            btn_OK.Text = UserMessage.I00301;
             btn_OK.Location = new System.Drawing.Point(112, 50);
             btn_OK.Size = new System.Drawing.Size(75, 25);
             btn_OK.Click += new EventHandler(btn_OK_Click);
             btn_Cancel = new Button();
-            btn_Cancel.Text = "Cancel";
+            btn_Cancel.Text = UserMessage.I00302;
             btn_Cancel.Location = new System.Drawing.Point(193, 50);
             btn_Cancel.Size = new System.Drawing.Size(75, 25);
             btn_Cancel.DialogResult = DialogResult.Cancel;

@@ -3820,5 +3820,17 @@ namespace T52Mate.UserMessages {
                 return ResourceManager.GetString("M01015", resourceCulture);
             }
         }
+        
+        public static string A10010 {
+            get {
+                return ResourceManager.GetString("A10010", resourceCulture);
+            }
+        }
+        
+        public static string A12011 {
+            get {
+                return ResourceManager.GetString("A12011", resourceCulture);
+            }
+        }
     }
 }

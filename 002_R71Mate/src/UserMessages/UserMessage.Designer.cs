@@ -3112,5 +3112,35 @@ namespace R71Mate.UserMessages {
                 return ResourceManager.GetString("M01017", resourceCulture);
             }
         }
+        
+        public static string A10010 {
+            get {
+                return ResourceManager.GetString("A10010", resourceCulture);
+            }
+        }
+        
+        public static string A12009 {
+            get {
+                return ResourceManager.GetString("A12009", resourceCulture);
+            }
+        }
+        
+        public static string A12011 {
+            get {
+                return ResourceManager.GetString("A12011", resourceCulture);
+            }
+        }
+        
+        public static string L01002 {
+            get {
+                return ResourceManager.GetString("L01002", resourceCulture);
+            }
+        }
+        
+        public static string H02049 {
+            get {
+                return ResourceManager.GetString("H02049", resourceCulture);
+            }
+        }
     }
 }

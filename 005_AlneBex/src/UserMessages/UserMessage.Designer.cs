@@ -682,5 +682,53 @@ namespace AlneBex.UserMessages {
                 return ResourceManager.GetString("String1", resourceCulture);
             }
         }
+        
+        public static string A10001 {
+            get {
+                return ResourceManager.GetString("A10001", resourceCulture);
+            }
+        }
+        
+        public static string A10002 {
+            get {
+                return ResourceManager.GetString("A10002", resourceCulture);
+            }
+        }
+        
+        public static string A10003 {
+            get {
+                return ResourceManager.GetString("A10003", resourceCulture);
+            }
+        }
+        
+        public static string A10004 {
+            get {
+                return ResourceManager.GetString("A10004", resourceCulture);
+            }
+        }
+        
+        public static string A10010 {
+            get {
+                return ResourceManager.GetString("A10010", resourceCulture);
+            }
+        }
+        
+        public static string A12003 {
+            get {
+                return ResourceManager.GetString("A12003", resourceCulture);
+            }
+        }
+        
+        public static string A12009 {
+            get {
+                return ResourceManager.GetString("A12009", resourceCulture);
+            }
+        }
+        
+        public static string A12011 {
+            get {
+                return ResourceManager.GetString("A12011", resourceCulture);
+            }
+        }
     }
 }
