@@ -236,10 +236,14 @@ namespace Tests
         }
 
         [Fact]
-        public void ClearEmptiesTheWholeFillingAndFormulationItemRow()
+        public void ClearEmptiesTheWholeFillingAndFormulationItemRowAlsoWhileItsNameIsEdited()
         {
             Read("btn_L4_Read_Click");
+            // The right-click lands on the name being edited (Mono opens its editor), whose edit ends after the Clear.
+            Ui(() => { DataGridView dgv = Get<DataGridView>("dgv_L4_Library"); dgv.CurrentCell = dgv.Rows[0].Cells[2]; return dgv.BeginEdit(false); });
             Clear("dgv_L4_Library", "Library4CellMouseDown", 0);
+            Assert.True(Ui(() => Get<DataGridView>("dgv_L4_Library").EndEdit()));
+            Assert.All(Ui(() => Get<DataGridView>("dgv_L4_Library").Rows[0].Cells.Cast<DataGridViewCell>().Skip(1).Select(c => Convert.ToString(c.Value)).ToArray()), Assert.Empty);
             Click("btn_L4_Write_Click");
             Login("admin", "1234");
             Written();

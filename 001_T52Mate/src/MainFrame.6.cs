@@ -738,7 +738,10 @@ namespace T52Mate
         private void tsmi_Clear_Click(object sender, EventArgs e)
         {
             // m_iCurrentLibraryID and m_iCurrentLibraryRow come from the right-click handler, and
-            // each grid clears its own data columns while column 0, the id, is kept.
+            // each grid clears its own data columns while column 0, the id, is kept. The right-click
+            // may land on the cell being edited (Mono opens its editor there): that edit is given up
+            // first, or the editor writes its text back over the Clear as it closes.
+            new DataGridView[] { dgv_L_Library, dgv_L2_Library, dgv_L3_Library, dgv_L4_Library }[m_iCurrentLibraryID - 1].CancelEdit();
             switch (m_iCurrentLibraryID)
             {
                 case 1:

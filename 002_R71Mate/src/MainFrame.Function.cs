@@ -340,6 +340,10 @@ namespace R71Mate
         /// </summary>
         private void tsmi_Clear_Click(object sender, EventArgs e)
         {
+            // The right-click may land on the cell being edited (Mono opens its editor there): that
+            // edit is given up first, or the editor writes its text back over the Clear as it closes.
+            new DataGridView[] { dgv_L_Library, dgv_L2_Library, dgv_L3_Library, dgv_L4_Library, dgv_L5_Library1,
+                dgv_L5_Library2, dgv_L6_Library1, dgv_L6_Library2 }[m_iCurrentLibraryID - 1].CancelEdit();
             switch (m_iCurrentLibraryID)
             {
                 case 1:
