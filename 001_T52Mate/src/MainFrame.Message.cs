@@ -75,6 +75,7 @@ namespace T52Mate
             chk_M_Setup_Password.Text = UserMessage.A04012;
             chk_M_Setup_TranscationCounter.Text = UserMessage.A04013;
             lbl_M_Setup_NextTransation.Text = UserMessage.A04014;
+            grp_M_Setup_SetPassword.Text = UserMessage.L01002;
 
             lbl_M_Readout_Stability.Text = UserMessage.A05001;
             lbl_M_Readout_ZeroRange.Text = UserMessage.A05002;
