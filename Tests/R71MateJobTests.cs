@@ -35,6 +35,7 @@ namespace Tests
         private readonly int m_TcpPort;
         private R71MainFrame m_Frame;
         private Thread m_UiThread;
+        private ManualResetEvent m_HandlerDone = new ManualResetEvent(true);
 
         public R71MateJobTests()
         {
@@ -331,13 +332,14 @@ namespace Tests
                 Field<ComboBox>(language, "ddl_Language").SelectedItem = "Deutsch";
                 typeof(LanguageFrame).GetMethod("btn_OK_Click", Private).Invoke(language, new object[] { language, EventArgs.Empty });
             }));
-            for (int i = 0; i < 100 && R71IniFile.GetLanguage() != "de"; i++)
+            // The dialog saves the language before it closes; mi_Language_Click relabels the screen after.
+            for (int i = 0; i < 100 && Ui(() => Get<Button>("btn_M_Read").Text) != "Lesen"; i++)
             {
                 Thread.Sleep(100);
             }
             Assert.Equal("de", R71IniFile.GetLanguage());
-            R71IniFile.SetLanguage("en");
             Assert.Equal("Lesen", Ui(() => Get<Button>("btn_M_Read").Text));
+            R71IniFile.SetLanguage("en");
 
             // The port settings read at the start (in English) still set the port up and serve a read.
             Ui(() => { Balance.InitializeSerialPort(); return 0; });
@@ -437,7 +439,7 @@ namespace Tests
             Ui(() => dialog.Controls.OfType<ComboBox>().First(c => c.Items.Count == 2).SelectedIndex = 1);
         }
 
-        /// <summary>Takes every record in the library import dialog; the page has them once ShowDialog has returned.</summary>
+        /// <summary>Takes every record in the library import dialog; the page has them once the import handler has returned.</summary>
         private void ImportAll()
         {
             Form import = Wait(f => f is LibraryImportFrame);
@@ -446,11 +448,7 @@ namespace Tests
                 ((CheckBox)typeof(LibraryImportFrame).GetField("chk_SelectAll", Private).GetValue(import)).Checked = true;
                 typeof(LibraryImportFrame).GetMethod("btn_OK_Click", Private).Invoke(import, new object[] { import, EventArgs.Empty });
             }));
-            for (int i = 0; i < 100 && Ui(() => Application.OpenForms.Cast<Form>().Any(f => f is LibraryImportFrame)); i++)
-            {
-                Thread.Sleep(100);
-            }
-            Thread.Sleep(500);
+            Assert.True(m_HandlerDone.WaitOne(30000));
         }
 
         /// <summary>Answers an open or save file dialog with a path.</summary>
@@ -486,11 +484,16 @@ namespace Tests
             return (T)m_Frame.Invoke(func);
         }
 
-        /// <summary>Runs a handler of the form on its UI thread, as a click does, without waiting.</summary>
+        /// <summary>Runs a handler of the form on its UI thread, as a click does, without waiting; m_HandlerDone is set when it returns.</summary>
         private void Click(string handler)
         {
             MethodInfo method = typeof(R71MainFrame).GetMethod(handler, Private);
-            m_Frame.BeginInvoke(new MethodInvoker(() => method.Invoke(m_Frame, new object[] { m_Frame, EventArgs.Empty })));
+            ManualResetEvent done = m_HandlerDone = new ManualResetEvent(false);
+            m_Frame.BeginInvoke(new MethodInvoker(() =>
+            {
+                method.Invoke(m_Frame, new object[] { m_Frame, EventArgs.Empty });
+                done.Set();
+            }));
         }
 
         /// <summary>Waits for an open form that the test picks, and returns it.</summary>
