@@ -54,7 +54,7 @@ namespace R71Mate
                 Label label = new Label();
                 label.Text = captions[i];
                 label.Location = new System.Drawing.Point(12, 15 + i * 30);
-                label.Size = new System.Drawing.Size(100, 20);
+                label.Size = new System.Drawing.Size(140, 20);
                 if (i < 7)
                 {
                     ComboBox combo = new ComboBox();
@@ -65,7 +65,7 @@ namespace R71Mate
                 {
                     fields[i] = new TextBox();
                 }
-                fields[i].Location = new System.Drawing.Point(118, 12 + i * 30);
+                fields[i].Location = new System.Drawing.Point(158, 12 + i * 30);
                 fields[i].Size = new System.Drawing.Size(150, 21);
                 this.Controls.Add(label);
                 this.Controls.Add(fields[i]);
@@ -83,12 +83,12 @@ namespace R71Mate
 
             btn_OK = new Button();
             btn_OK.Text = UserMessage.I00301;
-            btn_OK.Location = new System.Drawing.Point(112, 285);
+            btn_OK.Location = new System.Drawing.Point(152, 285);
             btn_OK.Size = new System.Drawing.Size(75, 25);
             btn_OK.Click += new EventHandler(btn_OK_Click);
             btn_Cancel = new Button();
             btn_Cancel.Text = UserMessage.I00302;
-            btn_Cancel.Location = new System.Drawing.Point(193, 285);
+            btn_Cancel.Location = new System.Drawing.Point(233, 285);
             btn_Cancel.Size = new System.Drawing.Size(75, 25);
             btn_Cancel.DialogResult = DialogResult.Cancel;
             this.Controls.Add(btn_OK);
@@ -96,7 +96,7 @@ namespace R71Mate
 
             this.AcceptButton = btn_OK;
             this.CancelButton = btn_Cancel;
-            this.ClientSize = new System.Drawing.Size(284, 322);
+            this.ClientSize = new System.Drawing.Size(324, 322);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
