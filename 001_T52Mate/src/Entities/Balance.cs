@@ -886,7 +886,7 @@ namespace T52Mate.Entities
                 if (m_receiveData.Count >= 2 && m_receiveData[m_receiveData.Count - 2] == 13 && m_receiveData[m_receiveData.Count - 1] == 10)
                 {
                     DisableTimeoutTimer();
-                    String rxString = Encoding.UTF8.GetString(m_receiveData.ToArray());
+                    String rxString = Encoding.GetEncoding(28591).GetString(m_receiveData.ToArray());
                     int start = 0;
                     int end = -1;
                     int increment = 0;
@@ -1103,7 +1103,7 @@ namespace T52Mate.Entities
                                         // GetMIDName turns the numeric parameter into the result
                                         // key. A key that already exists makes Dictionary.Add
                                         // throw, which is handled by the outer catch.
-                                        m_dicCommandResult.Add(T52MenuUtil.GetMIDName(Convert.ToUInt32(param)), row.Replace("\"", ""));
+                                        m_dicCommandResult.Add(T52MenuUtil.GetMIDName(Convert.ToUInt32(param)), Encoding.UTF8.GetString(m_receiveData.ToArray(), start, end - start).Replace("\"", ""));
 
                                         m_Frame.IncreaseWaittingBar(m_iCommandListIndex);
                                         SendReadCommandList();
@@ -1115,7 +1115,7 @@ namespace T52Mate.Entities
                                     if (m_strSendData.StartsWith("DATETIME"))
                                     {
                                         string param = m_strSendData.Substring(m_strSendData.IndexOf(' ') + 1);
-                                        m_dicCommandResult.Add(param, row.Replace("\"", ""));
+                                        m_dicCommandResult.Add(param, Encoding.UTF8.GetString(m_receiveData.ToArray(), start, end - start).Replace("\"", ""));
 
                                         m_Frame.IncreaseWaittingBar(m_iCommandListIndex);
                                         SendReadCommandList();
@@ -1240,6 +1240,7 @@ namespace T52Mate.Entities
             SendCommandBySerialPort(command);
             do
             {
+                Thread.MemoryBarrier();
                 if (m_bIsTimeout)
                 {
                     m_TimeoutTimer.Stop();
