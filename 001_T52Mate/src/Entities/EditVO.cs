@@ -18,6 +18,10 @@ namespace T52Mate.Entities
             var num = 0;
             var file_tParams = (File_tParams)bytes.BytesToStruct(typeof (File_tParams));
             num = file_tParams.filename.IndexOf(new byte[1]);
+            if (num < 0)
+            {
+                num = file_tParams.filename.Length;
+            }
             fileName = Encoding.ASCII.GetString(file_tParams.filename, 0, num);
             length = file_tParams.length;
         }
