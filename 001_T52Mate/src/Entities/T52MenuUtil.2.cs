@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 
 namespace T52Mate.Entities
@@ -132,11 +133,11 @@ namespace T52Mate.Entities
             // The DATETIME command carries date and time as one string, so the date part comes
             // from GMP_Date_DT and the time part from GMP_Time_DT; only the date of the first and
             // only the time of the second are used. With date format 1 and time format 0, 5 March
-            // 2024 at 14:07 becomes "05/03/2024 02:07 PM". ToString uses the current culture, so
-            // the AM/PM marker and the separator that "/" stands for follow the machine's culture
-            // settings.
-            string grpPar_Date_TimeVal = menu.GMP_Date_DT.ToString(dateFormatStr)
-                + " " + menu.GMP_Time_DT.ToString(timeFormatStr);
+            // 2024 at 14:07 becomes "05/03/2024 02:07 PM". ToString uses the invariant culture, so
+            // the AM/PM marker and the separator that "/" stands for do not depend on the machine's
+            // culture settings.
+            string grpPar_Date_TimeVal = menu.GMP_Date_DT.ToString(dateFormatStr, CultureInfo.InvariantCulture)
+                + " " + menu.GMP_Time_DT.ToString(timeFormatStr, CultureInfo.InvariantCulture);
             lis.Add(UTF8Encoding.ASCII.GetBytes("DATETIME " + grpPar_Date_TimeVal));
             lis.Add(UTF8Encoding.ASCII.GetBytes("WRSTRING " + GetMIDValue(MID.MID_ProjectID) + " " + menu.GMP_ProjectID));
             lis.Add(UTF8Encoding.ASCII.GetBytes("WRSTRING " + GetMIDValue(MID.MID_ScaleID) + " " + menu.GMP_ScaleID));
