@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace T52Mate.Entities
 {
@@ -48,11 +49,11 @@ namespace T52Mate.Entities
             // 2.
             try
             {
-                menu.Setup_Cap = Convert.ToDouble(resultDictionary[GetMIDName(MID.MID_Cap)]);
+                menu.Setup_Cap = Convert.ToDouble(resultDictionary[GetMIDName(MID.MID_Cap)], CultureInfo.InvariantCulture);
                 menu.Setup_Grad = GetEnumValue(typeof(TID_Grad), GetTIDName(Convert.ToUInt32(resultDictionary[GetMIDName(MID.MID_Grad)])));
-                menu.Setup_Cap_1 = Convert.ToDouble(resultDictionary[GetMIDName(MID.MID_Cap_1)]);
+                menu.Setup_Cap_1 = Convert.ToDouble(resultDictionary[GetMIDName(MID.MID_Cap_1)], CultureInfo.InvariantCulture);
                 menu.Setup_Grad_1 = GetEnumValue(typeof(TID_Grad), GetTIDName(Convert.ToUInt32(resultDictionary[GetMIDName(MID.MID_Grad_1)])));
-                menu.Setup_Cap_2 = Convert.ToDouble(resultDictionary[GetMIDName(MID.MID_Cap_2)]);
+                menu.Setup_Cap_2 = Convert.ToDouble(resultDictionary[GetMIDName(MID.MID_Cap_2)], CultureInfo.InvariantCulture);
                 menu.Setup_Grad_2 = GetEnumValue(typeof(TID_Grad), GetTIDName(Convert.ToUInt32(resultDictionary[GetMIDName(MID.MID_Grad_2)])));
             }
             catch
@@ -180,15 +181,15 @@ namespace T52Mate.Entities
                     break;
             }
 
-            // With a null format provider, ParseExact uses the current culture. '/' in the pattern
-            // stands for that culture's date separator, and "tt" expects its AM/PM designators. A
-            // device string that uses other separators or designators fails to parse.
+            // ParseExact uses the invariant culture. '/' in the pattern stands for a plain slash,
+            // and "tt" expects "AM" or "PM". A device string that uses other separators or
+            // designators fails to parse.
             try
             {
                 // Date and time are parsed from the same string with the same pattern. So both
                 // fields hold the full date-time, and each falls back to the local clock on its
                 // own if parsing fails.
-                menu.GMP_Date_DT = DateTime.ParseExact(dtStr, datePattern + " " + timePattern, null);
+                menu.GMP_Date_DT = DateTime.ParseExact(dtStr, datePattern + " " + timePattern, CultureInfo.InvariantCulture);
             }
             catch
             {
@@ -199,7 +200,7 @@ namespace T52Mate.Entities
 
             try
             {
-                menu.GMP_Time_DT = DateTime.ParseExact(dtStr, datePattern + " " + timePattern, null);
+                menu.GMP_Time_DT = DateTime.ParseExact(dtStr, datePattern + " " + timePattern, CultureInfo.InvariantCulture);
             }
             catch
             {
