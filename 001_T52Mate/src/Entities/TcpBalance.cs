@@ -751,15 +751,15 @@ namespace T52Mate.Entities
                             LogFile.Write("SocketException Message: " + se.Message, LogFile.LogType.NotImportant);
                             bytes = 0;
                             // WSA error 10054 is a connection reset and 10060 is a timeout. Either
-                            // ends the receive loop. Other socket errors keep listening.
+                            // ends the receive loop. Other socket errors end it as well.
                             if (se.ErrorCode == 10054 || se.ErrorCode == 10060)
                             {
                                 break;
                             }
                         }
-                        // Skips the bytes == 0 check, so a socket error other than these two does
-                        // not end the loop.
-                        continue;
+                        // A socket error other than these two also ends the loop, so it cannot
+                        // spin on an error that keeps repeating.
+                        break;
                     }
                     catch
                     {
@@ -866,7 +866,7 @@ namespace T52Mate.Entities
                 {
                     DisableTimeoutTimer();
 
-                    string strResult = Encoding.UTF8.GetString(m_receiveData.ToArray());
+                    string strResult = Encoding.GetEncoding(28591).GetString(m_receiveData.ToArray());
                     int si_tmp = 0, ei_tmp = -1, iOptionLength = 0;
                     // Walks the buffer one CRLF-terminated line at a time. Binary payloads can
                     // contain bytes 13,10, so a handler that finds the wrong length sets
@@ -874,7 +874,7 @@ namespace T52Mate.Entities
                     // while si_tmp stays put, which stretches the line to the next CRLF.
                     while ((ei_tmp = strResult.IndexOf("\r\n", si_tmp + iOptionLength)) != -1)
                     {
-                        string strTmp = strResult.Substring(si_tmp, ei_tmp - si_tmp);
+                        string strTmp = Encoding.UTF8.GetString(Encoding.GetEncoding(28591).GetBytes(strResult.Substring(si_tmp, ei_tmp - si_tmp)));
                         iOptionLength = 0;
                         if (m_bIsSampleCommand)
                         {
@@ -1260,6 +1260,7 @@ namespace T52Mate.Entities
                     // time, rather than chained through the receive thread.
                     m_bIsDataReceived = false;
                     m_bIsSampleCommand = true;
+                    m_iUnlockCount = 1;
                     SendCommandByTcp(s_tmp);
                     do
                     {
@@ -1281,8 +1282,8 @@ namespace T52Mate.Entities
 
                     m_TimeoutTimer.Stop();
 
-                    // The reply must be ES (error), OK, or a number. A non-numeric reply makes
-                    // Convert.ToUInt32 throw on this thread.
+                    // The reply must be ES (error), OK, or a number. A non-numeric reply is
+                    // treated as a failed read.
                     string strTmp = RxData;
                     {
                         if (!strTmp.Equals("ES"))
@@ -1291,7 +1292,8 @@ namespace T52Mate.Entities
                             {
                                 // A value above 1000 is treated as a failed read and aborts the
                                 // remaining templates.
-                                if (Convert.ToUInt32(strTmp) > 1000)
+                                uint iValue;
+                                if (!uint.TryParse(strTmp, out iValue) || iValue > 1000)
                                 {
                                     m_Frame.Invoke((MethodInvoker)delegate()
                                     {
