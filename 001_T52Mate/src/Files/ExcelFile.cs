@@ -258,8 +258,8 @@ namespace T52Mate.Files
             }
             catch
             {
-                // On any failure Excel is still shut down and the working file removed, so no
-                // hidden Excel process or half-written file stays behind.
+                // On any failure Excel is still shut down and the working file is kept, so no
+                // hidden Excel process stays behind and the received data is not lost.
                 if (m_bIsDatabaseMode)
                 {
                     if (excel != null)
@@ -282,10 +282,7 @@ namespace T52Mate.Files
                     }
                     m_bIsSheetCreated = false;
                 }
-                if (File.Exists(m_strFilePath))
-                {
-                    File.Delete(m_strFilePath);
-                }
+                throw;
             }
         }
         /// <summary>
