@@ -4,6 +4,7 @@ using System.Text;
 using System.IO;
 using T52Mate.Entities;
 using System.Runtime.InteropServices;
+using System.Globalization;
 using T52Mate.Utils;
 using T52Mate.UserMessages;
 
@@ -87,12 +88,12 @@ namespace T52Mate.Files
         }
 
         /// <summary>
-        /// m_strFullPath is a folder path ending in a backslash, and File.Exists returns false for
-        /// a directory, so this returns false even when the folder exists.
+        /// m_strFullPath is a folder path ending in a backslash, so this checks whether that
+        /// folder exists.
         /// </summary>
         public static bool IsExist()
         {
-            return File.Exists(m_strFullPath);
+            return Directory.Exists(m_strFullPath);
         }
 
         /// <summary>
@@ -597,8 +598,7 @@ namespace T52Mate.Files
                             switch (menu.GMP_TimeFormat)
                             {
                                 case 0:
-                                    // "hh:mm tt" uses the current culture's AM/PM designator,
-                                    // which may be empty or non-ASCII in some cultures.
+                                    // "hh:mm tt" uses the invariant culture's AM/PM designator.
                                     formatTime = "hh:mm tt";
                                     break;
                                 case 1:
@@ -609,9 +609,9 @@ namespace T52Mate.Files
                             // A formatted date such as "12/31/2024" uses 10 of the 42 bytes, and
                             // the rest stay zero.
                             param.date = new byte[42];
-                            Encoding.ASCII.GetBytes(menu.GMP_Date_DT.ToString(formatDate)).CopyTo(param.date, 0);
+                            Encoding.ASCII.GetBytes(menu.GMP_Date_DT.ToString(formatDate, CultureInfo.InvariantCulture)).CopyTo(param.date, 0);
                             param.time = new byte[42];
-                            Encoding.ASCII.GetBytes(menu.GMP_Time_DT.ToString(formatTime)).CopyTo(param.time, 0);
+                            Encoding.ASCII.GetBytes(menu.GMP_Time_DT.ToString(formatTime, CultureInfo.InvariantCulture)).CopyTo(param.time, 0);
                             param.projectId = new byte[42];
                             Encoding.ASCII.GetBytes(menu.GMP_ProjectID).CopyTo(param.projectId, 0);
                             param.scaleId = new byte[42];
