@@ -74,9 +74,9 @@ namespace T52Mate.Files
         /// </summary>
         public static bool IsExist()
         {
-            // This tests the folder path as a file, so it does not report whether the template
-            // file inside exists.
-            return File.Exists(m_strFullPath);
+            // This tests the template file inside the folder, under the same fixed name that
+            // GetData and SetData use.
+            return File.Exists(m_strFullPath + "25");
         }
 
         public static void GetData()
