@@ -197,7 +197,7 @@ namespace T52Mate
                             // shown in grams.
                             try
                             {
-                                apw = Convert.ToDouble(dgv.Rows[e.RowIndex].Cells[(int)ColumnNo.Under].Value);
+                                apw = Convert.ToDouble(dgv.Rows[e.RowIndex].Cells[(int)ColumnNo.Apw].Value);
                             }
                             catch
                             {
