@@ -72,7 +72,7 @@ namespace T52Mate {
                     break;
                 case 3:
                     TcpBalance.SentCommand("I4");
-                    rxData = Balance.RxData;
+                    rxData = TcpBalance.RxData;
                     break;
             }
 
