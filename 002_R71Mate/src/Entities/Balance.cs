@@ -284,8 +284,9 @@ namespace R71Mate.Entities
                     {
                         m_SerialPort.ReceivedBytesThreshold = 1;
                     }
-                    // The handler is added on every call. Calling this more than once makes
-                    // SerialPortDataReceived run several times for each chunk of data.
+                    // The handler is removed before it is added, so repeated calls keep a single
+                    // subscription.
+                    m_SerialPort.DataReceived -= new SerialDataReceivedEventHandler(SerialPortDataReceived);
                     m_SerialPort.DataReceived += new SerialDataReceivedEventHandler(SerialPortDataReceived);
                 }
             }
@@ -1097,9 +1098,10 @@ namespace R71Mate.Entities
                     {
                         if (!receiveTemp.Equals("OK"))
                         {
-                            // Values above 1000 abort the whole template read with an error
-                            // dialog.
-                            if (Convert.ToUInt32(Balance.RxData) > 1000)
+                            // Values above 1000, or values that are not a number, abort the
+                            // whole template read with an error dialog.
+                            UInt32 uiValue;
+                            if (!UInt32.TryParse(Balance.RxData, out uiValue) || uiValue > 1000)
                             {
                                 m_Frame.Invoke((MethodInvoker)(() =>
                                 {
@@ -1220,7 +1222,8 @@ namespace R71Mate.Entities
                     {
                         if (!receiveTemp.Equals("OK"))
                         {
-                            if (Convert.ToUInt32(Balance.RxData) > 1000)
+                            UInt32 uiValue;
+                            if (!UInt32.TryParse(Balance.RxData, out uiValue) || uiValue > 1000)
                             {
                                 m_Frame.Invoke((MethodInvoker)(() =>
                                 {
