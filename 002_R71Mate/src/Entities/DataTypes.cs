@@ -322,7 +322,7 @@ namespace R71Mate.Entities
             Unuse9_19 = Convert.ToUInt32((uiData & 0x000FFE00) >> 9);
             Ounces = Convert.ToUInt32((uiData & 0x00000100) >> 8);
             Pounds = Convert.ToUInt32((uiData & 0x00000080) >> 7);
-            Unuse2_6 = Convert.ToUInt32((uiData & 0x0000003C) >> 2);
+            Unuse2_6 = Convert.ToUInt32((uiData & 0x0000007C) >> 2);
             Kilogram = Convert.ToUInt32((uiData & 0x00000002) >> 1);
             Grams = Convert.ToUInt32(uiData & 0x00000001);
         }
