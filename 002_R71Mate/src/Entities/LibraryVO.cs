@@ -627,6 +627,9 @@ namespace R71Mate.Entities
         /// </summary>
         public override bool Equals(Object obj) {
             bool result = false;
+            if (!(obj is LibraryVO)) {
+                return false;
+            }
             try {
                 LibraryVO comareObj = (LibraryVO)obj;
                 if (this.Mode == comareObj.Mode) {
@@ -693,7 +696,7 @@ namespace R71Mate.Entities
                     result = false;
                 }
             } catch (Exception e) {
-                throw new Exception("Equals Exception", e.InnerException);
+                throw new Exception("Equals Exception", e);
             }
             return result;
         }
