@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;
+using System.Globalization;
 
 
 using R71Mate.Entities;
@@ -171,9 +172,9 @@ namespace R71Mate.Entities
             switch (menu.GMP_TimeFormat)
             {
                 case 0:
-                    // "tt" inserts the AM/PM designator of the current culture. "/" in the date
-                    // patterns is the culture's date separator, not a literal slash. The DATETIME
-                    // text therefore depends on the regional settings of the PC running this tool.
+                    // "tt" inserts the AM/PM designator and "/" the date separator of the
+                    // invariant culture used below. The DATETIME text therefore does not depend on
+                    // the regional settings of the PC running this tool.
                     tmFormat = "hh:mm tt";
                     break;
                 case 1:
@@ -185,7 +186,7 @@ namespace R71Mate.Entities
             // GMP_Time_DT for the time part, joined by one space after the DATETIME keyword. With
             // format choices 1 and 1 the text has the shape dd/MM/yyyy HH:mm: two-digit day,
             // month, four-digit year, a space, then a 24-hour time.
-            string today = (menu.GMP_Date_DT).ToString(dtFormat) + " " + (menu.GMP_Time_DT).ToString(tmFormat);
+            string today = (menu.GMP_Date_DT).ToString(dtFormat, CultureInfo.InvariantCulture) + " " + (menu.GMP_Time_DT).ToString(tmFormat, CultureInfo.InvariantCulture);
             list.Add("DATETIME " + today);
             list.Add("WRSTRING " + GetMIDValue(MID.MID_ProjectID) + " " + menu.GMP_ProjectID);
             list.Add("WRSTRING " + GetMIDValue(MID.MID_ScaleID) + " " + menu.GMP_ScaleID);
