@@ -153,11 +153,11 @@ namespace R71Mate.Entities
             }
             try
             {
-                // With a null provider, ParseExact uses the current culture. The "/" in the
-                // pattern is therefore the culture's date separator, and "tt" must match the
-                // culture's AM/PM designators. The text must match the whole pattern exactly,
-                // including the single space between the date and the time.
-                menu.GMP_Date_DT = DateTime.ParseExact(sDateTime, sDateFormat + " " + sTimeFormat, null);
+                // ParseExact uses the invariant culture. The "/" in the pattern is therefore a
+                // plain slash, and "tt" must match the invariant AM/PM designators. The text must
+                // match the whole pattern exactly, including the single space between the date
+                // and the time.
+                menu.GMP_Date_DT = DateTime.ParseExact(sDateTime, sDateFormat + " " + sTimeFormat, System.Globalization.CultureInfo.InvariantCulture);
             }
             catch
             {
@@ -170,7 +170,7 @@ namespace R71Mate.Entities
             {
                 // This parses the same combined string with the same pattern as the line above. It
                 // has the same culture rules and the same fallback to DateTime.Now.
-                menu.GMP_Time_DT = DateTime.ParseExact(sDateTime, sDateFormat + " " + sTimeFormat, null);
+                menu.GMP_Time_DT = DateTime.ParseExact(sDateTime, sDateFormat + " " + sTimeFormat, System.Globalization.CultureInfo.InvariantCulture);
             }
             catch
             {
