@@ -184,8 +184,12 @@ namespace R71Mate.Entities {
                     }
                     t       = null;
 
-                    m_SocketSender.Shutdown(SocketShutdown.Both);
-                    m_SocketSender.Disconnect(true);
+                    try {
+                        m_SocketSender.Shutdown(SocketShutdown.Both);
+                        m_SocketSender.Disconnect(true);
+                    } catch (SocketException ex) {
+                        LogFile.Write("Message: " + ex.Message, 1);
+                    }
                     m_SocketSender.Close();
                     m_SocketSender          = null;
 
@@ -248,10 +252,15 @@ namespace R71Mate.Entities {
                         iReceiveByteLength  = m_SocketSender.Receive(receiveBytes);
                     } catch (SocketException ex) {
                         // For SA and DE the device can take longer than the 30 s receive timeout,
-                        // so socket errors here are treated as "still working". The loop then
-                        // keeps waiting with no upper bound.
+                        // so receive timeouts here are treated as "still working", and other
+                        // socket errors end the operation. The loop then keeps waiting with no
+                        // upper bound.
                         if (m_strSendData.StartsWith("SA ") || m_strSendData.StartsWith("DE ")) {
                             //SetParameter & DeleteLibrary
+                            // Mono reports a receive timeout as WouldBlock.
+                            if (ex.SocketErrorCode != SocketError.TimedOut && ex.SocketErrorCode != SocketError.WouldBlock) {
+                                throw;
+                            }
                             LogFile.Write("Message: Wait for response.", 2);
                             Thread.Sleep(1000);
                             continue;
