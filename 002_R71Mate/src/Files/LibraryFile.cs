@@ -526,7 +526,7 @@ namespace R71Mate.Files
             }
             catch
             {
-                return;
+                throw;
             }
             finally
             {
