@@ -605,9 +605,10 @@ namespace R71Mate
                             {
                                 this.dgv_Library.Rows[i].Cells[0].Value = "0";
                             }
-                            else if (m_iSelectCountF2 >= Constant.LibraryNum.FormulationNum2)
+                            else if (m_iSelectCountF2 + Convert.ToInt32(this.dgv_Library.Rows[i].Cells[18].Value) > Constant.LibraryNum.FormulationNum2)
                             {
                                 this.dgv_Library.Rows[i].Cells[0].Value = "0";
+                                m_iSelectCountF1--;
                             }
                             else
                             {
@@ -1023,6 +1024,10 @@ namespace R71Mate
         {
             //clear grid
             this.dgv_Library.Rows.Clear();
+            m_iSelectCount = 0;
+            m_iSelectCountF1 = 0;
+            m_iSelectCountF2 = 0;
+            this.lbl_Count.Text = Convert.ToString(m_iSelectCount).PadLeft((m_iMode == Constant.RecipeMode.Formulation || m_iMode == Constant.RecipeMode.Sieve) ? 2 : 4, '0');
 
             //load grid
             DataGridViewRow dgvr = null;
