@@ -177,6 +177,7 @@ namespace R71Mate
                 SetControlEnabledState(chk_M_Unit_PoundOunce, 1);
                 SetControlEnabledState(chk_M_Unit_CustomUnit, 1);
                 SetControlEnabledState(btn_M_Unit_Reset, 1);
+                SetControlEnabledState(chk_M_Setup_PowerOnZero, 1);
                
                 SetComboListValue(ddl_M_Print1_AutoPrint, DDLItems.AutoPrintList);
                 SetComboListValue(ddl_M_Print2_AutoPrint, DDLItems.AutoPrintList);
