@@ -243,6 +243,7 @@ namespace R71Mate
                 txt_M_COM3_AC_Zero.Text = menu.COM3VO.AC_Zero;
                 SetScreenValue(chk_M_Print3_StableOnly, menu.Print3VO.StableOnly);
                 SetScreenValue(chk_M_Print3_Sics, menu.Print3VO.Sics);
+                SetScreenValue(ddl_M_Print3_PrintOptions, menu.Print3VO.PrintOptions);
                 SetScreenValue(ddl_M_Print3_AutoPrint, menu.Print3VO.AutoPrint);
                 SetScreenValue(txt_M_Print3_Interval, menu.Print3VO.Interval);
                 SetScreenValue(ddl_M_Print3_WhenStbl, menu.Print3VO.WhenStbl);
