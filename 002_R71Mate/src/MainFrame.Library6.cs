@@ -541,6 +541,10 @@ namespace R71Mate
             {
                 // Sorting moves rows. m_iLastSieveId is set to -1 (the header row index) so the
                 // next click does not save the screen into whatever row now sits at the old index.
+                if (m_iLastSieveId >= 0)
+                {
+                    dgv_L6_Library1.Rows[m_iLastSieveId].Cells[2].Value = P6Screen2LibraryList2();
+                }
                 dgv_L6_Library1.Sort(dgv_L6_Library1.Columns[0], ListSortDirection.Descending);
                 m_iLastSieveId = e.RowIndex;
             }
