@@ -454,7 +454,7 @@ namespace MateTools.Files
                 throw new ArgumentNullException("sectionName");
 
             // Allocate a buffer to hold the section data.
-            IntPtr buffer = Marshal.AllocCoTaskMem(MaxSectionSize);
+            IntPtr buffer = Marshal.AllocCoTaskMem(MaxSectionSize * Marshal.SystemDefaultCharSize);
             string[] nameValues;
             try
             {
@@ -527,7 +527,7 @@ namespace MateTools.Files
                 throw new ArgumentNullException("sectionName");
 
             // Allocate a buffer to hold the section data.
-            IntPtr buffer = Marshal.AllocCoTaskMem(MaxSectionSize);
+            IntPtr buffer = Marshal.AllocCoTaskMem(MaxSectionSize * Marshal.SystemDefaultCharSize);
             try
             {
                 // A null key and null default ask the native call for every key name in the
@@ -551,7 +551,7 @@ namespace MateTools.Files
         public static string[] GetSectionNames()
         {
             // Allocate a buffer to hold the section names.
-            IntPtr buffer = Marshal.AllocCoTaskMem(MaxSectionSize);
+            IntPtr buffer = Marshal.AllocCoTaskMem(MaxSectionSize * Marshal.SystemDefaultCharSize);
             string[] sectionNames;
             try
             {
