@@ -179,8 +179,9 @@ namespace PrinterMenuSetting.Entities
                         m_SerialPort.ReceivedBytesThreshold = 1;
                     }
 
-                    // The handler is attached on every call, so calling this more than once makes
-                    // one read fire several handlers.
+                    // The handler is detached before it is attached, so calling this more than once
+                    // still leaves a single handler per read.
+                    m_SerialPort.DataReceived -= SerialPortDataReceived;
                     m_SerialPort.DataReceived += SerialPortDataReceived;
                 }
             }
@@ -443,6 +444,7 @@ namespace PrinterMenuSetting.Entities
             {
                 m_iRetryCounter = 0;
                 DisableTimeoutTimer();
+                m_bIsTimeout = true;
                 throw new UserException("E004");
             }
 
