@@ -298,7 +298,7 @@ namespace PrinterMenuSetting.Files
                 throw new ArgumentNullException("sectionName");
             }
 
-            ptr = Marshal.AllocCoTaskMem(MaxSectionSize);
+            ptr = Marshal.AllocCoTaskMem(MaxSectionSize * sizeof(char));
             try
             {
                 fieldsCnt = NativeMethods.GetPrivateProfileSection(sectionName, ptr, MaxSectionSize, m_strPath);
@@ -366,7 +366,7 @@ namespace PrinterMenuSetting.Files
                 throw new ArgumentNullException("sectionName");
             }
 
-            ptr = Marshal.AllocCoTaskMem(MaxSectionSize);
+            ptr = Marshal.AllocCoTaskMem(MaxSectionSize * sizeof(char));
             try
             {
                 // Passing a null key asks the API for the list of key names in the section,
@@ -392,7 +392,7 @@ namespace PrinterMenuSetting.Files
             String[] result;
             int valLength;
 
-            ptr = Marshal.AllocCoTaskMem(MaxSectionSize);
+            ptr = Marshal.AllocCoTaskMem(MaxSectionSize * sizeof(char));
             try
             {
                 valLength = NativeMethods.GetPrivateProfileSectionNames(ptr, MaxSectionSize, m_strPath);
