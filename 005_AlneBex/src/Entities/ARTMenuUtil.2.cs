@@ -163,10 +163,10 @@ namespace AlneBex.Entities
             }
 
             // Only the date part of GMP_Date_DT and the time part of GMP_Time_DT are used.
-            // ToString takes the current culture, so the '/' and ':' separators and the tt
-            // designator come from that culture. Any non-ASCII character is turned into '?' by the
-            // ASCII encoding.
-            string sDateTime = menu.GMP_Date_DT.ToString(sDateFormat) + " " + menu.GMP_Time_DT.ToString(sTimeFormat);
+            // ToString takes the invariant culture, so the '/' and ':' separators stay as written
+            // and the tt designator is AM or PM, whatever the culture of the PC. Any non-ASCII
+            // character would be turned into '?' by the ASCII encoding.
+            string sDateTime = menu.GMP_Date_DT.ToString(sDateFormat, System.Globalization.CultureInfo.InvariantCulture) + " " + menu.GMP_Time_DT.ToString(sTimeFormat, System.Globalization.CultureInfo.InvariantCulture);
             // DATETIME takes no MID. The whole formatted string follows the keyword after one
             // space.
             cmdList.Add(System.Text.Encoding.ASCII.GetBytes("DATETIME " + sDateTime));
