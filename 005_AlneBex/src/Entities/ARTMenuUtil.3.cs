@@ -226,7 +226,7 @@ namespace AlneBex.Entities {
             menu.Unit_Kilogram = (ushort)GetEnumValue(typeof(TID_Enable), GetTIDName(menuStruct.Units.kilogram));
             menu.Unit_Pound = (ushort)GetEnumValue(typeof(TID_Enable), GetTIDName(menuStruct.Units.pound));
             menu.Unit_Gram = (ushort)GetEnumValue(typeof(TID_Enable), GetTIDName(menuStruct.Units.gram));
-            menu.Unit_Ounce = (ushort)GetEnumValue(typeof(TID_Enable), GetTIDName(menuStruct.Units.poundounce));
+            menu.Unit_Ounce = (ushort)GetEnumValue(typeof(TID_Enable), GetTIDName(menuStruct.Units.ounce));
             menu.Unit_PoundOunce = (ushort)GetEnumValue(typeof(TID_Enable), GetTIDName(menuStruct.Units.poundounce));
             menu.Unit_Tonne = (ushort)GetEnumValue(typeof(TID_Enable), GetTIDName(menuStruct.Units.tonne));
             menu.Unit_Ton = (ushort)GetEnumValue(typeof(TID_Enable), GetTIDName(menuStruct.Units.ton));
