@@ -147,9 +147,9 @@ namespace AlneBex.Files
             if (IsExist())
             {
                 FileInfo fi = new FileInfo(m_strFilePath);
-                // The extension comparison is case-insensitive; a file with no extension makes
-                // Substring(1) throw, because Extension is then empty.
-                String strExtension = fi.Extension.Substring(1).ToLower();
+                // The extension comparison is case-insensitive; a file with no extension gives
+                // an empty extension, which matches no file type.
+                String strExtension = fi.Extension.TrimStart('.').ToLower();
 
                 switch (m_strFileType)
                 {
