@@ -29,8 +29,8 @@ namespace AlneBex.Files
 
         /// <summary>
         /// Buffer size in characters for every read. GetString passes it as a character count. The
-        /// section, key and section-name reads allocate this many bytes instead, so a wide build
-        /// gets room for about half as many characters.
+        /// section, key and section-name reads allocate this many characters, sized by the system
+        /// character width.
         /// </summary>
         private const int MaxSectionSize = 32767;
 
@@ -488,7 +488,7 @@ namespace AlneBex.Files
             int equalIndex;
 
             // Allocate a buffer for the returned section values.
-            IntPtr pReturnedString = Marshal.AllocCoTaskMem(MaxSectionSize);
+            IntPtr pReturnedString = Marshal.AllocCoTaskMem(MaxSectionSize * Marshal.SystemDefaultCharSize);
             try
             {
                 // Get the section values.
@@ -556,7 +556,7 @@ namespace AlneBex.Files
             int length;
 
             // Allocate a buffer for the returned key names.
-            IntPtr pReturnBuffer = Marshal.AllocCoTaskMem(MaxSectionSize);
+            IntPtr pReturnBuffer = Marshal.AllocCoTaskMem(MaxSectionSize * Marshal.SystemDefaultCharSize);
             try
             {
                 // Get the key names.
@@ -583,7 +583,7 @@ namespace AlneBex.Files
             int length;
 
             // Allocate a buffer for the returned section names.
-            IntPtr pReturnBuffer = Marshal.AllocCoTaskMem(MaxSectionSize);
+            IntPtr pReturnBuffer = Marshal.AllocCoTaskMem(MaxSectionSize * Marshal.SystemDefaultCharSize);
             try
             {
                 // Get the section names.
