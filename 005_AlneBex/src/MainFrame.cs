@@ -1459,7 +1459,10 @@ namespace AlneBex
                     // Dispose also runs the Disposed handler set in Initialize, which reverts the
                     // culture, closes the port again and either exits or shows m_MateTools.
                     Dispose();
-                    Application.Exit();
+                    if (m_MateTools == null)
+                    {
+                        Application.Exit();
+                    }
                 }
                 else
                 {
