@@ -1359,6 +1359,7 @@ namespace T52Mate.Entities
                     SendCommandBySerialPort(command);
                     do
                     {
+                        Thread.MemoryBarrier();
                         if (m_bIsTimeout)
                         {
                             m_TimeoutTimer.Stop();

@@ -747,6 +747,7 @@ namespace R71Mate.Entities
             // called on the UI thread, the UI does not respond until the reply arrives.
             while (!m_bIsDataReceived)
             {
+                Thread.MemoryBarrier();
                 if (m_bIsTimeout)
                 {
                     m_TimeoutTimer.Stop();
@@ -1072,6 +1073,7 @@ namespace R71Mate.Entities
                     SendCommandBySerialPort(command);
                     while (!m_bIsDataReceived)
                     {
+                        Thread.MemoryBarrier();
                         if (m_bIsTimeout)
                         {
                             m_TimeoutTimer.Stop();
@@ -1198,6 +1200,7 @@ namespace R71Mate.Entities
                     SendCommandBySerialPort(command);
                     while (!m_bIsDataReceived)
                     {
+                        Thread.MemoryBarrier();
                         if (m_bIsTimeout)
                         {
                             m_TimeoutTimer.Stop();

@@ -512,6 +512,7 @@ namespace PrinterMenuSetting.Entities
             //Wait until data is reached.
             do
             {
+                Thread.MemoryBarrier();
                 //If The Operation Is Timeout, Then Throw E003 Exception.
                 if (m_bIsTimeout)
                 {

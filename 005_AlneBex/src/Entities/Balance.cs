@@ -759,6 +759,7 @@ namespace AlneBex.Entities
             // timer interval.
             do
             {
+                Thread.MemoryBarrier();
                 if (m_bIsTimeout)
                 {
                     m_TimeoutTimer.Stop();
