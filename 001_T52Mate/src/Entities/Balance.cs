@@ -1394,9 +1394,10 @@ namespace T52Mate.Entities
                     }
                     else if (!rxString.Equals("OK"))
                     {
-                        // Any reply over 1000 is also treated as an error and ends the pass. "OK"
-                        // replies add nothing to the result list.
-                        if (Convert.ToUInt32(rxString) > 1000)
+                        // Any reply over 1000, or one that is not a number, is also treated as an
+                        // error and ends the pass. "OK" replies add nothing to the result list.
+                        uint iValue;
+                        if (!uint.TryParse(rxString, out iValue) || iValue > 1000)
                         {
                             m_Frame.Invoke(((MethodInvoker)delegate
                             {

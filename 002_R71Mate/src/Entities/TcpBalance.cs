@@ -849,6 +849,7 @@ namespace R71Mate.Entities {
                     // RxData keeps what follows the second space with quotes removed. For example,
                     // "RDMID 5 \"230\"" gives "230".
                     string value                = RxData;
+                    UInt32 uiValue;
                     if (value.Equals("ES")) {
                         m_Frame.Invoke(new MethodInvoker(delegate() {
                             if (MessageBox.Show(UserMessage.H02034, UserMessage.H00002, MessageBoxButtons.OK, MessageBoxIcon.Error) == DialogResult.OK) {
@@ -858,7 +859,7 @@ namespace R71Mate.Entities {
                         }));
                         return;
                     } else if (value.Equals("OK")) {
-                    } else if (Convert.ToUInt32(value) > 1000) {
+                    } else if (!UInt32.TryParse(value, out uiValue) || uiValue > 1000) {
                         m_Frame.Invoke(new MethodInvoker(delegate() {
                             if (MessageBox.Show(UserMessage.H02034, UserMessage.H00002, MessageBoxButtons.OK, MessageBoxIcon.Error) == DialogResult.OK) {
                                 m_Frame.Unlock();
@@ -936,6 +937,7 @@ namespace R71Mate.Entities {
                     m_TimeoutTimer.Stop();
 
                     string value                = RxData;
+                    UInt32 uiValue;
                     if (value.Equals("ES")) {
                         m_Frame.Invoke(new MethodInvoker(delegate() {
                             if (MessageBox.Show(UserMessage.H02034, UserMessage.H00002, MessageBoxButtons.OK, MessageBoxIcon.Error) == DialogResult.OK) {
@@ -945,7 +947,7 @@ namespace R71Mate.Entities {
                         }));
                         return;
                     } else if (value.Equals("OK")) {
-                    } else if (Convert.ToUInt32(value) > 1000) {
+                    } else if (!UInt32.TryParse(value, out uiValue) || uiValue > 1000) {
                         m_Frame.Invoke(new MethodInvoker(delegate() {
                             if (MessageBox.Show(UserMessage.H02034, UserMessage.H00002, MessageBoxButtons.OK, MessageBoxIcon.Error) == DialogResult.OK) {
                                 m_Frame.Unlock();
