@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 using T52Mate.Entities;
 using T52Mate.Utils;
@@ -222,11 +223,11 @@ namespace T52Mate.Entities
                 case 0: timeFormatStr = "hh:mm tt"; break;
                 case 1: timeFormatStr = "HH:mm"; break;
             }
-            // ParseExact receives a null provider, so it uses the current culture. That culture
-            // decides which AM/PM markers "tt" accepts.
+            // ParseExact uses the invariant culture, as the menu file's dates are written, so "tt"
+            // accepts AM and PM.
             try
             {
-                menu.GMP_Date_DT = DateTime.ParseExact(dateTimeStr, dateFormatStr + " " + timeFormatStr, null);
+                menu.GMP_Date_DT = DateTime.ParseExact(dateTimeStr, dateFormatStr + " " + timeFormatStr, CultureInfo.InvariantCulture);
             }
             catch
             {
@@ -237,7 +238,7 @@ namespace T52Mate.Entities
                 // This parses the same combined string with the same pattern as the date value
                 // above. Its fallback is handled separately, so either value can still be set when
                 // the other parse fails.
-                menu.GMP_Time_DT = DateTime.ParseExact(dateTimeStr, dateFormatStr + " " + timeFormatStr, null);
+                menu.GMP_Time_DT = DateTime.ParseExact(dateTimeStr, dateFormatStr + " " + timeFormatStr, CultureInfo.InvariantCulture);
 
             }
             catch

@@ -290,11 +290,11 @@ namespace T52Mate.Entities
             if (opStates[0] == 7)
             {
                 // The analog output values are read only when opStates[0] is 7. Zero and
-                // full-scale are parsed as float with the current culture.
+                // full-scale are parsed as float with the invariant culture.
                 menu.Analog_Source = GetEnumValue(typeof(TID_Source), GetTIDName(Convert.ToUInt32(resultDictionary[GetMIDName(MID.MID_Source)])));
                 menu.Analog_OutputType = GetEnumValue(typeof(TID_OutputType), GetTIDName(Convert.ToUInt32(resultDictionary[GetMIDName(MID.MID_OutputType)])));
-                menu.Analog_ZeroValue = Convert.ToSingle(resultDictionary[GetMIDName(MID.MID_ZeroValue)]);
-                menu.Analog_FullScaleValue = Convert.ToSingle(resultDictionary[GetMIDName(MID.MID_FullScaleValue)]);
+                menu.Analog_ZeroValue = Convert.ToSingle(resultDictionary[GetMIDName(MID.MID_ZeroValue)], CultureInfo.InvariantCulture);
+                menu.Analog_FullScaleValue = Convert.ToSingle(resultDictionary[GetMIDName(MID.MID_FullScaleValue)], CultureInfo.InvariantCulture);
             }
 
             //EthernetMVO

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 using System.Security.Cryptography;
 using System.Windows.Forms;
@@ -39,23 +40,22 @@ namespace T52Mate.Entities
                 switch (print.DateFormat)
                 {
                     case (uint)T52MenuUtil.TID_DateFormat.TID_DATEFMT_MDY:
-                        // A null provider means the current culture. The '/' in these patterns
-                        // stands for that culture's date separator, not a literal slash, so text
-                        // with slashes fails on a culture that uses '.' or '-', and Date_DT falls
-                        // back to now. The patterns need exactly two digits for MM and dd and four
-                        // for yyyy. A day above 12 in the first position fails the month-first
-                        // pattern. A parsed date has the time 00:00.
-                        print.Date_DT = DateTime.ParseExact(print.Date, "MM/dd/yyyy", null);
+                        // The invariant culture makes the '/' in these patterns a literal slash,
+                        // whatever the culture of the PC; text in another layout fails, and
+                        // Date_DT falls back to now. The patterns need exactly two digits for MM
+                        // and dd and four for yyyy. A day above 12 in the first position fails the
+                        // month-first pattern. A parsed date has the time 00:00.
+                        print.Date_DT = DateTime.ParseExact(print.Date, "MM/dd/yyyy", CultureInfo.InvariantCulture);
                         break;
                     case (uint)T52MenuUtil.TID_DateFormat.TID_DATEFMT_DMY:
-                        print.Date_DT = DateTime.ParseExact(print.Date, "dd/MM/yyyy", null);
+                        print.Date_DT = DateTime.ParseExact(print.Date, "dd/MM/yyyy", CultureInfo.InvariantCulture);
                         break;
                     case (uint)T52MenuUtil.TID_DateFormat.TID_DATEFMT_YMD:
-                        print.Date_DT = DateTime.ParseExact(print.Date, "yyyy/MM/dd", null);
+                        print.Date_DT = DateTime.ParseExact(print.Date, "yyyy/MM/dd", CultureInfo.InvariantCulture);
                         break;
                     // Any DateFormat number other than 0, 1 or 2 is read month first.
                     default:
-                        print.Date_DT = DateTime.ParseExact(print.Date, "MM/dd/yyyy", null);
+                        print.Date_DT = DateTime.ParseExact(print.Date, "MM/dd/yyyy", CultureInfo.InvariantCulture);
                         break;
                 }
             }
@@ -74,22 +74,21 @@ namespace T52Mate.Entities
                 switch (print.TimeFormat)
                 {
                     case (uint)T52MenuUtil.TID_TimeFormat.TID_TIMEFMT_12HR:
-                        // 'tt' must match the current culture's AM or PM designator, and ':' is
-                        // that culture's time separator. Device text such as "PM" therefore fails
-                        // on a culture whose designators differ or are empty. 'hh' accepts only 01
+                        // 'tt' must match the invariant AM or PM designator, and ':' is a literal
+                        // colon, whatever the culture of the PC. 'hh' accepts only 01
                         // to 12, so a 24-hour reading like 13:05 fails here and ends in the catch.
                         // A pattern with no date part gives today's date with the parsed time.
-                        print.Time_DT = DateTime.ParseExact(print.Time, "hh:mm tt", null);
+                        print.Time_DT = DateTime.ParseExact(print.Time, "hh:mm tt", CultureInfo.InvariantCulture);
                         break;
                     case (uint)T52MenuUtil.TID_TimeFormat.TID_TIMEFMT_24HR:
                         // 'HH' needs two digits from 00 to 23. The result gets today's date
                         // because the pattern has no date part. A value with AM or PM appended
                         // fails here.
-                        print.Time_DT = DateTime.ParseExact(print.Time, "HH:mm", null);
+                        print.Time_DT = DateTime.ParseExact(print.Time, "HH:mm", CultureInfo.InvariantCulture);
                         break;
                     // Any TimeFormat number other than 0 or 1 is read as 24-hour.
                     default:
-                        print.Time_DT = DateTime.ParseExact(print.Time, "HH:mm", null);
+                        print.Time_DT = DateTime.ParseExact(print.Time, "HH:mm", CultureInfo.InvariantCulture);
                         break;
                 }
             }

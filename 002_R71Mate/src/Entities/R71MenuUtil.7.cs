@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 
 namespace R71Mate.Entities {
@@ -32,28 +33,26 @@ namespace R71Mate.Entities {
 				// parsed month first.
 				switch (print.DateFormat) {
 					case 0:
-						// The provider is null, so the current culture is used. The '/' in the
-						// pattern matches that culture's date separator, not a literal slash. A
-						// slash-separated string therefore fails on a culture with another
-						// separator and falls through to the catch, giving the current moment.
-						print.Date_DT			= DateTime.ParseExact(print.Date, "MM/dd/yyyy", null);
+						// The invariant culture is used, so the '/' in the pattern is a literal
+						// slash whatever the culture of the PC. A string in another layout falls
+						// through to the catch, giving the current moment.
+						print.Date_DT			= DateTime.ParseExact(print.Date, "MM/dd/yyyy", CultureInfo.InvariantCulture);
 						break;
 					case 1:
 						// Format 1 puts the day before the month. A string whose first number is
 						// above 12 only parses here, and a string with both numbers at most 12
 						// parses to a different day than under format 0.
-						print.Date_DT			= DateTime.ParseExact(print.Date, "dd/MM/yyyy", null);
+						print.Date_DT			= DateTime.ParseExact(print.Date, "dd/MM/yyyy", CultureInfo.InvariantCulture);
 						break;
 					case 2:
-						// Format 2 puts the year first. The '/' separators follow the current
-						// culture here as well.
-						print.Date_DT			= DateTime.ParseExact(print.Date, "yyyy/MM/dd", null);
+						// Format 2 puts the year first, with literal '/' separators as well.
+						print.Date_DT			= DateTime.ParseExact(print.Date, "yyyy/MM/dd", CultureInfo.InvariantCulture);
 						break;
 					default:
 						// A format value other than 0, 1 or 2 is parsed month first, the same as
 						// 0, rather than rejected. A string in another layout then fails and
 						// reaches the catch.
-						print.Date_DT			= DateTime.ParseExact(print.Date, "MM/dd/yyyy", null);
+						print.Date_DT			= DateTime.ParseExact(print.Date, "MM/dd/yyyy", CultureInfo.InvariantCulture);
 						break;
 				}
 			}
@@ -80,24 +79,22 @@ namespace R71Mate.Entities {
 				// 24-hour form.
 				switch (print.TimeFormat) {
 					case 0:
-						// This is the 12-hour clock with an AM/PM designator. Because the provider
-						// is null, 'tt' matches the current culture's designators and ':' matches
-						// its time separator, so which strings parse depends on the machine's
-						// culture. A string that parses on one machine can reach the catch on
-						// another.
-						print.Time_DT	= DateTime.ParseExact(print.Time, "hh:mm tt", null);
+						// This is the 12-hour clock with an AM/PM designator. With the invariant
+						// culture, 'tt' matches AM and PM and ':' is a literal colon, so the same
+						// strings parse on every machine.
+						print.Time_DT	= DateTime.ParseExact(print.Time, "hh:mm tt", CultureInfo.InvariantCulture);
 						break;
 					case 1:
 						// The pattern has no date part, so ParseExact fills in today's date.
 						// Time_DT therefore carries today and never the day held in print.Date.
 						// Anyone needing one moment has to join Date_DT's date with Time_DT's time
 						// of day.
-						print.Time_DT	= DateTime.ParseExact(print.Time, "HH:mm", null);
+						print.Time_DT	= DateTime.ParseExact(print.Time, "HH:mm", CultureInfo.InvariantCulture);
 						break;
 					default:
 						// Values other than 0 and 1 fall back to 24-hour parsing, so a 12-hour
 						// string with a designator fails here and ends in the catch.
-						print.Time_DT	= DateTime.ParseExact(print.Time, "HH:mm", null);
+						print.Time_DT	= DateTime.ParseExact(print.Time, "HH:mm", CultureInfo.InvariantCulture);
 						break;
 				}
 			}

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 using AlneBex.Utils;
 
@@ -281,10 +282,10 @@ namespace AlneBex.Entities {
             //parse
             try
             {
-                // A null provider means the current culture is used, so "/" and ":" follow that
-                // culture's separators and "tt" follows its AM/PM markers. The text has to match
+                // The invariant culture is used, so "/" and ":" are literal separators and "tt"
+                // matches AM and PM, whatever the culture of the PC. The text has to match
                 // the combined pattern exactly, for example "MM/dd/yyyy hh:mm tt".
-                menu.GMP_Date_DT = DateTime.ParseExact(datime, df + " " + tf, null);
+                menu.GMP_Date_DT = DateTime.ParseExact(datime, df + " " + tf, CultureInfo.InvariantCulture);
             }
             catch
             {
@@ -296,7 +297,7 @@ namespace AlneBex.Entities {
             {
                 // This is parsed from the same combined string as GMP_Date_DT, so both fields get
                 // the same instant. Only how each field is later displayed makes them differ.
-                menu.GMP_Time_DT = DateTime.ParseExact(datime,df + " " + tf, null);
+                menu.GMP_Time_DT = DateTime.ParseExact(datime,df + " " + tf, CultureInfo.InvariantCulture);
             }
             catch
             {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using AlneBex.Entities;
 
 namespace AlneBex.Entities
@@ -40,11 +41,11 @@ namespace AlneBex.Entities
             // those that parsed successfully.
             try
             {
-                menu.Setup_Cap = Convert.ToDouble(resultDictionary[GetMIDName(MID.MID_Cap)]);
+                menu.Setup_Cap = Convert.ToDouble(resultDictionary[GetMIDName(MID.MID_Cap)], CultureInfo.InvariantCulture);
                 menu.Setup_Grad = GetEnumValue(typeof(TID_Grad), GetTIDName(Convert.ToUInt32(resultDictionary[GetMIDName(MID.MID_Grad)])));
-                menu.Setup_Cap_1 = Convert.ToDouble(resultDictionary[GetMIDName(MID.MID_Cap_1)]);
+                menu.Setup_Cap_1 = Convert.ToDouble(resultDictionary[GetMIDName(MID.MID_Cap_1)], CultureInfo.InvariantCulture);
                 menu.Setup_Grad_1 = GetEnumValue(typeof(TID_Grad), GetTIDName(Convert.ToUInt32(resultDictionary[GetMIDName(MID.MID_Grad_1)])));
-                menu.Setup_Cap_2 = Convert.ToDouble(resultDictionary[GetMIDName(MID.MID_Cap_2)]);
+                menu.Setup_Cap_2 = Convert.ToDouble(resultDictionary[GetMIDName(MID.MID_Cap_2)], CultureInfo.InvariantCulture);
                 menu.Setup_Grad_2 = GetEnumValue(typeof(TID_Grad), GetTIDName(Convert.ToUInt32(resultDictionary[GetMIDName(MID.MID_Grad_2)])));
             }
             catch
@@ -153,10 +154,9 @@ namespace AlneBex.Entities
             }
             try
             {
-                // A null format provider means the current culture. The "/" and ":" in the pattern
-                // stand for that culture's date and time separators, and "tt" must match its AM/PM
-                // strings, so the same scale text can parse on one PC and fail on another.
-                menu.GMP_Date_DT = DateTime.ParseExact(dstr, sDate + " " + sTime, null);
+                // The invariant culture makes the "/" and ":" in the pattern literal separators and
+                // "tt" match AM and PM, so the same scale text parses on every PC.
+                menu.GMP_Date_DT = DateTime.ParseExact(dstr, sDate + " " + sTime, CultureInfo.InvariantCulture);
             }
             catch
             {
@@ -169,7 +169,7 @@ namespace AlneBex.Entities
                 // The same string is parsed with the same pattern a second time, so the date and
                 // time fields always end up holding the same DateTime. If parsing fails, each
                 // catch calls DateTime.Now separately.
-                menu.GMP_Time_DT = DateTime.ParseExact(dstr, sDate + " " + sTime, null);
+                menu.GMP_Time_DT = DateTime.ParseExact(dstr, sDate + " " + sTime, CultureInfo.InvariantCulture);
             }
             catch
             {
@@ -252,10 +252,10 @@ namespace AlneBex.Entities
             {
                 menu.Analog_Source = GetEnumValue(typeof(TID_Source), GetTIDName(Convert.ToUInt32(resultDictionary[GetMIDName(MID.MID_Source)])));
                 menu.Analog_OutputType = GetEnumValue(typeof(TID_OutputType), GetTIDName(Convert.ToUInt32(resultDictionary[GetMIDName(MID.MID_OutputType)])));
-                // Convert.ToSingle on a string depends on the current culture in the same way as
-                // the capacity values, but there is no fallback here.
-                menu.Analog_ZeroValue = Convert.ToSingle(resultDictionary[GetMIDName(MID.MID_ZeroValue)]);
-                menu.Analog_FullScaleValue = Convert.ToSingle(resultDictionary[GetMIDName(MID.MID_FullScaleValue)]);
+                // Convert.ToSingle reads the invariant culture as the capacity values do, but there
+                // is no fallback here.
+                menu.Analog_ZeroValue = Convert.ToSingle(resultDictionary[GetMIDName(MID.MID_ZeroValue)], CultureInfo.InvariantCulture);
+                menu.Analog_FullScaleValue = Convert.ToSingle(resultDictionary[GetMIDName(MID.MID_FullScaleValue)], CultureInfo.InvariantCulture);
             }
             // opStates[1] identifies the second slot, where 5 is Ethernet and 6 is WiFi. Any other
             // value reads neither network block and leaves both untouched.
