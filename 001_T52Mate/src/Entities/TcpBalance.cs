@@ -297,8 +297,15 @@ namespace T52Mate.Entities
                         t.Abort();
                     }
                     t = null;
-                    m_SocketSender.Shutdown(SocketShutdown.Both);
-                    m_SocketSender.Disconnect(true);
+                    try
+                    {
+                        m_SocketSender.Shutdown(SocketShutdown.Both);
+                        m_SocketSender.Disconnect(true);
+                    }
+                    catch (SocketException ex)
+                    {
+                        LogFile.Write("Message: " + ex.Message, LogFile.LogType.Important);
+                    }
                     m_SocketSender.Close();
                     m_SocketSender = null;
                     LogFile.Write("Close Tcp.", LogFile.LogType.Important);
@@ -737,11 +744,16 @@ namespace T52Mate.Entities
                     }
                     catch (SocketException se)
                     {
-                        // While SA or DE is pending, a socket error (such as the 30 s receive
-                        // timeout) is treated as "still busy". The loop waits 1 s and listens
-                        // again with no limit.
+                        // While SA or DE is pending, the 30 s receive timeout is treated as
+                        // "still busy": the loop waits 1 s and listens again with no limit. Other
+                        // socket errors end the operation.
                         if (m_strSendData.StartsWith("SA") || m_strSendData.StartsWith("DE "))
                         {
+                            // Mono reports a receive timeout as WouldBlock.
+                            if (se.SocketErrorCode != SocketError.TimedOut && se.SocketErrorCode != SocketError.WouldBlock)
+                            {
+                                throw;
+                            }
                             LogFile.Write("Message: Wait for response.", LogFile.LogType.NotImportant);
                             Thread.Sleep(1000);
                             continue;
