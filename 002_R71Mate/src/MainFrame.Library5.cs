@@ -26,6 +26,10 @@ namespace R71Mate
         {
             if (e.RowIndex == -1 && e.ColumnIndex == 0)
             {
+                if (m_iLastFormulationId >= 0)
+                {
+                    dgv_L5_Library1.Rows[m_iLastFormulationId].Cells[2].Value = P5Screen2LibraryList2();
+                }
                 dgv_L5_Library1.Sort(dgv_L5_Library1.Columns[0], ListSortDirection.Descending);
                 m_iLastFormulationId = e.RowIndex;
             }
