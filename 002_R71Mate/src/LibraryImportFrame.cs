@@ -668,9 +668,10 @@ namespace R71Mate
                             {
                                 this.dgv_Library.Rows[i].Cells[0].Value = "0";
                             }
-                            else if (m_iSelectCountF2 >= Constant.LibraryNum.SieveNum2)
+                            else if (m_iSelectCountF2 + Convert.ToInt32(this.dgv_Library.Rows[i].Cells[19].Value) > Constant.LibraryNum.SieveNum2)
                             {
                                 this.dgv_Library.Rows[i].Cells[0].Value = "0";
+                                m_iSelectCountF1--;
                             }
                             else
                             {
