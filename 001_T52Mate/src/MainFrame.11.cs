@@ -481,11 +481,14 @@ namespace T52Mate
 				{
 
 					// The serial port is closed before the form is disposed and the application
-					// exits.
+					// exits, or the launcher shows again.
 					T52Mate.Entities.Balance.CloseSerialPort(); 
 
 					Dispose();
-					Application.Exit();
+					if (m_MateTools == null)
+					{
+						Application.Exit();
+					}
 				}             
 				else
 				{

@@ -389,11 +389,14 @@ namespace R71Mate {
                 if (MessageBox.Show(UserMessage.I005, UserMessage.I002,
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
                     // The serial port is closed before the form is disposed and the application
-                    // exits, so the scale connection is released first.
+                    // exits (or the launcher shows again), so the scale connection is released
+                    // first.
                     R71Mate.Entities.Balance.CloseSerialPort();
                     this.Dispose();
                     // Exit ends the message loop after the form has already been disposed.
-                    System.Windows.Forms.Application.Exit();
+                    if (m_MateTools == null) {
+                        System.Windows.Forms.Application.Exit();
+                    }
                 } else {
                     // Mono follows the title bar's SC_CLOSE with a WM_CLOSE; after a No it is refused too, until the queue moves on.
                     m_bCloseRefused = true;

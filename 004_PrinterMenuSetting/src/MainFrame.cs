@@ -1144,7 +1144,10 @@ namespace PrinterMenuSetting
                 {
                     Balance.CloseSerialPort();
                     this.Dispose();
-                    Application.Exit();
+                    if (m_MateTools == null)
+                    {
+                        Application.Exit();
+                    }
                 }
                 else
                 {
