@@ -37,5 +37,19 @@ namespace Tests
             }
             Assert.True(Ended(10000));
         }
+
+        [Fact]
+        public void TitleBarCloseAnsweredYesFromTheLauncherShowsTheLauncherAgain()
+        {
+            Start(true);
+            Frame.BeginInvoke(new MethodInvoker(() => typeof(Control).GetMethod("WndProc", Private)
+                .Invoke(Frame, new object[] { Message.Create(Frame.Handle, 0x0112, (IntPtr)0xF060, IntPtr.Zero) })));
+            Form box = Dialog("MessageBoxForm");
+            Ui(() => box.DialogResult = DialogResult.Yes);
+            Assert.False(Ended(1000));
+            Assert.True((bool)Launcher.Invoke(new Func<bool>(() => Launcher.Visible)));
+            Launcher.Invoke(new MethodInvoker(Launcher.Close));
+            Assert.True(Ended(10000));
+        }
     }
 }

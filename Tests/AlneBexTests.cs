@@ -134,6 +134,7 @@ namespace Tests
     {
         protected const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
         protected MainFrame Frame;
+        protected Form Launcher;
         private Thread m_UiThread;
         private readonly ManualResetEvent m_HandlerDone = new ManualResetEvent(true);
 
@@ -146,14 +147,24 @@ namespace Tests
             }
         }
 
-        protected void Start()
+        /// <summary>Opens the window alone, or from a hidden launcher form as MateTools opens it.</summary>
+        protected void Start(bool fromLauncher = false)
         {
             ManualResetEvent shown = new ManualResetEvent(false);
             m_UiThread = new Thread(() =>
             {
-                Frame = new MainFrame();
+                Launcher = fromLauncher ? new Form() : null;
+                Frame = fromLauncher ? new MainFrame(Launcher, "en") : new MainFrame();
                 Frame.Shown += delegate { shown.Set(); };
-                Application.Run(Frame);
+                if (fromLauncher)
+                {
+                    Launcher.Shown += delegate { Launcher.Hide(); Frame.Show(); };
+                    Application.Run(Launcher);
+                }
+                else
+                {
+                    Application.Run(Frame);
+                }
             });
             m_UiThread.SetApartmentState(ApartmentState.STA);
             m_UiThread.Start();

@@ -84,5 +84,14 @@ namespace Tests
             ComPort.ConfigComPort();
             Assert.Equal("/dev/ttyUSB9", R71IniFile.GetComPort());
         }
+
+        [Fact]
+        public void TheUnitWordIsRebuiltWithEveryBitItWasReadWith()
+        {
+            // MenuVO's default unit word: all bits set, the unused bits 2 to 6 among them.
+            XP0320Data units = new XP0320Data("4294967295 0");
+            units.Calc();
+            Assert.Equal(0xFFFFFFFFu, units.var.ulVar);
+        }
     }
 }
