@@ -53,7 +53,7 @@ namespace T52Mate.Entities
         /// <summary>
         /// The template-reading thread. It is kept so that a list-operation timeout can abort it.
         /// </summary>
-        private static Thread ot = null;
+        private static Thread m_TemplateThread = null;
 
         /// <summary>
         /// Under Mono, SerialPort never raises DataReceived; this thread calls the handler instead.
@@ -1561,8 +1561,8 @@ namespace T52Mate.Entities
                                 // Template reads block while they wait, so they run on a separate
                                 // thread instead of the UI thread. The timeout handler aborts this
                                 // thread.
-                                ot = new Thread(SendOtherTemplatePrintCommandList);
-                                ot.Start();
+                                m_TemplateThread = new Thread(SendOtherTemplatePrintCommandList);
+                                m_TemplateThread.Start();
                             }
                             else
                             {
@@ -1656,13 +1656,13 @@ namespace T52Mate.Entities
                 {
                     DisableTimeoutTimer();
                     Language.ChangeUILanguage();
-                    if (ot != null)
+                    if (m_TemplateThread != null)
                     {
                         // Abort followed by Join waits until the template thread has actually
                         // ended, so it no longer touches shared state.
-                        ot.Abort();
-                        ot.Join();
-                        ot = null;
+                        m_TemplateThread.Abort();
+                        m_TemplateThread.Join();
+                        m_TemplateThread = null;
                     }
                     throw new UserException("H03002");
                 }

@@ -54,8 +54,8 @@ namespace T52Mate.Entities
 
         private static MainFrame m_Frame;
 
-        private static Thread t = null;
-        private static Thread ot = null;
+        private static Thread m_ReceiveThread = null;
+        private static Thread m_TemplateThread = null;
 
         private static int m_iCommandListType = 0;
 
@@ -290,13 +290,13 @@ namespace T52Mate.Entities
                 // A socket that was never bound or connected is left in place.
                 if (m_SocketSender.Connected || m_SocketSender.IsBound)
                 {
-                    if (t != null)
+                    if (m_ReceiveThread != null)
                     {
                         // Stops the receive thread before shutdown so it does not keep reading a
                         // disposed socket.
-                        t.Abort();
+                        m_ReceiveThread.Abort();
                     }
-                    t = null;
+                    m_ReceiveThread = null;
                     try
                     {
                         m_SocketSender.Shutdown(SocketShutdown.Both);
@@ -342,9 +342,9 @@ namespace T52Mate.Entities
                 // sent at the end of a write list.
                 if (!command.Contains("R01"))
                 {
-                    t = null;
-                    t = new Thread(TcpDataReceived);
-                    t.Start();
+                    m_ReceiveThread = null;
+                    m_ReceiveThread = new Thread(TcpDataReceived);
+                    m_ReceiveThread.Start();
                 }
             }
             catch (Exception e)
@@ -384,9 +384,9 @@ namespace T52Mate.Entities
                 // Same rule as the string overload: no receive thread for R01.
                 if (!m_strSendData.Contains("R01"))
                 {
-                    t = null;
-                    t = new Thread(TcpDataReceived);
-                    t.Start();
+                    m_ReceiveThread = null;
+                    m_ReceiveThread = new Thread(TcpDataReceived);
+                    m_ReceiveThread.Start();
                 }
 
             }
@@ -1483,8 +1483,8 @@ namespace T52Mate.Entities
                             // The other templates are read on a new thread because that method
                             // busy-waits for replies and calls Invoke on the UI thread. Running it
                             // inside this Invoke would block the UI. Unlock is left to it.
-                            ot = new Thread(SendOtherTemplatePrintCommandList);
-                            ot.Start();
+                            m_TemplateThread = new Thread(SendOtherTemplatePrintCommandList);
+                            m_TemplateThread.Start();
                             return;
                         }
                         MessageBox.Show(UserMessage.H02008, UserMessage.H00003, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -1580,13 +1580,13 @@ namespace T52Mate.Entities
                 DisableTimeoutTimer();
                 Language.ChangeUILanguage();
 
-                if (t != null)
+                if (m_ReceiveThread != null)
                 {
                     // Aborts the receive thread and waits for it, so a late reply cannot drive the
                     // command list after the timeout has been reported.
-                    t.Abort();
-                    t.Join();
-                    t = null;
+                    m_ReceiveThread.Abort();
+                    m_ReceiveThread.Join();
+                    m_ReceiveThread = null;
                 }
 
                 // Thrown only to reach the catch below, which logs it and shows the message on the

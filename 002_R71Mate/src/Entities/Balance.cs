@@ -138,7 +138,7 @@ namespace R71Mate.Entities
         /// <summary>
         /// Background thread that reads the other print templates. The timeout handler aborts it.
         /// </summary>
-        private static Thread ot = null;
+        private static Thread m_TemplateThread = null;
         /// <summary>
         /// Under Mono, SerialPort never raises DataReceived; this thread calls the handler instead.
         /// </summary>
@@ -1181,7 +1181,7 @@ namespace R71Mate.Entities
 
         /// <summary>
         /// Same circular template read as above, for the print page chosen by m_iReadType. It runs
-        /// on thread ot, so a timeout can abort it.
+        /// on thread m_TemplateThread, so a timeout can abort it.
         /// </summary>
         private static void SendOtherTemplatePrintCommandList()
         {
@@ -1374,18 +1374,18 @@ namespace R71Mate.Entities
                     // That thread shows the final dialog itself.
                     if (m_iReadType == (int)R71MenuUtil.COMMAND_LIST_PRINT_TYPE.READ1)
                     {
-                        ot = new Thread(SendOtherTemplatePrintCommandList);
-                        ot.Start();
+                        m_TemplateThread = new Thread(SendOtherTemplatePrintCommandList);
+                        m_TemplateThread.Start();
                     }
                     else if (m_iReadType == (int)R71MenuUtil.COMMAND_LIST_PRINT_TYPE.READ2)
                     {
-                        ot = new Thread(SendOtherTemplatePrintCommandList);
-                        ot.Start();
+                        m_TemplateThread = new Thread(SendOtherTemplatePrintCommandList);
+                        m_TemplateThread.Start();
                     }
                     else if (m_iReadType == (int)R71MenuUtil.COMMAND_LIST_PRINT_TYPE.READ3)
                     {
-                        ot = new Thread(SendOtherTemplatePrintCommandList);
-                        ot.Start();
+                        m_TemplateThread = new Thread(SendOtherTemplatePrintCommandList);
+                        m_TemplateThread.Start();
                     }
                     else
                     {
@@ -1476,13 +1476,13 @@ namespace R71Mate.Entities
                 {
                     Balance.DisableTimeoutTimer();
                     Language.ChangeUILanguage();
-                    if (ot != null)
+                    if (m_TemplateThread != null)
                     {
                         // Thread.Abort throws ThreadAbortException inside the template thread.
                         // Join waits for that thread to unwind before the timeout is reported.
-                        ot.Abort();
-                        ot.Join();
-                        ot = null;
+                        m_TemplateThread.Abort();
+                        m_TemplateThread.Join();
+                        m_TemplateThread = null;
                     }
                     // Thrown and caught right away, only to route the message through the same
                     // dialog path.

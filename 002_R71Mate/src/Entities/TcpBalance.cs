@@ -43,8 +43,8 @@ namespace R71Mate.Entities {
         private static int m_iCommandListIndex              = 0;
         private static int m_iUnlockCount                   = 0;
 
-        private static Thread t                                 = null;
-        private static Thread ot                               = null;
+        private static Thread m_ReceiveThread               = null;
+        private static Thread m_TemplateThread              = null;
 
         public static string SendData {
             get { return m_strSendData; }
@@ -179,10 +179,10 @@ namespace R71Mate.Entities {
         public static void CloseTcp() {
             if (m_SocketSender != null) {
                 if (m_SocketSender.Connected == true || m_SocketSender.IsBound == true) {
-                    if (t != null) { 
-                        t.Abort();
+                    if (m_ReceiveThread != null) { 
+                        m_ReceiveThread.Abort();
                     }
-                    t       = null;
+                    m_ReceiveThread       = null;
 
                     try {
                         m_SocketSender.Shutdown(SocketShutdown.Both);
@@ -223,9 +223,9 @@ namespace R71Mate.Entities {
                 }
 
                 if (command.Contains("XP0400") == false) {
-                    t = null;
-                    t = new Thread(new ThreadStart(TcpDataReceived));
-                    t.Start();
+                    m_ReceiveThread = null;
+                    m_ReceiveThread = new Thread(new ThreadStart(TcpDataReceived));
+                    m_ReceiveThread.Start();
                 }
             } catch (Exception ex) {
                     Language.ChangeUILanguage();
@@ -1062,14 +1062,14 @@ namespace R71Mate.Entities {
                     // waits loop and must not block the UI thread this delegate runs on.
                     if (m_iReadType == 1) {
                         //獲取Print2...的數據
-                        ot      = new Thread(new ThreadStart(SendOtherTemplatePrintCommandList));
-                        ot.Start();
+                        m_TemplateThread      = new Thread(new ThreadStart(SendOtherTemplatePrintCommandList));
+                        m_TemplateThread.Start();
                     } else if (m_iReadType == 2) {
-                        ot      = new Thread(new ThreadStart(SendOtherTemplatePrintCommandList));
-                        ot.Start();
+                        m_TemplateThread      = new Thread(new ThreadStart(SendOtherTemplatePrintCommandList));
+                        m_TemplateThread.Start();
                     } else if (m_iReadType == 3) {
-                        ot      = new Thread(new ThreadStart(SendOtherTemplatePrintCommandList));
-                        ot.Start();
+                        m_TemplateThread      = new Thread(new ThreadStart(SendOtherTemplatePrintCommandList));
+                        m_TemplateThread.Start();
                     } else {
                         if (MessageBox.Show(UserMessage.H02008, UserMessage.H00003, MessageBoxButtons.OK, MessageBoxIcon.Information) == DialogResult.OK) {
                             m_Frame.Unlock();
@@ -1157,17 +1157,17 @@ namespace R71Mate.Entities {
                 try {
                     DisableTimeoutTimer();
                     Language.ChangeUILanguage();
-                    if (t != null) {
+                    if (m_ReceiveThread != null) {
                         // Join waits until the aborted thread has exited before the error is
                         // reported.
-                        t.Abort();
-                        t.Join();
-                        t   = null;
+                        m_ReceiveThread.Abort();
+                        m_ReceiveThread.Join();
+                        m_ReceiveThread   = null;
                     }
-                    if (ot != null) {
-                        ot.Abort();
-                        ot.Join();
-                        ot  = null;
+                    if (m_TemplateThread != null) {
+                        m_TemplateThread.Abort();
+                        m_TemplateThread.Join();
+                        m_TemplateThread  = null;
                     }
                     // Thrown only so the shared catch below logs it and shows the H03002 message
                     // through the frame.

@@ -51,7 +51,7 @@ namespace PrinterMenuSetting.Entities
         /// </summary>
         private static String m_strI4ReceiveData = String.Empty;
 
-        private static Thread t = null;
+        private static Thread m_ReReadThread = null;
 
         /// <summary>
         /// Under Mono, SerialPort never raises DataReceived; this thread calls the handler instead.
@@ -349,15 +349,15 @@ namespace PrinterMenuSetting.Entities
                                     , MessageBoxButtons.OK
                                     , MessageBoxIcon.Information) == DialogResult.OK)
                                 {
-                                    if (t != null)
+                                    if (m_ReReadThread != null)
                                     {
-                                        t.Abort();
+                                        m_ReReadThread.Abort();
                                     }
 
-                                    t = null;
+                                    m_ReReadThread = null;
 
-                                    t = new Thread(Balance.ReRead);
-                                    t.Start();
+                                    m_ReReadThread = new Thread(Balance.ReRead);
+                                    m_ReReadThread.Start();
                                 }
                             }));
                         }

@@ -67,7 +67,7 @@ namespace AlneBex.Entities
         /// where a timeout shows an error.
         /// </summary>
         static int m_iUnlockCount = 0;
-        static Thread ot = null;
+        static Thread m_TemplateThread = null;
         /// <summary>
         /// Under Mono, SerialPort never raises DataReceived; this thread calls the handler instead.
         /// </summary>
@@ -977,11 +977,11 @@ namespace AlneBex.Entities
                 DisableTimeoutTimer();
                 Language.ChangeUILanguage();
 
-                if (ot != null)
+                if (m_TemplateThread != null)
                 {
-                    ot.Abort();
-                    ot.Join();
-                    ot = null;
+                    m_TemplateThread.Abort();
+                    m_TemplateThread.Join();
+                    m_TemplateThread = null;
                 }
                 // Thrown on purpose so the catch below handles the message, logging and unlocking
                 // in one place.
