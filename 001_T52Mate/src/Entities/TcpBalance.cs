@@ -762,15 +762,9 @@ namespace T52Mate.Entities
                         {
                             LogFile.Write("SocketException Message: " + se.Message, LogFile.LogType.NotImportant);
                             bytes = 0;
-                            // WSA error 10054 is a connection reset and 10060 is a timeout. Either
-                            // ends the receive loop. Other socket errors end it as well.
-                            if (se.ErrorCode == 10054 || se.ErrorCode == 10060)
-                            {
-                                break;
-                            }
                         }
-                        // A socket error other than these two also ends the loop, so it cannot
-                        // spin on an error that keeps repeating.
+                        // Any other socket error, a connection reset or a timeout among them, ends
+                        // the receive loop, so it cannot spin on an error that keeps repeating.
                         break;
                     }
                     catch
