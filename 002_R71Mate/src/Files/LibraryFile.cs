@@ -524,10 +524,6 @@ namespace R71Mate.Files
                     streamWriter.WriteLine(m_lstLibrary[i].ToString());
                 }
             }
-            catch
-            {
-                throw;
-            }
             finally
             {
                 //釋放資源
