@@ -886,7 +886,7 @@ namespace T52Mate.Entities
                 if (m_receiveData.Count >= 2 && m_receiveData[m_receiveData.Count - 2] == 13 && m_receiveData[m_receiveData.Count - 1] == 10)
                 {
                     DisableTimeoutTimer();
-                    String rxString = Encoding.GetEncoding(28591).GetString(m_receiveData.ToArray());
+                    String rxString = Encoding.GetEncoding("ISO-8859-1").GetString(m_receiveData.ToArray());
                     int start = 0;
                     int end = -1;
                     int increment = 0;

@@ -872,7 +872,7 @@ namespace T52Mate.Entities
                 {
                     DisableTimeoutTimer();
 
-                    string strResult = Encoding.GetEncoding(28591).GetString(m_receiveData.ToArray());
+                    string strResult = Encoding.GetEncoding("ISO-8859-1").GetString(m_receiveData.ToArray());
                     int si_tmp = 0, ei_tmp = -1, iOptionLength = 0;
                     // Walks the buffer one CRLF-terminated line at a time. Binary payloads can
                     // contain bytes 13,10, so a handler that finds the wrong length sets
@@ -880,7 +880,7 @@ namespace T52Mate.Entities
                     // while si_tmp stays put, which stretches the line to the next CRLF.
                     while ((ei_tmp = strResult.IndexOf("\r\n", si_tmp + iOptionLength)) != -1)
                     {
-                        string strTmp = Encoding.UTF8.GetString(Encoding.GetEncoding(28591).GetBytes(strResult.Substring(si_tmp, ei_tmp - si_tmp)));
+                        string strTmp = Encoding.UTF8.GetString(Encoding.GetEncoding("ISO-8859-1").GetBytes(strResult.Substring(si_tmp, ei_tmp - si_tmp)));
                         iOptionLength = 0;
                         if (m_bIsSampleCommand)
                         {
