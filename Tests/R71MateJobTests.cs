@@ -224,13 +224,20 @@ namespace Tests
             Click("btn_L4_Import_Click");
             FileDialog(m_Dir + "/fill.libx");
             Form import = Wait(f => f is LibraryImportFrame);
-            import.BeginInvoke(new MethodInvoker(() => typeof(LibraryImportFrame).GetMethod("btn_Add_Click", Private).Invoke(import, new object[] { import, EventArgs.Empty })));
+            // The import's select-all waits until Add has returned, so the row added is in its grid.
+            ManualResetEvent added = new ManualResetEvent(false);
+            import.BeginInvoke(new MethodInvoker(() =>
+            {
+                typeof(LibraryImportFrame).GetMethod("btn_Add_Click", Private).Invoke(import, new object[] { import, EventArgs.Empty });
+                added.Set();
+            }));
             Form edit = Wait(f => f is LibraryEditFrame);
             edit.BeginInvoke(new MethodInvoker(() =>
             {
                 Field<DataGridView>(edit, "dgv_Library").Rows.Add("S100", "Salt", "1", "100", "50", "75", "0.4");
                 typeof(LibraryEditFrame).GetMethod("btn_OK_Click", Private).Invoke(edit, new object[] { edit, EventArgs.Empty });
             }));
+            Assert.True(added.WaitOne(30000));
             ImportAll();
             DataGridView grid = Get<DataGridView>("dgv_L4_Library");
             Assert.Equal(new object[] { "50.000 %", "75.000 %" }, Ui(() => grid.Rows.Cast<DataGridViewRow>().First(r => "S100".Equals(r.Cells[1].Value)).Cells.Cast<DataGridViewCell>().Skip(5).Take(2).Select(c => c.Value).ToArray()));
