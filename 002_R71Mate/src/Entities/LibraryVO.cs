@@ -614,9 +614,9 @@ namespace R71Mate.Entities
                     result = -1;
                 }
             } catch (Exception e) {
-                // Only the inner exception is kept, so a failed cast to LibraryVO loses its own
-                // message; a non-LibraryVO or null argument throws.
-                throw new Exception("Compare Exception", e.InnerException);
+                // The cause is kept as the inner exception; a non-LibraryVO or null argument
+                // throws.
+                throw new Exception("Compare Exception", e);
             }
             return result;
         }
