@@ -131,8 +131,9 @@ namespace AlneBex.Files
                     GC.Collect();
 
                     // The process is killed after the COM object is released and collected, so the
-                    // Excel instance started by OpenFile does not stay alive.
-                    if (ps != null)
+                    // Excel instance started by OpenFile does not stay alive; one that has already
+                    // ended is left alone, as Kill throws on it.
+                    if (ps != null && !ps.HasExited)
                     {
                         ps.Kill();
                     }
@@ -141,11 +142,12 @@ namespace AlneBex.Files
             catch
             {
                 // On any failure while closing, the partly written file is deleted instead of
-                // being left behind.
+                // being left behind, and the caller is told of the failure.
                 if (System.IO.File.Exists(m_strFilePath))
                 {
                     System.IO.File.Delete(m_strFilePath);
                 }
+                throw;
             }
         }
 
@@ -319,12 +321,13 @@ namespace AlneBex.Files
             }
             catch (System.Runtime.InteropServices.COMException ex)
             {
-                // Only this HRESULT is rethrown as a read-only message; any other COMException is
-                // swallowed here and the caller sees no error.
+                // Only this HRESULT is rethrown as a read-only message; any other COMException
+                // goes on to the caller as it is.
                 if (ex.Message.Equals("Exception from HRESULT: 0x800A03EC"))
                 {
                     throw new System.Runtime.InteropServices.COMException("This file is read-only.\n(" + m_strFilePath + ")");
                 }
+                throw;
             }
             catch (Exception ex)
             {
