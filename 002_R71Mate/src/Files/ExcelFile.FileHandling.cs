@@ -66,7 +66,7 @@ namespace R71Mate.Files
 
         /// <summary>
         /// Shuts Excel down after the export (Write has saved the file). On a failure the partly
-        /// written file is deleted.
+        /// written file is deleted and the failure goes on to the caller.
         /// </summary>
         public static void CloseFile()
         {
@@ -86,6 +86,7 @@ namespace R71Mate.Files
                 {
                     File.Delete(m_strFilePath);
                 }
+                throw;
             }
         }
 
@@ -209,7 +210,8 @@ namespace R71Mate.Files
 
         /// <summary>
         /// Closes the workbooks and ends the Excel process. Its id is taken from the window handle
-        /// before Quit, because Quit alone may leave the process running.
+        /// before Quit, because Quit alone may leave the process running; one that has already
+        /// ended is left alone, as Kill throws on it.
         /// </summary>
         private static void QuitExcel()
         {
@@ -229,7 +231,7 @@ namespace R71Mate.Files
                 }
                 excel = null;
                 GC.Collect();
-                if (ps != null)
+                if (ps != null && !ps.HasExited)
                 {
                     ps.Kill();
                 }

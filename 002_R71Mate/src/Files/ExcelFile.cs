@@ -111,12 +111,12 @@ namespace R71Mate.Files
             catch (System.Runtime.InteropServices.COMException err)
             {
                 // Only this HRESULT text is turned into the read-only message; any other
-                // COMException is caught and not rethrown, so the export ends without the caller
-                // being told.
+                // COMException goes on to the caller as it is.
                 if (err.Message.Equals("Exception from HRESULT: 0x800A03EC"))
                 {
                     throw new System.Runtime.InteropServices.COMException("This file is read-only.\n(" + m_strFilePath + ")");
                 }
+                throw;
             }
             catch (System.Exception err)
             {
