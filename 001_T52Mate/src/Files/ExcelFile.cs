@@ -216,7 +216,7 @@ namespace T52Mate.Files
                             Marshal.ReleaseComObject(excel);
                             excel = null;
                             System.GC.Collect();
-                            if (p != null)
+                            if (p != null && !p.HasExited)
                             {
                                 p.Kill();
                             }
@@ -246,7 +246,7 @@ namespace T52Mate.Files
                         }
                         excel = null;
                         System.GC.Collect();
-                        if (p != null)
+                        if (p != null && !p.HasExited)
                         {
                             p.Kill();
                         }
@@ -275,7 +275,7 @@ namespace T52Mate.Files
                         Marshal.ReleaseComObject(excel);
                         excel = null;
                         System.GC.Collect();
-                        if (p != null)
+                        if (p != null && !p.HasExited)
                         {
                             p.Kill();
                         }
@@ -399,11 +399,12 @@ namespace T52Mate.Files
                 catch (COMException ex)
                 {
                     // Only this HRESULT is mapped to a read-only message; any other COMException
-                    // is swallowed here and the value is not written.
+                    // goes on to the caller as it is.
                     if (ex.Message.Equals("Exception from HRESULT: 0x800A03EC"))
                     {
                         throw new COMException("This file is read-only.\n(" + m_strFilePath + ")");
                     }
+                    throw;
                 }
                 catch (Exception ex)
                 {
@@ -536,11 +537,12 @@ namespace T52Mate.Files
                 catch (COMException ex)
                 {
                     // Only this HRESULT is mapped to a read-only message; any other COMException
-                    // is swallowed and the value is dropped.
+                    // goes on to the caller as it is.
                     if (ex.Message.Equals("Exception from HRESULT: 0x800A03EC"))
                     {
                         throw new COMException("This file is read-only.\n(" + m_strFilePath + ")");
                     }
+                    throw;
                 }
                 catch (Exception ex)
                 {

@@ -103,7 +103,8 @@ namespace TD52Mate.Files
         }
 
         /// <summary>
-        /// Ends Excel: the process found from its window handle is killed once it has quit.
+        /// Ends Excel: the process found from its window handle is killed once it has quit, unless
+        /// it has already ended.
         /// </summary>
         public static void CloseFile()
         {
@@ -123,7 +124,7 @@ namespace TD52Mate.Files
             }
             excel = null;
             GC.Collect();
-            if (process != null)
+            if (process != null && !process.HasExited)
             {
                 process.Kill();
             }
