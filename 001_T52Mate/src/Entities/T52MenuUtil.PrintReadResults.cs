@@ -136,21 +136,21 @@ namespace T52Mate.Entities
                     break;
             }
 
-            // These ten strings depend neither on printType nor on the selected template. They are
-            // set before the template branch, so TemplateVO_Simple gets them even when another
-            // template is chosen. Encoding the text to UTF-16 and decoding it back returns the
+            // These ten strings are the port's own, String n at begin + 50 + n, whatever the
+            // selected template. They are set before the template branch, so TemplateVO_Simple
+            // gets them even when another template is chosen. Encoding the text to UTF-16 and decoding it back returns the
             // same text, except that an unpaired surrogate comes back as U+FFFD. A null entry
             // throws ArgumentNullException in GetBytes.
-            print.TemplateVO_Simple.String1 = System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[T52MenuUtil.GetMIDName(T52MenuUtil.MID.MID_RS232_1_String1)]));
-            print.TemplateVO_Simple.String2 = System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[T52MenuUtil.GetMIDName(T52MenuUtil.MID.MID_RS232_1_String2)]));
-            print.TemplateVO_Simple.String3 = System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[T52MenuUtil.GetMIDName(T52MenuUtil.MID.MID_RS232_1_String3)]));
-            print.TemplateVO_Simple.String4 = System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[T52MenuUtil.GetMIDName(T52MenuUtil.MID.MID_RS232_1_String4)]));
-            print.TemplateVO_Simple.String5 = System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[T52MenuUtil.GetMIDName(T52MenuUtil.MID.MID_RS232_1_String5)]));
-            print.TemplateVO_Simple.String6 = System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[T52MenuUtil.GetMIDName(T52MenuUtil.MID.MID_RS232_1_String6)]));
-            print.TemplateVO_Simple.String7 = System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[T52MenuUtil.GetMIDName(T52MenuUtil.MID.MID_RS232_1_String7)]));
-            print.TemplateVO_Simple.String8 = System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[T52MenuUtil.GetMIDName(T52MenuUtil.MID.MID_RS232_1_String8)]));
-            print.TemplateVO_Simple.String9 = System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[T52MenuUtil.GetMIDName(T52MenuUtil.MID.MID_RS232_1_String9)]));
-            print.TemplateVO_Simple.String10 = System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[T52MenuUtil.GetMIDName(T52MenuUtil.MID.MID_RS232_1_String10)]));
+            print.TemplateVO_Simple.String1 = System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[T52MenuUtil.GetMIDName(begin + 51)]));
+            print.TemplateVO_Simple.String2 = System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[T52MenuUtil.GetMIDName(begin + 52)]));
+            print.TemplateVO_Simple.String3 = System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[T52MenuUtil.GetMIDName(begin + 53)]));
+            print.TemplateVO_Simple.String4 = System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[T52MenuUtil.GetMIDName(begin + 54)]));
+            print.TemplateVO_Simple.String5 = System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[T52MenuUtil.GetMIDName(begin + 55)]));
+            print.TemplateVO_Simple.String6 = System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[T52MenuUtil.GetMIDName(begin + 56)]));
+            print.TemplateVO_Simple.String7 = System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[T52MenuUtil.GetMIDName(begin + 57)]));
+            print.TemplateVO_Simple.String8 = System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[T52MenuUtil.GetMIDName(begin + 58)]));
+            print.TemplateVO_Simple.String9 = System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[T52MenuUtil.GetMIDName(begin + 59)]));
+            print.TemplateVO_Simple.String10 = System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[T52MenuUtil.GetMIDName(begin + 60)]));
             //休闲打印格式
             if (print.PrintTemplate == (UInt32)T52MenuUtil.TID_PrintTemplate.TID_Simple)//选中simple格式的情况
             {

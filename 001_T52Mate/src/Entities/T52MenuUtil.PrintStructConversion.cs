@@ -249,18 +249,18 @@ namespace T52Mate.Entities
             cmdList.Add("RDMID " + GetMIDValue((uint)((uint)(baseMIDValue + 47))));
             cmdList.Add("RDMID " + GetMIDValue((uint)((uint)(baseMIDValue + 48))));
             cmdList.Add("RDMID " + GetMIDValue((uint)((uint)(baseMIDValue + 49))));
-            // The ten text-line reads use the MID_RS232_1_String MIDs for every printType,
-            // matching the ten 42-byte lines in editstring.
-            cmdList.Add("RDSTRING " +GetMIDValue(MID.MID_RS232_1_String1));
-            cmdList.Add("RDSTRING " + GetMIDValue(MID.MID_RS232_1_String2));
-            cmdList.Add("RDSTRING " + GetMIDValue(MID.MID_RS232_1_String3));
-            cmdList.Add("RDSTRING " + GetMIDValue(MID.MID_RS232_1_String4));
-            cmdList.Add("RDSTRING " + GetMIDValue(MID.MID_RS232_1_String5));
-            cmdList.Add("RDSTRING " + GetMIDValue(MID.MID_RS232_1_String6));
-            cmdList.Add("RDSTRING " + GetMIDValue(MID.MID_RS232_1_String7));
-            cmdList.Add("RDSTRING " + GetMIDValue(MID.MID_RS232_1_String8));
-            cmdList.Add("RDSTRING " + GetMIDValue(MID.MID_RS232_1_String9));
-            cmdList.Add("RDSTRING " + GetMIDValue(MID.MID_RS232_1_String10));
+            // The ten text-line reads use the port's own String MIDs, String n at baseMIDValue +
+            // 50 + n, matching the ten 42-byte lines in editstring.
+            cmdList.Add("RDSTRING " +GetMIDValue((uint)(baseMIDValue + 51)));
+            cmdList.Add("RDSTRING " + GetMIDValue((uint)(baseMIDValue + 52)));
+            cmdList.Add("RDSTRING " + GetMIDValue((uint)(baseMIDValue + 53)));
+            cmdList.Add("RDSTRING " + GetMIDValue((uint)(baseMIDValue + 54)));
+            cmdList.Add("RDSTRING " + GetMIDValue((uint)(baseMIDValue + 55)));
+            cmdList.Add("RDSTRING " + GetMIDValue((uint)(baseMIDValue + 56)));
+            cmdList.Add("RDSTRING " + GetMIDValue((uint)(baseMIDValue + 57)));
+            cmdList.Add("RDSTRING " + GetMIDValue((uint)(baseMIDValue + 58)));
+            cmdList.Add("RDSTRING " + GetMIDValue((uint)(baseMIDValue + 59)));
+            cmdList.Add("RDSTRING " + GetMIDValue((uint)(baseMIDValue + 60)));
             return cmdList;
         }
         #endregion

@@ -286,17 +286,18 @@ namespace T52Mate.Entities
             commandList.Add(Encoding.ASCII.GetBytes("WRMID " + T52MenuUtil.GetMIDValue(customTemplateMID + 48) + " " + T52MenuUtil.GetTIDValue(T52MenuUtil.GetEnumName(typeof(T52MenuUtil.TID_Field), templateVO.Field49))));
             commandList.Add(Encoding.ASCII.GetBytes("WRMID " + T52MenuUtil.GetMIDValue(customTemplateMID + 49) + " " + T52MenuUtil.GetTIDValue(T52MenuUtil.GetEnumName(typeof(T52MenuUtil.TID_Field), templateVO.Field50))));
 
-            // Store the string values
-            commandList.Add(Encoding.UTF8.GetBytes("WRSTRING " + T52MenuUtil.GetMIDValue(T52MenuUtil.MID.MID_RS232_1_String1) + " " + print.TemplateVO_Simple.String1));
-            commandList.Add(Encoding.UTF8.GetBytes("WRSTRING " + T52MenuUtil.GetMIDValue(T52MenuUtil.MID.MID_RS232_1_String2) + " " + print.TemplateVO_Simple.String2));
-            commandList.Add(Encoding.UTF8.GetBytes("WRSTRING " + T52MenuUtil.GetMIDValue(T52MenuUtil.MID.MID_RS232_1_String3) + " " + print.TemplateVO_Simple.String3));
-            commandList.Add(Encoding.UTF8.GetBytes("WRSTRING " + T52MenuUtil.GetMIDValue(T52MenuUtil.MID.MID_RS232_1_String4) + " " + print.TemplateVO_Simple.String4));
-            commandList.Add(Encoding.UTF8.GetBytes("WRSTRING " + T52MenuUtil.GetMIDValue(T52MenuUtil.MID.MID_RS232_1_String5) + " " + print.TemplateVO_Simple.String5));
-            commandList.Add(Encoding.UTF8.GetBytes("WRSTRING " + T52MenuUtil.GetMIDValue(T52MenuUtil.MID.MID_RS232_1_String6) + " " + print.TemplateVO_Simple.String6));
-            commandList.Add(Encoding.UTF8.GetBytes("WRSTRING " + T52MenuUtil.GetMIDValue(T52MenuUtil.MID.MID_RS232_1_String7) + " " + print.TemplateVO_Simple.String7));
-            commandList.Add(Encoding.UTF8.GetBytes("WRSTRING " + T52MenuUtil.GetMIDValue(T52MenuUtil.MID.MID_RS232_1_String8) + " " + print.TemplateVO_Simple.String8));
-            commandList.Add(Encoding.UTF8.GetBytes("WRSTRING " + T52MenuUtil.GetMIDValue(T52MenuUtil.MID.MID_RS232_1_String9) + " " + print.TemplateVO_Simple.String9));
-            commandList.Add(Encoding.UTF8.GetBytes("WRSTRING " + T52MenuUtil.GetMIDValue(T52MenuUtil.MID.MID_RS232_1_String10) + " " + print.TemplateVO_Simple.String10));
+            // Store the string values. Each port's String1 to String10 follow its Field50 after
+            // one MID, so String n is at customTemplateMID + 50 + n (203 to 212 for port 1).
+            commandList.Add(Encoding.UTF8.GetBytes("WRSTRING " + T52MenuUtil.GetMIDValue(customTemplateMID + 51) + " " + print.TemplateVO_Simple.String1));
+            commandList.Add(Encoding.UTF8.GetBytes("WRSTRING " + T52MenuUtil.GetMIDValue(customTemplateMID + 52) + " " + print.TemplateVO_Simple.String2));
+            commandList.Add(Encoding.UTF8.GetBytes("WRSTRING " + T52MenuUtil.GetMIDValue(customTemplateMID + 53) + " " + print.TemplateVO_Simple.String3));
+            commandList.Add(Encoding.UTF8.GetBytes("WRSTRING " + T52MenuUtil.GetMIDValue(customTemplateMID + 54) + " " + print.TemplateVO_Simple.String4));
+            commandList.Add(Encoding.UTF8.GetBytes("WRSTRING " + T52MenuUtil.GetMIDValue(customTemplateMID + 55) + " " + print.TemplateVO_Simple.String5));
+            commandList.Add(Encoding.UTF8.GetBytes("WRSTRING " + T52MenuUtil.GetMIDValue(customTemplateMID + 56) + " " + print.TemplateVO_Simple.String6));
+            commandList.Add(Encoding.UTF8.GetBytes("WRSTRING " + T52MenuUtil.GetMIDValue(customTemplateMID + 57) + " " + print.TemplateVO_Simple.String7));
+            commandList.Add(Encoding.UTF8.GetBytes("WRSTRING " + T52MenuUtil.GetMIDValue(customTemplateMID + 58) + " " + print.TemplateVO_Simple.String8));
+            commandList.Add(Encoding.UTF8.GetBytes("WRSTRING " + T52MenuUtil.GetMIDValue(customTemplateMID + 59) + " " + print.TemplateVO_Simple.String9));
+            commandList.Add(Encoding.UTF8.GetBytes("WRSTRING " + T52MenuUtil.GetMIDValue(customTemplateMID + 60) + " " + print.TemplateVO_Simple.String10));
 
             // No command has been sent at this point. The caller decides how and when to send the
             // list, and it must keep the list's order.
