@@ -146,19 +146,19 @@ namespace AlneBex.Entities
                     objTID = 567;
                     break;
             }
-            // The ten text lines are read by fixed key names, not offset from objTID. They are
-            // read for every printType and every PrintTemplate. A missing key among them throws
+            // The ten text lines are the port's own, String n at key objTID + 50 + n. They are
+            // read for every PrintTemplate. A missing key among them throws
             // before any field slot is loaded.
-            print.TemplateVO_Simple.String1= Convert.ToString(resultDictionary[GetMIDName(MID.MID_RS232_1_String1)]);
-            print.TemplateVO_Simple.String2 = Convert.ToString(resultDictionary[GetMIDName(MID.MID_RS232_1_String2)]);
-            print.TemplateVO_Simple.String3 = Convert.ToString(resultDictionary[GetMIDName(MID.MID_RS232_1_String3)]);
-            print.TemplateVO_Simple.String4 = Convert.ToString(resultDictionary[GetMIDName(MID.MID_RS232_1_String4)]);
-            print.TemplateVO_Simple.String5 = Convert.ToString(resultDictionary[GetMIDName(MID.MID_RS232_1_String5)]);
-            print.TemplateVO_Simple.String6 = Convert.ToString(resultDictionary[GetMIDName(MID.MID_RS232_1_String6)]);
-            print.TemplateVO_Simple.String7 = Convert.ToString(resultDictionary[GetMIDName(MID.MID_RS232_1_String7)]);
-            print.TemplateVO_Simple.String8 = Convert.ToString(resultDictionary[GetMIDName(MID.MID_RS232_1_String8)]);
-            print.TemplateVO_Simple.String9 = Convert.ToString(resultDictionary[GetMIDName(MID.MID_RS232_1_String9)]);
-            print.TemplateVO_Simple.String10 = Convert.ToString(resultDictionary[GetMIDName(MID.MID_RS232_1_String10)]);
+            print.TemplateVO_Simple.String1= Convert.ToString(resultDictionary[GetMIDName(objTID + 51)]);
+            print.TemplateVO_Simple.String2 = Convert.ToString(resultDictionary[GetMIDName(objTID + 52)]);
+            print.TemplateVO_Simple.String3 = Convert.ToString(resultDictionary[GetMIDName(objTID + 53)]);
+            print.TemplateVO_Simple.String4 = Convert.ToString(resultDictionary[GetMIDName(objTID + 54)]);
+            print.TemplateVO_Simple.String5 = Convert.ToString(resultDictionary[GetMIDName(objTID + 55)]);
+            print.TemplateVO_Simple.String6 = Convert.ToString(resultDictionary[GetMIDName(objTID + 56)]);
+            print.TemplateVO_Simple.String7 = Convert.ToString(resultDictionary[GetMIDName(objTID + 57)]);
+            print.TemplateVO_Simple.String8 = Convert.ToString(resultDictionary[GetMIDName(objTID + 58)]);
+            print.TemplateVO_Simple.String9 = Convert.ToString(resultDictionary[GetMIDName(objTID + 59)]);
+            print.TemplateVO_Simple.String10 = Convert.ToString(resultDictionary[GetMIDName(objTID + 60)]);
             // Only the template object chosen by PrintTemplate gets fields. The other five keep
             // their prior values. PrintTemplate 0 fills TemplateVO_Simple, and 1 to 5 fill
             // TemplateVO_Custom1 to TemplateVO_Custom5. Any other value loads no field at all.

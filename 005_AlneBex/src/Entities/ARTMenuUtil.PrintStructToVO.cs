@@ -265,17 +265,17 @@ namespace AlneBex.Entities {
             commands.Add("RDMID " + GetMIDValue(rs232Temp_MID + 48));
             commands.Add("RDMID " + GetMIDValue(rs232Temp_MID + 49));
 
-            // These ten fixed-text reads always use the RS232_1 string IDs, whatever printType is.
-            commands.Add("RDSTRING " + GetMIDValue(MID.MID_RS232_1_String1));
-            commands.Add("RDSTRING " + GetMIDValue(MID.MID_RS232_1_String2));
-            commands.Add("RDSTRING " + GetMIDValue(MID.MID_RS232_1_String3));
-            commands.Add("RDSTRING " + GetMIDValue(MID.MID_RS232_1_String4));
-            commands.Add("RDSTRING " + GetMIDValue(MID.MID_RS232_1_String5));
-            commands.Add("RDSTRING " + GetMIDValue(MID.MID_RS232_1_String6));
-            commands.Add("RDSTRING " + GetMIDValue(MID.MID_RS232_1_String7));
-            commands.Add("RDSTRING " + GetMIDValue(MID.MID_RS232_1_String8));
-            commands.Add("RDSTRING " + GetMIDValue(MID.MID_RS232_1_String9));
-            commands.Add("RDSTRING " + GetMIDValue(MID.MID_RS232_1_String10));
+            // These ten fixed-text reads use the port's own string IDs, String n at rs232Temp_MID + 50 + n.
+            commands.Add("RDSTRING " + GetMIDValue(rs232Temp_MID + 51));
+            commands.Add("RDSTRING " + GetMIDValue(rs232Temp_MID + 52));
+            commands.Add("RDSTRING " + GetMIDValue(rs232Temp_MID + 53));
+            commands.Add("RDSTRING " + GetMIDValue(rs232Temp_MID + 54));
+            commands.Add("RDSTRING " + GetMIDValue(rs232Temp_MID + 55));
+            commands.Add("RDSTRING " + GetMIDValue(rs232Temp_MID + 56));
+            commands.Add("RDSTRING " + GetMIDValue(rs232Temp_MID + 57));
+            commands.Add("RDSTRING " + GetMIDValue(rs232Temp_MID + 58));
+            commands.Add("RDSTRING " + GetMIDValue(rs232Temp_MID + 59));
+            commands.Add("RDSTRING " + GetMIDValue(rs232Temp_MID + 60));
             return commands;
         }
     }

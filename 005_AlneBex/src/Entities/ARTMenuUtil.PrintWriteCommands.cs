@@ -259,18 +259,18 @@ namespace AlneBex.Entities
             commandList.Add(Encoding.ASCII.GetBytes("WRMID " + GetMIDValue((object)(mid_digits + 49)) + " " + GetTIDValue(GetEnumName(typeof(TID_Field), templateVO.Field50))));
 
             // The ten header lines always come from the simple layout and are sent after every
-            // field write. A null string concatenates as nothing, giving a command with an empty
+            // field write, to the port's own String MIDs: String n at mid_digits + 50 + n. A null string concatenates as nothing, giving a command with an empty
             // value. Encoding.ASCII turns any character outside ASCII into '?'.
-            commandList.Add(Encoding.ASCII.GetBytes("WRSTRING " + GetMIDValue(MID.MID_RS232_1_String1) + " " + print.TemplateVO_Simple.String1));
-            commandList.Add(Encoding.ASCII.GetBytes("WRSTRING " + GetMIDValue(MID.MID_RS232_1_String2) + " " + print.TemplateVO_Simple.String2));
-            commandList.Add(Encoding.ASCII.GetBytes("WRSTRING " + GetMIDValue(MID.MID_RS232_1_String3) + " " + print.TemplateVO_Simple.String3));
-            commandList.Add(Encoding.ASCII.GetBytes("WRSTRING " + GetMIDValue(MID.MID_RS232_1_String4) + " " + print.TemplateVO_Simple.String4));
-            commandList.Add(Encoding.ASCII.GetBytes("WRSTRING " + GetMIDValue(MID.MID_RS232_1_String5) + " " + print.TemplateVO_Simple.String5));
-            commandList.Add(Encoding.ASCII.GetBytes("WRSTRING " + GetMIDValue(MID.MID_RS232_1_String6) + " " + print.TemplateVO_Simple.String6));
-            commandList.Add(Encoding.ASCII.GetBytes("WRSTRING " + GetMIDValue(MID.MID_RS232_1_String7) + " " + print.TemplateVO_Simple.String7));
-            commandList.Add(Encoding.ASCII.GetBytes("WRSTRING " + GetMIDValue(MID.MID_RS232_1_String8) + " " + print.TemplateVO_Simple.String8));
-            commandList.Add(Encoding.ASCII.GetBytes("WRSTRING " + GetMIDValue(MID.MID_RS232_1_String9) + " " + print.TemplateVO_Simple.String9));
-            commandList.Add(Encoding.ASCII.GetBytes("WRSTRING " + GetMIDValue(MID.MID_RS232_1_String10) + " " + print.TemplateVO_Simple.String10));
+            commandList.Add(Encoding.ASCII.GetBytes("WRSTRING " + GetMIDValue((object)(mid_digits + 51)) + " " + print.TemplateVO_Simple.String1));
+            commandList.Add(Encoding.ASCII.GetBytes("WRSTRING " + GetMIDValue((object)(mid_digits + 52)) + " " + print.TemplateVO_Simple.String2));
+            commandList.Add(Encoding.ASCII.GetBytes("WRSTRING " + GetMIDValue((object)(mid_digits + 53)) + " " + print.TemplateVO_Simple.String3));
+            commandList.Add(Encoding.ASCII.GetBytes("WRSTRING " + GetMIDValue((object)(mid_digits + 54)) + " " + print.TemplateVO_Simple.String4));
+            commandList.Add(Encoding.ASCII.GetBytes("WRSTRING " + GetMIDValue((object)(mid_digits + 55)) + " " + print.TemplateVO_Simple.String5));
+            commandList.Add(Encoding.ASCII.GetBytes("WRSTRING " + GetMIDValue((object)(mid_digits + 56)) + " " + print.TemplateVO_Simple.String6));
+            commandList.Add(Encoding.ASCII.GetBytes("WRSTRING " + GetMIDValue((object)(mid_digits + 57)) + " " + print.TemplateVO_Simple.String7));
+            commandList.Add(Encoding.ASCII.GetBytes("WRSTRING " + GetMIDValue((object)(mid_digits + 58)) + " " + print.TemplateVO_Simple.String8));
+            commandList.Add(Encoding.ASCII.GetBytes("WRSTRING " + GetMIDValue((object)(mid_digits + 59)) + " " + print.TemplateVO_Simple.String9));
+            commandList.Add(Encoding.ASCII.GetBytes("WRSTRING " + GetMIDValue((object)(mid_digits + 60)) + " " + print.TemplateVO_Simple.String10));
 
 
             // Per layout there is 1 select command plus 50 field writes, followed by 10 string
