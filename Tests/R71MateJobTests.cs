@@ -281,6 +281,16 @@ namespace Tests
             FileDialog(m_Dir + "/print.prtx");
             Assert.Equal(UserMessager.GetMessage("H02005", UserMessage.H01008), Box());
             Assert.Equal(3, Get<ComboBox>("ddl_P1_Field1").SelectedIndex);
+
+            // Another printer's text lines are its own, written and read at its EditString MIDs.
+            MenuPrintVO second = new MenuPrintVO();
+            second.TemplateVO_Simple.String1 = "second";
+            R71MenuUtil.GetPrintWriteCommandList(second, 2).ForEach(command => Ask(command));
+            Assert.Equal("\"second\"", Ask("RDSTRING " + (uint)R71MenuUtil.MID.MID_Print_2_EditString1));
+            Assert.NotEqual("\"second\"", Ask("RDSTRING " + (uint)R71MenuUtil.MID.MID_Print_1_EditString1));
+            second = new MenuPrintVO();
+            R71MenuUtil.SetResultList2R71MenuPrintVO(R71MenuUtil.GetPrintReadCommandList(2).ToDictionary(c => R71MenuUtil.GetMIDName(UInt32.Parse(c.Split(' ')[1])), c => Ask(c).Trim('"')), second, 2);
+            Assert.Equal("second", second.TemplateVO_Simple.String1);
         }
 
         [Fact]

@@ -48,10 +48,11 @@ namespace R71Mate.Entities
                 retList.Add("RDMID " + GetMIDValue(fieldStart + i));
             }
 
-            // The text strings are always those of MID_Print_1_EditString1 to 20.
+            // The text strings are the slot's own EditString1 to 20, which start 52 after its
+            // Field1.
             for (uint i = 0; i < 20; i++)
             {
-                retList.Add("RDSTRING " + GetMIDValue((uint)MID.MID_Print_1_EditString1 + i));
+                retList.Add("RDSTRING " + GetMIDValue(fieldStart + 52 + i));
             }
             return retList;
         }

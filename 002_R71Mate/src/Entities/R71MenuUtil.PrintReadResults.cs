@@ -156,35 +156,34 @@ namespace R71Mate.Entities {
 					break;
 			}
 
-			// The twenty text lines are read from the MID_Print_1_EditString keys for every
-			// printType. They are always written to TemplateVO_Simple, whichever template was
+			// The twenty text lines are read from the printer's own EditString keys, EditString n
+			// at printerOffset + 51 + n. They are always written to TemplateVO_Simple, whichever template was
 			// selected above. Encoding to UTF-16 and decoding again returns an equal string when
 			// the input is well formed, while an unpaired surrogate comes back as U+FFFD. A null
 			// value makes GetBytes throw ArgumentNullException, which is not caught.
-			print.TemplateVO_Simple.String1		= System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[R71MenuUtil.GetMIDName(R71MenuUtil.MID.MID_Print_1_EditString1)]));
-			print.TemplateVO_Simple.String2		= System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[R71MenuUtil.GetMIDName(R71MenuUtil.MID.MID_Print_1_EditString2)]));
-			print.TemplateVO_Simple.String3		= System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[R71MenuUtil.GetMIDName(R71MenuUtil.MID.MID_Print_1_EditString3)]));
-			print.TemplateVO_Simple.String4		= System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[R71MenuUtil.GetMIDName(R71MenuUtil.MID.MID_Print_1_EditString4)]));
-			print.TemplateVO_Simple.String5		= System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[R71MenuUtil.GetMIDName(R71MenuUtil.MID.MID_Print_1_EditString5)]));
-			print.TemplateVO_Simple.String6		= System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[R71MenuUtil.GetMIDName(R71MenuUtil.MID.MID_Print_1_EditString6)]));
-			print.TemplateVO_Simple.String7		= System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[R71MenuUtil.GetMIDName(R71MenuUtil.MID.MID_Print_1_EditString7)]));
-			print.TemplateVO_Simple.String8		= System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[R71MenuUtil.GetMIDName(R71MenuUtil.MID.MID_Print_1_EditString8)]));
-			print.TemplateVO_Simple.String9		= System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[R71MenuUtil.GetMIDName(R71MenuUtil.MID.MID_Print_1_EditString9)]));
-			// The text keys are fixed names, not offsets, so they do not move with printerOffset
-			// or printType.
-			print.TemplateVO_Simple.String10	= System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[R71MenuUtil.GetMIDName(R71MenuUtil.MID.MID_Print_1_EditString10)]));
-			print.TemplateVO_Simple.String11	= System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[R71MenuUtil.GetMIDName(R71MenuUtil.MID.MID_Print_1_EditString11)]));
-			print.TemplateVO_Simple.String12	= System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[R71MenuUtil.GetMIDName(R71MenuUtil.MID.MID_Print_1_EditString12)]));
-			print.TemplateVO_Simple.String13	= System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[R71MenuUtil.GetMIDName(R71MenuUtil.MID.MID_Print_1_EditString13)]));
-			print.TemplateVO_Simple.String14	= System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[R71MenuUtil.GetMIDName(R71MenuUtil.MID.MID_Print_1_EditString14)]));
-			print.TemplateVO_Simple.String15	= System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[R71MenuUtil.GetMIDName(R71MenuUtil.MID.MID_Print_1_EditString15)]));
-			print.TemplateVO_Simple.String16	= System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[R71MenuUtil.GetMIDName(R71MenuUtil.MID.MID_Print_1_EditString16)]));
-			print.TemplateVO_Simple.String17	= System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[R71MenuUtil.GetMIDName(R71MenuUtil.MID.MID_Print_1_EditString17)]));
-			print.TemplateVO_Simple.String18	= System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[R71MenuUtil.GetMIDName(R71MenuUtil.MID.MID_Print_1_EditString18)]));
-			print.TemplateVO_Simple.String19	= System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[R71MenuUtil.GetMIDName(R71MenuUtil.MID.MID_Print_1_EditString19)]));
+			print.TemplateVO_Simple.String1		= System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[R71MenuUtil.GetMIDName(printerOffset + 52)]));
+			print.TemplateVO_Simple.String2		= System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[R71MenuUtil.GetMIDName(printerOffset + 53)]));
+			print.TemplateVO_Simple.String3		= System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[R71MenuUtil.GetMIDName(printerOffset + 54)]));
+			print.TemplateVO_Simple.String4		= System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[R71MenuUtil.GetMIDName(printerOffset + 55)]));
+			print.TemplateVO_Simple.String5		= System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[R71MenuUtil.GetMIDName(printerOffset + 56)]));
+			print.TemplateVO_Simple.String6		= System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[R71MenuUtil.GetMIDName(printerOffset + 57)]));
+			print.TemplateVO_Simple.String7		= System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[R71MenuUtil.GetMIDName(printerOffset + 58)]));
+			print.TemplateVO_Simple.String8		= System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[R71MenuUtil.GetMIDName(printerOffset + 59)]));
+			print.TemplateVO_Simple.String9		= System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[R71MenuUtil.GetMIDName(printerOffset + 60)]));
+			// The text keys are offsets from printerOffset, so they move with printType.
+			print.TemplateVO_Simple.String10	= System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[R71MenuUtil.GetMIDName(printerOffset + 61)]));
+			print.TemplateVO_Simple.String11	= System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[R71MenuUtil.GetMIDName(printerOffset + 62)]));
+			print.TemplateVO_Simple.String12	= System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[R71MenuUtil.GetMIDName(printerOffset + 63)]));
+			print.TemplateVO_Simple.String13	= System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[R71MenuUtil.GetMIDName(printerOffset + 64)]));
+			print.TemplateVO_Simple.String14	= System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[R71MenuUtil.GetMIDName(printerOffset + 65)]));
+			print.TemplateVO_Simple.String15	= System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[R71MenuUtil.GetMIDName(printerOffset + 66)]));
+			print.TemplateVO_Simple.String16	= System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[R71MenuUtil.GetMIDName(printerOffset + 67)]));
+			print.TemplateVO_Simple.String17	= System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[R71MenuUtil.GetMIDName(printerOffset + 68)]));
+			print.TemplateVO_Simple.String18	= System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[R71MenuUtil.GetMIDName(printerOffset + 69)]));
+			print.TemplateVO_Simple.String19	= System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[R71MenuUtil.GetMIDName(printerOffset + 70)]));
 			// String n always pairs with EditString n. Reordering the keys changes which printed
 			// line a menu entry lands on.
-			print.TemplateVO_Simple.String20	= System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[R71MenuUtil.GetMIDName(R71MenuUtil.MID.MID_Print_1_EditString20)]));
+			print.TemplateVO_Simple.String20	= System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[R71MenuUtil.GetMIDName(printerOffset + 71)]));
 
 			// Only the TemplateVO that matches PrintTemplate is written, and the other five keep
 			// whatever they held on entry. For a PrintTemplate outside 0 to 5 no field key is read

@@ -251,32 +251,32 @@ namespace R71Mate.Entities
             retList.Add("WRMID " + GetMIDValue(fieldStart + 48) + " " + GetTIDValue(GetEnumName(typeof(TID_Field), last.Field49)));
             retList.Add("WRMID " + GetMIDValue(fieldStart + 49) + " " + GetTIDValue(GetEnumName(typeof(TID_Field), last.Field50)));
 
-            // The text strings always come from the simple template and always go to the
-            // MID_Print_1_EditString addresses, whatever printType is and whichever template is
+            // The text strings always come from the simple template and go to the slot's own
+            // EditString addresses, EditString n at fieldStart + 51 + n, whichever template is
             // active. They are added after all template and field commands. A null String value
             // becomes an empty string when concatenated, so the command then ends with just the
             // trailing space. The UTF-8 round trip returns equal text for well-formed strings; a
             // lone surrogate comes back as U+FFFD.
-            retList.Add(Encoding.UTF8.GetString(Encoding.UTF8.GetBytes("WRSTRING " + GetMIDValue(MID.MID_Print_1_EditString1) + " " + print.TemplateVO_Simple.String1)));
-            retList.Add(Encoding.UTF8.GetString(Encoding.UTF8.GetBytes("WRSTRING " + GetMIDValue(MID.MID_Print_1_EditString2) + " " + print.TemplateVO_Simple.String2)));
-            retList.Add(Encoding.UTF8.GetString(Encoding.UTF8.GetBytes("WRSTRING " + GetMIDValue(MID.MID_Print_1_EditString3) + " " + print.TemplateVO_Simple.String3)));
-            retList.Add(Encoding.UTF8.GetString(Encoding.UTF8.GetBytes("WRSTRING " + GetMIDValue(MID.MID_Print_1_EditString4) + " " + print.TemplateVO_Simple.String4)));
-            retList.Add(Encoding.UTF8.GetString(Encoding.UTF8.GetBytes("WRSTRING " + GetMIDValue(MID.MID_Print_1_EditString5) + " " + print.TemplateVO_Simple.String5)));
-            retList.Add(Encoding.UTF8.GetString(Encoding.UTF8.GetBytes("WRSTRING " + GetMIDValue(MID.MID_Print_1_EditString6) + " " + print.TemplateVO_Simple.String6)));
-            retList.Add(Encoding.UTF8.GetString(Encoding.UTF8.GetBytes("WRSTRING " + GetMIDValue(MID.MID_Print_1_EditString7) + " " + print.TemplateVO_Simple.String7)));
-            retList.Add(Encoding.UTF8.GetString(Encoding.UTF8.GetBytes("WRSTRING " + GetMIDValue(MID.MID_Print_1_EditString8) + " " + print.TemplateVO_Simple.String8)));
-            retList.Add(Encoding.UTF8.GetString(Encoding.UTF8.GetBytes("WRSTRING " + GetMIDValue(MID.MID_Print_1_EditString9) + " " + print.TemplateVO_Simple.String9)));
-            retList.Add(Encoding.UTF8.GetString(Encoding.UTF8.GetBytes("WRSTRING " + GetMIDValue(MID.MID_Print_1_EditString10) + " " + print.TemplateVO_Simple.String10)));
-            retList.Add(Encoding.UTF8.GetString(Encoding.UTF8.GetBytes("WRSTRING " + GetMIDValue(MID.MID_Print_1_EditString11) + " " + print.TemplateVO_Simple.String11)));
-            retList.Add(Encoding.UTF8.GetString(Encoding.UTF8.GetBytes("WRSTRING " + GetMIDValue(MID.MID_Print_1_EditString12) + " " + print.TemplateVO_Simple.String12)));
-            retList.Add(Encoding.UTF8.GetString(Encoding.UTF8.GetBytes("WRSTRING " + GetMIDValue(MID.MID_Print_1_EditString13) + " " + print.TemplateVO_Simple.String13)));
-            retList.Add(Encoding.UTF8.GetString(Encoding.UTF8.GetBytes("WRSTRING " + GetMIDValue(MID.MID_Print_1_EditString14) + " " + print.TemplateVO_Simple.String14)));
-            retList.Add(Encoding.UTF8.GetString(Encoding.UTF8.GetBytes("WRSTRING " + GetMIDValue(MID.MID_Print_1_EditString15) + " " + print.TemplateVO_Simple.String15)));
-            retList.Add(Encoding.UTF8.GetString(Encoding.UTF8.GetBytes("WRSTRING " + GetMIDValue(MID.MID_Print_1_EditString16) + " " + print.TemplateVO_Simple.String16)));
-            retList.Add(Encoding.UTF8.GetString(Encoding.UTF8.GetBytes("WRSTRING " + GetMIDValue(MID.MID_Print_1_EditString17) + " " + print.TemplateVO_Simple.String17)));
-            retList.Add(Encoding.UTF8.GetString(Encoding.UTF8.GetBytes("WRSTRING " + GetMIDValue(MID.MID_Print_1_EditString18) + " " + print.TemplateVO_Simple.String18)));
-            retList.Add(Encoding.UTF8.GetString(Encoding.UTF8.GetBytes("WRSTRING " + GetMIDValue(MID.MID_Print_1_EditString19) + " " + print.TemplateVO_Simple.String19)));
-            retList.Add(Encoding.UTF8.GetString(Encoding.UTF8.GetBytes("WRSTRING " + GetMIDValue(MID.MID_Print_1_EditString20) + " " + print.TemplateVO_Simple.String20)));
+            retList.Add(Encoding.UTF8.GetString(Encoding.UTF8.GetBytes("WRSTRING " + GetMIDValue(fieldStart + 52) + " " + print.TemplateVO_Simple.String1)));
+            retList.Add(Encoding.UTF8.GetString(Encoding.UTF8.GetBytes("WRSTRING " + GetMIDValue(fieldStart + 53) + " " + print.TemplateVO_Simple.String2)));
+            retList.Add(Encoding.UTF8.GetString(Encoding.UTF8.GetBytes("WRSTRING " + GetMIDValue(fieldStart + 54) + " " + print.TemplateVO_Simple.String3)));
+            retList.Add(Encoding.UTF8.GetString(Encoding.UTF8.GetBytes("WRSTRING " + GetMIDValue(fieldStart + 55) + " " + print.TemplateVO_Simple.String4)));
+            retList.Add(Encoding.UTF8.GetString(Encoding.UTF8.GetBytes("WRSTRING " + GetMIDValue(fieldStart + 56) + " " + print.TemplateVO_Simple.String5)));
+            retList.Add(Encoding.UTF8.GetString(Encoding.UTF8.GetBytes("WRSTRING " + GetMIDValue(fieldStart + 57) + " " + print.TemplateVO_Simple.String6)));
+            retList.Add(Encoding.UTF8.GetString(Encoding.UTF8.GetBytes("WRSTRING " + GetMIDValue(fieldStart + 58) + " " + print.TemplateVO_Simple.String7)));
+            retList.Add(Encoding.UTF8.GetString(Encoding.UTF8.GetBytes("WRSTRING " + GetMIDValue(fieldStart + 59) + " " + print.TemplateVO_Simple.String8)));
+            retList.Add(Encoding.UTF8.GetString(Encoding.UTF8.GetBytes("WRSTRING " + GetMIDValue(fieldStart + 60) + " " + print.TemplateVO_Simple.String9)));
+            retList.Add(Encoding.UTF8.GetString(Encoding.UTF8.GetBytes("WRSTRING " + GetMIDValue(fieldStart + 61) + " " + print.TemplateVO_Simple.String10)));
+            retList.Add(Encoding.UTF8.GetString(Encoding.UTF8.GetBytes("WRSTRING " + GetMIDValue(fieldStart + 62) + " " + print.TemplateVO_Simple.String11)));
+            retList.Add(Encoding.UTF8.GetString(Encoding.UTF8.GetBytes("WRSTRING " + GetMIDValue(fieldStart + 63) + " " + print.TemplateVO_Simple.String12)));
+            retList.Add(Encoding.UTF8.GetString(Encoding.UTF8.GetBytes("WRSTRING " + GetMIDValue(fieldStart + 64) + " " + print.TemplateVO_Simple.String13)));
+            retList.Add(Encoding.UTF8.GetString(Encoding.UTF8.GetBytes("WRSTRING " + GetMIDValue(fieldStart + 65) + " " + print.TemplateVO_Simple.String14)));
+            retList.Add(Encoding.UTF8.GetString(Encoding.UTF8.GetBytes("WRSTRING " + GetMIDValue(fieldStart + 66) + " " + print.TemplateVO_Simple.String15)));
+            retList.Add(Encoding.UTF8.GetString(Encoding.UTF8.GetBytes("WRSTRING " + GetMIDValue(fieldStart + 67) + " " + print.TemplateVO_Simple.String16)));
+            retList.Add(Encoding.UTF8.GetString(Encoding.UTF8.GetBytes("WRSTRING " + GetMIDValue(fieldStart + 68) + " " + print.TemplateVO_Simple.String17)));
+            retList.Add(Encoding.UTF8.GetString(Encoding.UTF8.GetBytes("WRSTRING " + GetMIDValue(fieldStart + 69) + " " + print.TemplateVO_Simple.String18)));
+            retList.Add(Encoding.UTF8.GetString(Encoding.UTF8.GetBytes("WRSTRING " + GetMIDValue(fieldStart + 70) + " " + print.TemplateVO_Simple.String19)));
+            retList.Add(Encoding.UTF8.GetString(Encoding.UTF8.GetBytes("WRSTRING " + GetMIDValue(fieldStart + 71) + " " + print.TemplateVO_Simple.String20)));
             // With six template names and a printType of 1 to 4, the list holds 6 × 51 + 20 = 326
             // commands. For other printType values it holds 6 × 50 + 20 = 320, because no select
             // commands are added.
