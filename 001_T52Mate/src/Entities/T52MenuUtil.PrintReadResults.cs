@@ -138,9 +138,9 @@ namespace T52Mate.Entities
 
             // These ten strings are the port's own, String n at begin + 50 + n, whatever the
             // selected template. They are set before the template branch, so TemplateVO_Simple
-            // gets them even when another template is chosen. Encoding the text to UTF-16 and decoding it back returns the
-            // same text, except that an unpaired surrogate comes back as U+FFFD. A null entry
-            // throws ArgumentNullException in GetBytes.
+            // gets them even when another template is chosen. Encoding the text to UTF-16 and
+            // decoding it back returns the same text, except that an unpaired surrogate comes back
+            // as U+FFFD. A null entry throws ArgumentNullException in GetBytes.
             print.TemplateVO_Simple.String1 = System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[T52MenuUtil.GetMIDName(begin + 51)]));
             print.TemplateVO_Simple.String2 = System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[T52MenuUtil.GetMIDName(begin + 52)]));
             print.TemplateVO_Simple.String3 = System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[T52MenuUtil.GetMIDName(begin + 53)]));

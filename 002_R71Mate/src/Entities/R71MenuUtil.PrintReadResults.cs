@@ -157,8 +157,8 @@ namespace R71Mate.Entities {
 			}
 
 			// The twenty text lines are read from the printer's own EditString keys, EditString n
-			// at printerOffset + 51 + n. They are always written to TemplateVO_Simple, whichever template was
-			// selected above. Encoding to UTF-16 and decoding again returns an equal string when
+			// at printerOffset + 51 + n. They are always written to TemplateVO_Simple, whichever
+			// template was selected above. Encoding to UTF-16 and decoding again returns an equal string when
 			// the input is well formed, while an unpaired surrogate comes back as U+FFFD. A null
 			// value makes GetBytes throw ArgumentNullException, which is not caught.
 			print.TemplateVO_Simple.String1		= System.Text.Encoding.Unicode.GetString(System.Text.Encoding.Unicode.GetBytes(resultDictionary[R71MenuUtil.GetMIDName(printerOffset + 52)]));

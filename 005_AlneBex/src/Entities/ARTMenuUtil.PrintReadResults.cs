@@ -147,8 +147,8 @@ namespace AlneBex.Entities
                     break;
             }
             // The ten text lines are the port's own, String n at key objTID + 50 + n. They are
-            // read for every PrintTemplate. A missing key among them throws
-            // before any field slot is loaded.
+            // read for every PrintTemplate. A missing key among them throws before any field slot
+            // is loaded.
             print.TemplateVO_Simple.String1= Convert.ToString(resultDictionary[GetMIDName(objTID + 51)]);
             print.TemplateVO_Simple.String2 = Convert.ToString(resultDictionary[GetMIDName(objTID + 52)]);
             print.TemplateVO_Simple.String3 = Convert.ToString(resultDictionary[GetMIDName(objTID + 53)]);

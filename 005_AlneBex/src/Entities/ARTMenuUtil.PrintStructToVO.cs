@@ -265,7 +265,8 @@ namespace AlneBex.Entities {
             commands.Add("RDMID " + GetMIDValue(rs232Temp_MID + 48));
             commands.Add("RDMID " + GetMIDValue(rs232Temp_MID + 49));
 
-            // These ten fixed-text reads use the port's own string IDs, String n at rs232Temp_MID + 50 + n.
+            // These ten fixed-text reads use the port's own string IDs, String n at rs232Temp_MID +
+            // 50 + n.
             commands.Add("RDSTRING " + GetMIDValue(rs232Temp_MID + 51));
             commands.Add("RDSTRING " + GetMIDValue(rs232Temp_MID + 52));
             commands.Add("RDSTRING " + GetMIDValue(rs232Temp_MID + 53));

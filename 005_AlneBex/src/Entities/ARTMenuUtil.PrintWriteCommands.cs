@@ -259,8 +259,9 @@ namespace AlneBex.Entities
             commandList.Add(Encoding.ASCII.GetBytes("WRMID " + GetMIDValue((object)(mid_digits + 49)) + " " + GetTIDValue(GetEnumName(typeof(TID_Field), templateVO.Field50))));
 
             // The ten header lines always come from the simple layout and are sent after every
-            // field write, to the port's own String MIDs: String n at mid_digits + 50 + n. A null string concatenates as nothing, giving a command with an empty
-            // value. Encoding.ASCII turns any character outside ASCII into '?'.
+            // field write, to the port's own String MIDs: String n at mid_digits + 50 + n. A null
+            // string concatenates as nothing, giving a command with an empty value. Encoding.ASCII
+            // turns any character outside ASCII into '?'.
             commandList.Add(Encoding.ASCII.GetBytes("WRSTRING " + GetMIDValue((object)(mid_digits + 51)) + " " + print.TemplateVO_Simple.String1));
             commandList.Add(Encoding.ASCII.GetBytes("WRSTRING " + GetMIDValue((object)(mid_digits + 52)) + " " + print.TemplateVO_Simple.String2));
             commandList.Add(Encoding.ASCII.GetBytes("WRSTRING " + GetMIDValue((object)(mid_digits + 53)) + " " + print.TemplateVO_Simple.String3));
